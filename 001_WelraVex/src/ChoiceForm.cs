@@ -1,0 +1,7 @@
+public sealed partial class ChoiceForm : BaseScanForm
+{
+    /// <summary>
+    /// Set by the button handlers before Close; Cancel also sets DialogResult.Cancel.
+    /// </summary>
+    public ChoiceForm.ChoiceKind choice;
+}

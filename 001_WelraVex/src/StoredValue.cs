@@ -1,0 +1,18 @@
+using System;
+using System.Text;
+
+/// <summary>
+/// Reads and writes one configuration entry, always under the same key.
+/// </summary>
+internal sealed class StoredValue : SettingsBase
+{
+    public String GetValue()
+    {
+        return base.WezWartoscKonfigu(StringDecoder.GetString(-1180310253));
+    }
+
+    public void SetValue(String nazwa)
+    {
+        base.UstawWartoscKonfigu(StringDecoder.GetString(-1180310253), nazwa);
+    }
+}

@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using WelraVex.Others.Ochroniarz;
+using static WelraVex.Others.Ochroniarz;
 using ProviderGarleLorGTExt.GarleLorWeb;
 
 /// <summary>

@@ -1,4 +1,4 @@
-using WelraVex.Others.Ochroniarz;
+using static WelraVex.Others.Ochroniarz;
 using ProviderGarleLorGTExt.GarleLorWeb;
 using System;
 using System.ComponentModel;

@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using WelraVex;
-using WelraVex.Others.Ochroniarz;
+using static WelraVex.Others.Ochroniarz;
 
 public sealed class MainForm3 : BaseScanForm
 {

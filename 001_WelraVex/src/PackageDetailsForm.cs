@@ -5,7 +5,7 @@ using log4net;
 using WelraVex;
 using WelraVex.Others;
 using ProviderGarleLorGTExt.GarleLorWeb;
-using WelraVex.Others.Ochroniarz;
+using static WelraVex.Others.Ochroniarz;
 using System.Collections.Generic;
 using System.Linq;
 

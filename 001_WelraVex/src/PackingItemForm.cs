@@ -6,7 +6,7 @@ using System.Drawing;
 using System.Runtime.CompilerServices;
 using ProviderGarleLorGTExt.GarleLorWeb;
 using WelraVex;
-using WelraVex.Others.Ochroniarz;
+using static WelraVex.Others.Ochroniarz;
 using WelraVex.Pakowanie;
 
 /// <summary>

@@ -1,6 +1,6 @@
 using WelraVex;
 using WelraVex.Others;
-using WelraVex.Others.Ochroniarz;
+using static WelraVex.Others.Ochroniarz;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

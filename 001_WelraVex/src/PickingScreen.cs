@@ -7,7 +7,7 @@ using System.Drawing;
 using System.Runtime.CompilerServices;
 using WelraVex;
 using WelraVex.Others;
-using WelraVex.Others.Ochroniarz;
+using static WelraVex.Others.Ochroniarz;
 using System.Linq;
 using ProviderGarleLorGTExt.GarleLorWeb;
 

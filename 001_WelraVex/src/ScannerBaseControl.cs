@@ -1,5 +1,5 @@
 using WelraVex;
-using WelraVex.Others.Ochroniarz;
+using static WelraVex.Others.Ochroniarz;
 using log4net;
 using ProviderGarleLorGTExt.GarleLorWeb;
 using System;

@@ -136,6 +136,10 @@ internal static class StringDecoder
           part = 454752048 - seed - salt;
           resourceName.Append((char)part);
           Stream resourceStream = assembly.GetManifestResourceStream(resourceName.ToString());
+          if (resourceStream == null)
+          {
+            return string.Empty;
+          }
           _reader = new ResourceReader(resourceStream);
           short sharedKeyLength = (short)(_reader.ReadInt16() ^ (short)(-~~-(-~~-~-~(-1047547547 + seed ^ salt))));
           if (sharedKeyLength != 0)

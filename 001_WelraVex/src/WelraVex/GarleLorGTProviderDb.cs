@@ -26,7 +26,7 @@ namespace WelraVex
         public GarleLorGTProviderDb()
         {
             if (String.IsNullOrEmpty(Settings.Default.DBDirectMethodsSQLConnectionString))
-                throw new ArgumentException(StringResources.GetString(-1180359295));
+                throw new ArgumentException(StringDecoder.GetString(-1180359295));
             new NetworkAddressProbe().WaitForNetwork();
             stopwatch = new Stopwatch();
             stopwatch.Start();
@@ -44,11 +44,11 @@ namespace WelraVex
             ILog logger = log;
             string[] values = new string[5]
       {
-        StringResources.GetString(-1180416715),
-        (lastElapsedMs - previousElapsedMs).ToString(StringResources.GetString(-1180416707)),
-        StringResources.GetString(-1180414985),
-        lastElapsedMs.ToString(StringResources.GetString(-1180416707)),
-        StringResources.GetString(-1180413467)
+        StringDecoder.GetString(-1180416715),
+        (lastElapsedMs - previousElapsedMs).ToString(StringDecoder.GetString(-1180416707)),
+        StringDecoder.GetString(-1180414985),
+        lastElapsedMs.ToString(StringDecoder.GetString(-1180416707)),
+        StringDecoder.GetString(-1180413467)
       };
             string str = string.Concat(values).PadRight(15) + message;
             logger.Debug((object) str);
@@ -89,11 +89,11 @@ namespace WelraVex
                     ILog logger = this.log;
                     object[] objArray = new object[6]
           {
-            StringResources.GetString(-1180359066),
+            StringDecoder.GetString(-1180359066),
             MaskPassword(connectionString),
-            StringResources.GetString(-1180405723),
+            StringDecoder.GetString(-1180405723),
             ex.Number,
-            StringResources.GetString(-1180405692),
+            StringDecoder.GetString(-1180405692),
             ex.Message
           };
                     string str = string.Concat(objArray);
@@ -101,9 +101,9 @@ namespace WelraVex
                     logger.Error((object) str, exception);
                     object[] objArray2 = new object[4]
           {
-            StringResources.GetString(-1180359027),
+            StringDecoder.GetString(-1180359027),
             ex.Number,
-            StringResources.GetString(-1180405692),
+            StringDecoder.GetString(-1180405692),
             ex.Message
           };
                     string str2 = string.Concat(objArray2);
@@ -113,8 +113,8 @@ namespace WelraVex
                 }
                 catch (Exception ex)
                 {
-                    this.log.Error((object) (StringResources.GetString(-1180403736) + MaskPassword(connectionString)), ex);
-                    throw new ArgumentException(StringResources.GetString(-1180358900) + ex.Message);
+                    this.log.Error((object) (StringDecoder.GetString(-1180403736) + MaskPassword(connectionString)), ex);
+                    throw new ArgumentException(StringDecoder.GetString(-1180358900) + ex.Message);
                 }
             }
             return this.connection;
@@ -137,7 +137,7 @@ namespace WelraVex
             }
             catch (Exception ex)
             {
-                log.Error((object) StringResources.GetString(-1180358765), ex);
+                log.Error((object) StringDecoder.GetString(-1180358765), ex);
             }
         }
 
@@ -151,11 +151,11 @@ namespace WelraVex
             ILog logger = log;
             string[] values = new string[5]
       {
-        StringResources.GetString(-1180416715),
-        (lastElapsedMs - previousElapsedMs).ToString(StringResources.GetString(-1180416707)),
-        StringResources.GetString(-1180414985),
-        lastElapsedMs.ToString(StringResources.GetString(-1180416707)),
-        StringResources.GetString(-1180413467)
+        StringDecoder.GetString(-1180416715),
+        (lastElapsedMs - previousElapsedMs).ToString(StringDecoder.GetString(-1180416707)),
+        StringDecoder.GetString(-1180414985),
+        lastElapsedMs.ToString(StringDecoder.GetString(-1180416707)),
+        StringDecoder.GetString(-1180413467)
       };
             string text = string.Concat(values).PadRight(15) + message;
             logger.Error((object) text, exception);
@@ -171,11 +171,11 @@ namespace WelraVex
             ErrorMsg = string.Empty;
             try
             {
-                LogDebug(string.Concat(StringResources.GetString(-1180358702), tw_Id, StringResources.GetString(-1180358684), magazynId));
+                LogDebug(string.Concat(StringDecoder.GetString(-1180358702), tw_Id, StringDecoder.GetString(-1180358684), magazynId));
                 CheckMagazynId(magazynId);
                 if (tw_Id <= 0)
                 {
-                    ErrorMsg = StringResources.GetString(-1180360686);
+                    ErrorMsg = StringDecoder.GetString(-1180360686);
                     return null;
                 }
                 var dataSet = new SubiektGTDataSet();
@@ -185,8 +185,8 @@ namespace WelraVex
                 if (dataSet.atu().auk() > 0)
                 {
                     SubiektGTDataSet.GarleLorGT_Kompletacja_PobierzZdjecieAsortymentuRow zdjecieRow = dataSet.atu().First();
-                    LogDebug(StringResources.GetString(-1180360611) + dataSet.atu().auk() +
-                                 StringResources.GetString(-1180415534));
+                    LogDebug(StringDecoder.GetString(-1180360611) + dataSet.atu().auk() +
+                                 StringDecoder.GetString(-1180415534));
                     TowarRowWSZdjecie TowarWs = new TowarRowWSZdjecie();
                     TowarWs.ZdjecieId = zdjecieRow.zd_Id;
                     TowarWs.ZdjecieIdSpecified = true;
@@ -201,13 +201,13 @@ namespace WelraVex
                                                  : (zdjecieRow.zdjecia_Ids ?? string.Empty).Split(new[] {','})).Select(s => Int32.Parse(s)).ToArray();
                     return TowarWs;
                 }
-                LogDebug(StringResources.GetString(-1180360607));
+                LogDebug(StringDecoder.GetString(-1180360607));
                 return null;
             }
             catch (Exception ex)
             {
-                LogError(StringResources.GetString(-1180360527), ex);
-                ErrorMsg = StringResources.GetString(-1180360495) + ex.Message;
+                LogError(StringDecoder.GetString(-1180360527), ex);
+                ErrorMsg = StringDecoder.GetString(-1180360495) + ex.Message;
                 return null;
             }
         }
@@ -233,8 +233,8 @@ namespace WelraVex
             errorMsg = string.Empty;
             try
             {
-                LogDebug(StringResources.GetString(-1180360512) + kodKreskowy + StringResources.GetString(-1180360430) + multi + StringResources.GetString(-1180360444) +
-                             typKodu + StringResources.GetString(-1180360439) + magazynId + StringResources.GetString(-1180404056) + osobaOperatora);
+                LogDebug(StringDecoder.GetString(-1180360512) + kodKreskowy + StringDecoder.GetString(-1180360430) + multi + StringDecoder.GetString(-1180360444) +
+                             typKodu + StringDecoder.GetString(-1180360439) + magazynId + StringDecoder.GetString(-1180404056) + osobaOperatora);
                 CheckMagazynId(magazynId);
                 bool? isTowar = null;
                 decimal? wieloIlosc = null;
@@ -262,7 +262,7 @@ namespace WelraVex
                 // serverDateTime is passed by value, not by ref, so it stays null after the call.
                 // The operator and logout results below always fall back to the device clock.
                 recordAdapter.SelectRecords(dataSet.atq(), magazynId, kodKreskowy, typKodu, multi, osobaOperatora, ref isTowar, ref wieloIlosc, ref isKuweta, ref kuwetaNr, ref kuwetaKod, ref isOperator, ref operatorNazwa, ref operatorKod, ref isWylogowanie, ref wylogowanieNazwa, ref wylogowanieKod, ref isPaleta, ref paletaNrKuwety, ref paletaId, ref isPolka, ref polkaNr, ref polkaKod, serverDateTime, ref errorCode, ref errorText);
-                LogDebug(StringResources.GetString(-1180360392) + dataSet.atq().aua() + StringResources.GetString(-1180415534));
+                LogDebug(StringDecoder.GetString(-1180360392) + dataSet.atq().aua() + StringDecoder.GetString(-1180415534));
                 // Any positive errorCode stops processing, and the procedure's own text becomes
                 // the message.
                 if (errorCode.GetValueOrDefault() > 0)
@@ -296,7 +296,7 @@ namespace WelraVex
                     PageTableAdapter permissionAdapter = new PageTableAdapter();
                     permissionAdapter.SetConnection(GetConnection());
                     permissionAdapter.FillTable(dataSet.ats(), operatorNazwa);
-                    LogDebug(StringResources.GetString(-1180360374) + dataSet.ats().aup() + StringResources.GetString(-1180415534));
+                    LogDebug(StringDecoder.GetString(-1180360374) + dataSet.ats().aup() + StringDecoder.GetString(-1180415534));
                     OperatorRowWS w = new OperatorRowWS();
 #pragma warning disable 612,618
                     w.ServerDateTime = serverDateTime ?? DateTime.Now;
@@ -358,8 +358,8 @@ namespace WelraVex
             }
             catch (Exception ex)
             {
-                LogError(StringResources.GetString(-1180360313), ex);
-                errorMsg = StringResources.GetString(-1180360283) + ex.Message;
+                LogError(StringDecoder.GetString(-1180360313), ex);
+                errorMsg = StringDecoder.GetString(-1180360283) + ex.Message;
             }
             return null;
         }
@@ -369,7 +369,7 @@ namespace WelraVex
             ErrorMsg = string.Empty;
             try
             {
-                LogDebug(StringResources.GetString(-1180360235) + kontekst + StringResources.GetString(-1180404056) + osobaOperatora + StringResources.GetString(-1180404056) + magazynId);
+                LogDebug(StringDecoder.GetString(-1180360235) + kontekst + StringDecoder.GetString(-1180404056) + osobaOperatora + StringDecoder.GetString(-1180404056) + magazynId);
                 CheckMagazynId(magazynId);
                 int? errorCode = null;
                 string errorText = null;
@@ -383,7 +383,7 @@ namespace WelraVex
                 {
                     commandConfigurator.SetTransaction(sqlTransaction);
                     commandConfigurator.ExecuteThirdCommand(magazynId, kontekst, osobaOperatora, ref errorCode, ref errorText);
-                    LogDebug(StringResources.GetString(-1180360203) + errorCode + StringResources.GetString(-1180360217) + errorText);
+                    LogDebug(StringDecoder.GetString(-1180360203) + errorCode + StringDecoder.GetString(-1180360217) + errorText);
                     if (errorCode.GetValueOrDefault() > 0)
                     {
                         ErrorMsg = errorText;
@@ -395,8 +395,8 @@ namespace WelraVex
             }
             catch (Exception ex)
             {
-                LogError(StringResources.GetString(-1180360173), ex);
-                ErrorMsg = StringResources.GetString(-1180360283) + ex.Message;
+                LogError(StringDecoder.GetString(-1180360173), ex);
+                ErrorMsg = StringDecoder.GetString(-1180360283) + ex.Message;
             }
             return false;
         }
@@ -474,7 +474,7 @@ namespace WelraVex
             ErrorMsg = string.Empty;
             try
             {
-                LogDebug(StringResources.GetString(-1180360142) + operatorImieNazwisko + StringResources.GetString(-1180358684) +
+                LogDebug(StringDecoder.GetString(-1180360142) + operatorImieNazwisko + StringDecoder.GetString(-1180358684) +
                              magazynId);
                 CheckMagazynId(magazynId);
                 var dataSet = new SubiektGTDataSet();
@@ -483,14 +483,14 @@ namespace WelraVex
                 databaseAccess.FillFilteredRecords(dataSet.ato(), magazynId, 4, filtr != null ? filtr.hurtDetal : 0,
                                          filtr != null ? filtr.StrefoweNazwane : 0, filtr != null ? filtr.Sklep : null,
                                          operatorImieNazwisko, filtr != null ? filtr.typWysylki : null);
-                LogDebug(StringResources.GetString(-1180360077) +
-                                dataSet.ato().auu() + StringResources.GetString(-1180415534));
+                LogDebug(StringDecoder.GetString(-1180360077) +
+                                dataSet.ato().auu() + StringDecoder.GetString(-1180415534));
                 return dataSet.ato().Select(s => CreateDokumentRowWS(s, magazynId)).ToList();
             }
             catch (Exception ex)
             {
-                LogError(StringResources.GetString(-1180360061), ex);
-                ErrorMsg = StringResources.GetString(-1180360283) + ex.Message;
+                LogError(StringDecoder.GetString(-1180360061), ex);
+                ErrorMsg = StringDecoder.GetString(-1180360283) + ex.Message;
             }
             return null;
         }
@@ -500,7 +500,7 @@ namespace WelraVex
             ErrorMsg = string.Empty;
             try
             {
-                LogDebug(StringResources.GetString(-1180360017) + ((DokumentRowWS)zamowienieRow).Id + StringResources.GetString(-1180358684) +
+                LogDebug(StringDecoder.GetString(-1180360017) + ((DokumentRowWS)zamowienieRow).Id + StringDecoder.GetString(-1180358684) +
                              magazynId);
                 CheckMagazynId(magazynId);
                 var dataSet = new SubiektGTDataSet();
@@ -508,14 +508,14 @@ namespace WelraVex
                 recordAdapter.SetConnection(GetConnection());
                 recordAdapter.FillRecords(dataSet.a(), magazynId, ((DokumentRowWS)zamowienieRow).Id, null, null, null,
                                          Settings.Default.TransferZdjec);
-                LogDebug(StringResources.GetString(-1180359956) + dataSet.a().avd() +
-                                StringResources.GetString(-1180415534));
+                LogDebug(StringDecoder.GetString(-1180359956) + dataSet.a().avd() +
+                                StringDecoder.GetString(-1180415534));
                 return dataSet.a().Select(s => CreatePozycjaKompletacjaRowWS(s, magazynId)).ToArray();
             }
             catch (Exception ex)
             {
-                LogError(StringResources.GetString(-1180359897), ex);
-                ErrorMsg = StringResources.GetString(-1180359862) + ex.Message;
+                LogError(StringDecoder.GetString(-1180359897), ex);
+                ErrorMsg = StringDecoder.GetString(-1180359862) + ex.Message;
             }
             return null;
         }
@@ -525,7 +525,7 @@ namespace WelraVex
             ErrorMsg = string.Empty;
             try
             {
-                LogDebug(StringResources.GetString(-1180359813) + osobaOperatora + StringResources.GetString(-1180358684) +
+                LogDebug(StringDecoder.GetString(-1180359813) + osobaOperatora + StringDecoder.GetString(-1180358684) +
                              magazynId);
                 CheckMagazynId(magazynId);
                 var dataSet = new SubiektGTDataSet();
@@ -536,14 +536,14 @@ namespace WelraVex
                                                   filtr != null ? filtr.typWysylki : null);
                 // This logs the count of dataSet.a(), which this method never fills, not the count
                 // of the grouped result.
-                LogDebug(StringResources.GetString(-1180359773) +
-                                dataSet.a().avd() + StringResources.GetString(-1180415534));
+                LogDebug(StringDecoder.GetString(-1180359773) +
+                                dataSet.a().avd() + StringDecoder.GetString(-1180415534));
                 return dataSet.att().Select(s => CreateDokumentGroupRowWS(s)).ToArray();
             }
             catch (Exception ex)
             {
-                LogError(StringResources.GetString(-1180359708), ex);
-                ErrorMsg = StringResources.GetString(-1180360283) + ex.Message;
+                LogError(StringDecoder.GetString(-1180359708), ex);
+                ErrorMsg = StringDecoder.GetString(-1180360283) + ex.Message;
             }
             return null;
         }
@@ -553,7 +553,7 @@ namespace WelraVex
             ErrorMsg = string.Empty;
             try
             {
-                LogDebug(StringResources.GetString(-1180357579) + osobaOperatora + StringResources.GetString(-1180358684) +
+                LogDebug(StringDecoder.GetString(-1180357579) + osobaOperatora + StringDecoder.GetString(-1180358684) +
                              magazynId);
                 CheckMagazynId(magazynId);
                 var dataSet = new SubiektGTDataSet();
@@ -561,14 +561,14 @@ namespace WelraVex
                 recordAdapter.SetConnection(GetConnection());
                 recordAdapter.FillRecords(dataSet.a(), magazynId, null, 4, true, osobaOperatora,
                                          Settings.Default.TransferZdjec);
-                LogDebug(StringResources.GetString(-1180357506) + dataSet.a().avd() +
-                                StringResources.GetString(-1180415534));
+                LogDebug(StringDecoder.GetString(-1180357506) + dataSet.a().avd() +
+                                StringDecoder.GetString(-1180415534));
                 return dataSet.a().Select(s => CreatePozycjaKompletacjaRowWS(s, magazynId)).ToArray();
             }
             catch (Exception ex)
             {
-                LogError(StringResources.GetString(-1180357452), ex);
-                ErrorMsg = StringResources.GetString(-1180360283) + ex.Message;
+                LogError(StringDecoder.GetString(-1180357452), ex);
+                ErrorMsg = StringDecoder.GetString(-1180360283) + ex.Message;
             }
             return null;
         }
@@ -578,10 +578,10 @@ namespace WelraVex
             ErrorMsg = string.Empty;
             try
             {
-                LogDebug(StringResources.GetString(-1180357434) + osobaOperatora + StringResources.GetString(-1180357373) + (pozRowWs != null
+                LogDebug(StringDecoder.GetString(-1180357434) + osobaOperatora + StringDecoder.GetString(-1180357373) + (pozRowWs != null
                                                                                       ? pozRowWs.Id.ToString()
-                                                                                      : StringResources.GetString(-1180357325)) +
-                             StringResources.GetString(-1180358684) + magazynId);
+                                                                                      : StringDecoder.GetString(-1180357325)) +
+                             StringDecoder.GetString(-1180358684) + magazynId);
                 CheckMagazynId(magazynId);
                 // The operator's own line is saved before the list is read back. The reload then
                 // includes this save, and the device's copy of that line is compared against the
@@ -595,8 +595,8 @@ namespace WelraVex
                 recordAdapter.SetConnection(GetConnection());
                 recordAdapter.FillRecords(dataSet.a(), magazynId, null, 4, true, osobaOperatora,
                                          Settings.Default.TransferZdjec);
-                LogDebug(StringResources.GetString(-1180357338) + dataSet.a().avd() +
-                                StringResources.GetString(-1180415534));
+                LogDebug(StringDecoder.GetString(-1180357338) + dataSet.a().avd() +
+                                StringDecoder.GetString(-1180415534));
 			    // rows is the operator's full current picking list in this warehouse. synchInput
 			    // is what the handheld holds now. The output tells the device how to get from one
 			    // to the other.
@@ -604,8 +604,8 @@ namespace WelraVex
             }
             catch (Exception ex)
             {
-                LogError(StringResources.GetString(-1180357252), ex);
-                ErrorMsg = StringResources.GetString(-1180360283) + ex.Message;
+                LogError(StringDecoder.GetString(-1180357252), ex);
+                ErrorMsg = StringDecoder.GetString(-1180360283) + ex.Message;
             }
             return null;
         }
@@ -668,7 +668,7 @@ namespace WelraVex
                                                            : string.Empty) +
                                                       (transferPolaKomKontrahenta &&
                                                        row.KomentarzKlienta.Trim().Length > 0
-                                                           ? StringResources.GetString(-1180405026) + row.KomentarzKlienta
+                                                           ? StringDecoder.GetString(-1180405026) + row.KomentarzKlienta
                                                            : string.Empty),
                                                   RozmiarText =
                                                       GetRozmiarText(row.IsObjetoscNull() ? 0M : row.Objetosc,
@@ -852,7 +852,7 @@ namespace WelraVex
                                      new bool?(pozycja.Zweryfikowano), new bool?(pozycja.WKoszyku), new bool?(pozycja.Problem),
                                      new int?(pozycja.ProblemTyp), pozycja.ProblemTxt, pozycja.KodSerTxt, pozycja.PaletowanieIdPalety, osobaOperatora,
                                      new DateTime?(DateTime.Now), ref errorCode, ref errorMsg);
-                LogDebug(StringResources.GetString(-1180360203) + errorCode + StringResources.GetString(-1180360217) + errorMsg);
+                LogDebug(StringDecoder.GetString(-1180360203) + errorCode + StringDecoder.GetString(-1180360217) + errorMsg);
                 // The early return leaves the using block without Commit, so the save is undone.
                 if (errorCode.GetValueOrDefault() > 0)
                     return false;
@@ -866,8 +866,8 @@ namespace WelraVex
             ErrorMsg = string.Empty;
             try
             {
-                LogDebug(StringResources.GetString(-1180357234) + osobaOperatora + StringResources.GetString(-1180357373) + pozRowWs.Id +
-                             StringResources.GetString(-1180358684) + magazynId);
+                LogDebug(StringDecoder.GetString(-1180357234) + osobaOperatora + StringDecoder.GetString(-1180357373) + pozRowWs.Id +
+                             StringDecoder.GetString(-1180358684) + magazynId);
                 CheckMagazynId(magazynId);
                 // pozRowWs is dereferenced without a null check, first in the log message and then
                 // here. A null line therefore ends in the catch with an error message, not in a
@@ -880,16 +880,16 @@ namespace WelraVex
                 palletItemsAdapter.SetConnection(GetConnection());
                 palletItemsAdapter.FillPalletItems(dataSet.atp(), magazynId, zamowienieId, null, null, null,
                                                     Settings.Default.TransferZdjec);
-                LogDebug(StringResources.GetString(-1180357171) + dataSet.atp().avi() +
-                                StringResources.GetString(-1180415534));
+                LogDebug(StringDecoder.GetString(-1180357171) + dataSet.atp().avi() +
+                                StringDecoder.GetString(-1180415534));
 			    // Only the lines of order zamowienieId are reloaded. Device lines from other
 			    // orders in synchInput would all be marked for removal.
 			    return CreatePakowanieSynchOutput(dataSet.atp().ToList(), synchInput, magazynId);
             }
             catch (Exception ex)
             {
-                LogError(StringResources.GetString(-1180357115), ex);
-                ErrorMsg = StringResources.GetString(-1180360495) + ex.Message;
+                LogError(StringDecoder.GetString(-1180357115), ex);
+                ErrorMsg = StringDecoder.GetString(-1180360495) + ex.Message;
             }
             return null;
         }
@@ -999,7 +999,7 @@ namespace WelraVex
                                                      new int?(pozycja.ProblemTyp), pozycja.ProblemTxt, pozycja.KodSerTxt,
                                                      pozycja.PaletowanieIdPalety, osobaOperatora,
                                                      new DateTime?(DateTime.Now), ref errorCode, ref errorMsg);
-                LogDebug(StringResources.GetString(-1180360203) + errorCode + StringResources.GetString(-1180360217) + errorMsg);
+                LogDebug(StringDecoder.GetString(-1180360203) + errorCode + StringDecoder.GetString(-1180360217) + errorMsg);
                 // The early return leaves the using block without Commit, so the save is undone.
                 if (errorCode.GetValueOrDefault() > 0)
                     return false;
@@ -1014,8 +1014,8 @@ namespace WelraVex
             ErrorMsg = string.Empty;
             try
             {
-                LogDebug(StringResources.GetString(-1180357079) + kodKreskowy + StringResources.GetString(-1180357022) + typKodu +
-                             StringResources.GetString(-1180358684) + magazynId);
+                LogDebug(StringDecoder.GetString(-1180357079) + kodKreskowy + StringDecoder.GetString(-1180357022) + typKodu +
+                             StringDecoder.GetString(-1180358684) + magazynId);
                 CheckMagazynId(magazynId);
                 bool? isDokument = new bool?();
                 int? dokumentId = new int?();
@@ -1032,8 +1032,8 @@ namespace WelraVex
                                             ref dokumentKod, serverDateTime, ref errorCode, ref errorText);
                 // This logs the count of dataSet.atq(), which this method never fills. It always
                 // logs the count of an empty table.
-                LogDebug(StringResources.GetString(-1180356974) +
-                                dataSet.atq().aua() + StringResources.GetString(-1180415534));
+                LogDebug(StringDecoder.GetString(-1180356974) +
+                                dataSet.atq().aua() + StringDecoder.GetString(-1180415534));
                 if (errorCode.GetValueOrDefault() > 0)
                 {
                     ErrorMsg = errorText;
@@ -1047,8 +1047,8 @@ namespace WelraVex
             }
             catch (Exception ex)
             {
-                LogError(StringResources.GetString(-1180356953), ex);
-                ErrorMsg = StringResources.GetString(-1180359862) + ex.Message;
+                LogError(StringDecoder.GetString(-1180356953), ex);
+                ErrorMsg = StringDecoder.GetString(-1180359862) + ex.Message;
             }
             return null;
         }
@@ -1078,7 +1078,7 @@ namespace WelraVex
                                                            : string.Empty) +
                                                       (transferPolaKomKontrahenta &&
                                                        row.KomentarzKlienta.Trim().Length > 0
-                                                           ? StringResources.GetString(-1180405026) + row.KomentarzKlienta
+                                                           ? StringDecoder.GetString(-1180405026) + row.KomentarzKlienta
                                                            : string.Empty),
                                                   RozmiarText = GetRozmiarText(row.IsObjetoscNull() ? 0M : row.Objetosc,
                                                                               magazynId),
@@ -1119,15 +1119,15 @@ namespace WelraVex
             if (Settings.Default.PokazM3ZamiastXL)
                 return QuantityFormatter.FormatDecimal(objetosc);
             if (objetosc > 0M && objetosc <= Settings.Default.M_Max)
-                return StringResources.GetString(-1180390869);
+                return StringDecoder.GetString(-1180390869);
             if (objetosc > Settings.Default.M_Max && objetosc <= Settings.Default.L_Max)
-                return StringResources.GetString(-1180390829);
+                return StringDecoder.GetString(-1180390829);
 
             // This is reached only for volume ≤ 0 or ≥ L_Max, so the test is true only for
             // non-positive volume.
             if (objetosc < Settings.Default.L_Max)
                 return string.Empty;
-            return StringResources.GetString(-1180390821);
+            return StringDecoder.GetString(-1180390821);
         }
 
         /// <summary>
@@ -1137,14 +1137,14 @@ namespace WelraVex
         /// </summary>
         private string GetLokalizacja(SubiektGTDataSet.TowarNaMagazynieRow row, int magazynId)
         {
-            string str = StringResources.GetString(-1180356924);
+            string str = StringDecoder.GetString(-1180356924);
             try
             {
                 if (Settings.Default.LokalizacjaLiczbowa)
                 {
                     // The default location is re-rendered as an integer through
                     // NumericInputParser. Text that does not parse is handled by the empty catch.
-                    string lokalizacja = row.Istw_LokalizacjaDomyslnaNull() ? StringResources.GetString(-1180356924) : new NumericInputParser().ParseInt(row.tw_LokalizacjaDomyslna).ToString();
+                    string lokalizacja = row.Istw_LokalizacjaDomyslnaNull() ? StringDecoder.GetString(-1180356924) : new NumericInputParser().ParseInt(row.tw_LokalizacjaDomyslna).ToString();
                     str = lokalizacja;
                 }
                 else if (Settings.Default.SWSPelny)
@@ -1159,7 +1159,7 @@ namespace WelraVex
                     else
                         str =
                             row.Istw_LokalizacjaDomyslnaNull()
-                                ? StringResources.GetString(-1180356924)
+                                ? StringDecoder.GetString(-1180356924)
                                 : row.tw_LokalizacjaDomyslna;
                 }
                 else if (Settings.Default.LokalizacjaMapa)

@@ -6,7 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 using WelraVex.Kompletacja;
 using WelraVex.Kompletacja.CustomLists;
-using WelraVex.Others.Ochroniarz;
+using static WelraVex.Others.Ochroniarz;
 using WelraVex.Wspolne;
 using ProviderGarleLorGTExt.GarleLorWeb;
 using log4net;

@@ -8,7 +8,7 @@ using ProviderGarleLorGTExt;
 using ProviderGarleLorGTExt.GarleLorWeb;
 
 using WelraVex.Others;
-using WelraVex.Others.Ochroniarz;
+using static WelraVex.Others.Ochroniarz;
 
 namespace WelraVex.Dostawy
 {

@@ -259,26 +259,26 @@ namespace WelraVex.Dostawy
             // 
             this.buttonAnuluj.BackColor = System.Drawing.Color.FromArgb(192, 0, 0);
             this.buttonAnuluj.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.buttonAnuluj.Font = new System.Drawing.Font(StringLookup.GetString(-1180404667), 14F, System.Drawing.FontStyle.Bold);
+            this.buttonAnuluj.Font = new System.Drawing.Font(StringDecoder.GetString(-1180404667), 14F, System.Drawing.FontStyle.Bold);
             this.buttonAnuluj.ForeColor = System.Drawing.Color.White;
             this.buttonAnuluj.Location = new System.Drawing.Point(0, 0);
-            this.buttonAnuluj.Name = StringLookup.GetString(-1180408443);
+            this.buttonAnuluj.Name = StringDecoder.GetString(-1180408443);
             this.buttonAnuluj.Size = new System.Drawing.Size(155, 54);
             this.buttonAnuluj.TabIndex = 5;
-            this.buttonAnuluj.Text = StringLookup.GetString(-1180404579);
+            this.buttonAnuluj.Text = StringDecoder.GetString(-1180404579);
             this.buttonAnuluj.Click += new System.EventHandler(this.buttonAnuluj_Click);
             // 
             // buttonOK
             // 
             this.buttonOK.BackColor = System.Drawing.Color.FromArgb(0, 192, 0);
             this.buttonOK.Dock = System.Windows.Forms.DockStyle.Right;
-            this.buttonOK.Font = new System.Drawing.Font(StringLookup.GetString(-1180404667), 14F, System.Drawing.FontStyle.Bold);
+            this.buttonOK.Font = new System.Drawing.Font(StringDecoder.GetString(-1180404667), 14F, System.Drawing.FontStyle.Bold);
             this.buttonOK.ForeColor = System.Drawing.Color.White;
             this.buttonOK.Location = new System.Drawing.Point(155, 0);
-            this.buttonOK.Name = StringLookup.GetString(-1180404618);
+            this.buttonOK.Name = StringDecoder.GetString(-1180404618);
             this.buttonOK.Size = new System.Drawing.Size(165, 54);
             this.buttonOK.TabIndex = 4;
-            this.buttonOK.Text = StringLookup.GetString(-1180404615);
+            this.buttonOK.Text = StringDecoder.GetString(-1180404615);
             this.buttonOK.Click += new System.EventHandler(this.buttonOK_Click);
             // 
             // panelSzukaj
@@ -287,14 +287,14 @@ namespace WelraVex.Dostawy
             this.panelSzukaj.Controls.Add(this.buttonSzukaj);
             this.panelSzukaj.Dock = System.Windows.Forms.DockStyle.Top;
             this.panelSzukaj.Location = new System.Drawing.Point(0, 0);
-            this.panelSzukaj.Name = StringLookup.GetString(-1180404458);
+            this.panelSzukaj.Name = StringDecoder.GetString(-1180404458);
             this.panelSzukaj.Size = new System.Drawing.Size(320, 24);
             // 
             // textBox1
             // 
             this.textBox1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.textBox1.Location = new System.Drawing.Point(0, 0);
-            this.textBox1.Name = StringLookup.GetString(-1180408852);
+            this.textBox1.Name = StringDecoder.GetString(-1180408852);
             this.textBox1.Size = new System.Drawing.Size(219, 23);
             this.textBox1.TabIndex = 2;
             // 
@@ -302,13 +302,13 @@ namespace WelraVex.Dostawy
             // 
             this.buttonSzukaj.BackColor = System.Drawing.Color.Lime;
             this.buttonSzukaj.Dock = System.Windows.Forms.DockStyle.Right;
-            this.buttonSzukaj.Font = new System.Drawing.Font(StringLookup.GetString(-1180404667), 10F, System.Drawing.FontStyle.Bold);
+            this.buttonSzukaj.Font = new System.Drawing.Font(StringDecoder.GetString(-1180404667), 10F, System.Drawing.FontStyle.Bold);
             this.buttonSzukaj.ForeColor = System.Drawing.Color.Blue;
             this.buttonSzukaj.Location = new System.Drawing.Point(219, 0);
-            this.buttonSzukaj.Name = StringLookup.GetString(-1180421416);
+            this.buttonSzukaj.Name = StringDecoder.GetString(-1180421416);
             this.buttonSzukaj.Size = new System.Drawing.Size(101, 24);
             this.buttonSzukaj.TabIndex = 3;
-            this.buttonSzukaj.Text = StringLookup.GetString(-1180421385);
+            this.buttonSzukaj.Text = StringDecoder.GetString(-1180421385);
             this.buttonSzukaj.Click += new System.EventHandler(this.Odswiez);
             // 
             // dataTableGrid1
@@ -317,14 +317,14 @@ namespace WelraVex.Dostawy
             this.dataTableGrid1.FullRowSelect = true;
             this.dataTableGrid1.BackColor = System.Drawing.Color.Beige;
             this.dataTableGrid1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.dataTableGrid1.Font = new System.Drawing.Font(StringLookup.GetString(-1180404667), 10F, System.Drawing.FontStyle.Bold);
+            this.dataTableGrid1.Font = new System.Drawing.Font(StringDecoder.GetString(-1180404667), 10F, System.Drawing.FontStyle.Bold);
             this.dataTableGrid1.LinesPerItem = 2;
             this.dataTableGrid1.Location = new System.Drawing.Point(0, 24);
-            this.dataTableGrid1.Name = StringLookup.GetString(-1180420941);
+            this.dataTableGrid1.Name = StringDecoder.GetString(-1180420941);
             this.dataTableGrid1.SelectedIndex = -1;
             this.dataTableGrid1.Size = new System.Drawing.Size(320, 222);
             this.dataTableGrid1.TabIndex = 10;
-            this.dataTableGrid1.Text = StringLookup.GetString(-1180418927);
+            this.dataTableGrid1.Text = StringDecoder.GetString(-1180418927);
             this.dataTableGrid1.AddPaintingHandler(new DrawItemHandler(this.OnDrawCzynnosci1));
             // 
             // panelButtons
@@ -333,7 +333,7 @@ namespace WelraVex.Dostawy
             this.panelButtons.Controls.Add(this.buttonOK);
             this.panelButtons.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.panelButtons.Location = new System.Drawing.Point(0, 246);
-            this.panelButtons.Name = StringLookup.GetString(-1180404573);
+            this.panelButtons.Name = StringDecoder.GetString(-1180404573);
             this.panelButtons.Size = new System.Drawing.Size(320, 54);
             // 
             // ListaKontrahentow
@@ -342,7 +342,7 @@ namespace WelraVex.Dostawy
             this.Controls.Add(this.dataTableGrid1);
             this.Controls.Add(this.panelSzukaj);
             this.Controls.Add(this.panelButtons);
-            this.Name = StringLookup.GetString(-1180419947);
+            this.Name = StringDecoder.GetString(-1180419947);
             this.Size = new System.Drawing.Size(320, 300);
             this.panelSzukaj.ResumeLayout(false);
             this.panelButtons.ResumeLayout(false);

@@ -3,7 +3,7 @@ using System;
 using System.Windows.Forms;
 using ProviderGarleLorGTExt.GarleLorWeb;
 using WelraVex.Properties;
-using WelraVex.Others.Ochroniarz;
+using static WelraVex.Others.Ochroniarz;
 
 namespace WelraVex.Inwentaryzacja
 {

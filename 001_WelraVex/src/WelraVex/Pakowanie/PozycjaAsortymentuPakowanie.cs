@@ -87,44 +87,44 @@ namespace WelraVex.Pakowanie
             this.panelGora.Controls.Add(this.buttonOpis);
             this.panelGora.Dock = DockStyle.Fill;
             this.panelGora.Location = new Point(0, 0);
-            this.panelGora.Name = TextResolver.GetString(-1180408363);
+            this.panelGora.Name = StringDecoder.GetString(-1180408363);
             this.panelGora.Size = new Size(316, 47);
             // 
             // labelNazwa
             // 
             this.labelNazwa.BackColor = Color.Ivory;
             this.labelNazwa.Dock = DockStyle.Fill;
-            this.labelNazwa.Font = new Font(TextResolver.GetString(-1180404667), 10f, FontStyle.Bold);
+            this.labelNazwa.Font = new Font(StringDecoder.GetString(-1180404667), 10f, FontStyle.Bold);
             this.labelNazwa.ForeColor = Color.DarkBlue;
             this.labelNazwa.Location = new Point(20, 0);
-            this.labelNazwa.Name = TextResolver.GetString(-1180421458);
+            this.labelNazwa.Name = StringDecoder.GetString(-1180421458);
             this.labelNazwa.Size = new Size(218, 47);
-            this.labelNazwa.Text = TextResolver.GetString(-1180432924);
+            this.labelNazwa.Text = StringDecoder.GetString(-1180432924);
             // 
             // buttonZdjecie
             // 
             this.buttonZdjecie.BackColor = Color.Orange;
             this.buttonZdjecie.Dock = DockStyle.Left;
-            this.buttonZdjecie.Font = new Font(TextResolver.GetString(-1180404667), 10f, FontStyle.Bold);
+            this.buttonZdjecie.Font = new Font(StringDecoder.GetString(-1180404667), 10f, FontStyle.Bold);
             this.buttonZdjecie.ForeColor = Color.Blue;
             this.buttonZdjecie.Location = new Point(0, 0);
-            this.buttonZdjecie.Name = TextResolver.GetString(-1180401341);
+            this.buttonZdjecie.Name = StringDecoder.GetString(-1180401341);
             this.buttonZdjecie.Size = new Size(20, 47);
             this.buttonZdjecie.TabIndex = 6;
-            this.buttonZdjecie.Text = TextResolver.GetString(-1180416513);
+            this.buttonZdjecie.Text = StringDecoder.GetString(-1180416513);
             this.buttonZdjecie.Click += new EventHandler(this.buttonZdjecie_Click);
             // 
             // buttonOpis
             // 
             this.buttonOpis.BackColor = Color.FromArgb(255, 128, 255);
             this.buttonOpis.Dock = DockStyle.Right;
-            this.buttonOpis.Font = new Font(TextResolver.GetString(-1180404667), 10f, FontStyle.Bold);
+            this.buttonOpis.Font = new Font(StringDecoder.GetString(-1180404667), 10f, FontStyle.Bold);
             this.buttonOpis.ForeColor = Color.Black;
             this.buttonOpis.Location = new Point(238, 0);
-            this.buttonOpis.Name = TextResolver.GetString(-1180417357);
+            this.buttonOpis.Name = StringDecoder.GetString(-1180417357);
             this.buttonOpis.Size = new Size(78, 47);
             this.buttonOpis.TabIndex = 1;
-            this.buttonOpis.Text = TextResolver.GetString(-1180417376);
+            this.buttonOpis.Text = StringDecoder.GetString(-1180417376);
             this.buttonOpis.Visible = false;
             this.buttonOpis.Click += new EventHandler(this.buttonOpis_Click);
             // 
@@ -135,28 +135,28 @@ namespace WelraVex.Pakowanie
             this.panelPalety.Controls.Add(this.labelPaletyZnacznik);
             this.panelPalety.Dock = DockStyle.Right;
             this.panelPalety.Location = new Point(204, 0);
-            this.panelPalety.Name = TextResolver.GetString(-1180401296);
+            this.panelPalety.Name = StringDecoder.GetString(-1180401296);
             this.panelPalety.Size = new Size(112, 29);
             // 
             // labelIlosciNaPaletach
             // 
             this.labelIlosciNaPaletach.BackColor = Color.Ivory;
             this.labelIlosciNaPaletach.Dock = DockStyle.Fill;
-            this.labelIlosciNaPaletach.Font = new Font(TextResolver.GetString(-1180404667), 11f, FontStyle.Regular);
+            this.labelIlosciNaPaletach.Font = new Font(StringDecoder.GetString(-1180404667), 11f, FontStyle.Regular);
             this.labelIlosciNaPaletach.ForeColor = Color.DarkBlue;
             this.labelIlosciNaPaletach.Location = new Point(14, 0);
-            this.labelIlosciNaPaletach.Name = TextResolver.GetString(-1180401298);
+            this.labelIlosciNaPaletach.Name = StringDecoder.GetString(-1180401298);
             this.labelIlosciNaPaletach.Size = new Size(98, 29);
-            this.labelIlosciNaPaletach.Text = TextResolver.GetString(-1180401252);
+            this.labelIlosciNaPaletach.Text = StringDecoder.GetString(-1180401252);
             // 
             // labelPaletyZnacznik
             // 
             this.labelPaletyZnacznik.BackColor = Color.Ivory;
             this.labelPaletyZnacznik.Dock = DockStyle.Left;
-            this.labelPaletyZnacznik.Font = new Font(TextResolver.GetString(-1180404667), 8f, FontStyle.Regular);
+            this.labelPaletyZnacznik.Font = new Font(StringDecoder.GetString(-1180404667), 8f, FontStyle.Regular);
             this.labelPaletyZnacznik.ForeColor = Color.DarkBlue;
             this.labelPaletyZnacznik.Location = new Point(0, 0);
-            this.labelPaletyZnacznik.Name = TextResolver.GetString(-1180401270);
+            this.labelPaletyZnacznik.Name = StringDecoder.GetString(-1180401270);
             this.labelPaletyZnacznik.Size = new Size(14, 29);
             this.labelPaletyZnacznik.Visible = false;
             // 
@@ -168,7 +168,7 @@ namespace WelraVex.Pakowanie
             this.panelDol.Controls.Add(this.buttonUsluga);
             this.panelDol.Dock = DockStyle.Bottom;
             this.panelDol.Location = new Point(0, 47);
-            this.panelDol.Name = TextResolver.GetString(-1180401244);
+            this.panelDol.Name = StringDecoder.GetString(-1180401244);
             this.panelDol.Size = new Size(316, 29);
             this.panelDol.Resize += new EventHandler(this.panelDol_Resize);
             // 
@@ -179,24 +179,24 @@ namespace WelraVex.Pakowanie
             this.panelIlosc.Controls.Add(this.labelStatus);
             this.panelIlosc.Dock = DockStyle.Fill;
             this.panelIlosc.Location = new Point(109, 0);
-            this.panelIlosc.Name = TextResolver.GetString(-1180434300);
+            this.panelIlosc.Name = StringDecoder.GetString(-1180434300);
             this.panelIlosc.Size = new Size(95, 29);
             // 
             // labelIlosc
             // 
             this.labelIlosc.Dock = DockStyle.Fill;
-            this.labelIlosc.Font = new Font(TextResolver.GetString(-1180404667), 11f, FontStyle.Bold);
+            this.labelIlosc.Font = new Font(StringDecoder.GetString(-1180404667), 11f, FontStyle.Bold);
             this.labelIlosc.Location = new Point(35, 0);
-            this.labelIlosc.Name = TextResolver.GetString(-1180387610);
+            this.labelIlosc.Name = StringDecoder.GetString(-1180387610);
             this.labelIlosc.Size = new Size(60, 29);
-            this.labelIlosc.Text = TextResolver.GetString(-1180387610);
+            this.labelIlosc.Text = StringDecoder.GetString(-1180387610);
             // 
             // labelStatus
             // 
             this.labelStatus.Dock = DockStyle.Left;
-            this.labelStatus.Font = new Font(TextResolver.GetString(-1180404667), 8f, FontStyle.Regular);
+            this.labelStatus.Font = new Font(StringDecoder.GetString(-1180404667), 8f, FontStyle.Regular);
             this.labelStatus.Location = new Point(0, 0);
-            this.labelStatus.Name = TextResolver.GetString(-1180401199);
+            this.labelStatus.Name = StringDecoder.GetString(-1180401199);
             this.labelStatus.Size = new Size(35, 29);
             this.labelStatus.Text = "  ";
             // 
@@ -204,12 +204,12 @@ namespace WelraVex.Pakowanie
             // 
             this.buttonUsluga.BackColor = Color.FromArgb(192, 224, 255);
             this.buttonUsluga.Dock = DockStyle.Left;
-            this.buttonUsluga.Font = new Font(TextResolver.GetString(-1180404667), 10f, FontStyle.Bold);
+            this.buttonUsluga.Font = new Font(StringDecoder.GetString(-1180404667), 10f, FontStyle.Bold);
             this.buttonUsluga.Location = new Point(0, 0);
-            this.buttonUsluga.Name = TextResolver.GetString(-1180401206);
+            this.buttonUsluga.Name = StringDecoder.GetString(-1180401206);
             this.buttonUsluga.Size = new Size(109, 29);
             this.buttonUsluga.TabIndex = 2;
-            this.buttonUsluga.Text = TextResolver.GetString(-1180401159);
+            this.buttonUsluga.Text = StringDecoder.GetString(-1180401159);
             this.buttonUsluga.Visible = false;
             this.buttonUsluga.Click += new EventHandler(this.buttonUsluga_Click);
             // 
@@ -218,7 +218,7 @@ namespace WelraVex.Pakowanie
             this.AutoScaleMode = AutoScaleMode.None;
             this.Controls.Add(this.panelGora);
             this.Controls.Add(this.panelDol);
-            this.Name = TextResolver.GetString(-1180401132);
+            this.Name = StringDecoder.GetString(-1180401132);
             this.Size = new Size(316, 76);
             this.panelGora.ResumeLayout(false);
             this.panelPalety.ResumeLayout(false);

@@ -1,5 +1,5 @@
 using log4net;
-using WelraVex.Others.Ochroniarz;
+using static WelraVex.Others.Ochroniarz;
 using ProviderGarleLorGTExt.GarleLorWeb;
 using System;
 using System.Drawing;

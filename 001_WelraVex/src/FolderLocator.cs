@@ -4,6 +4,7 @@ using System.Text;
 using log4net;
 using System.IO;
 using System.Linq;
+using WelraVex;
 
 /// <summary>
 /// Odnajduje katalogi robocze programu.

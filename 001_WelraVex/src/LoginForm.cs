@@ -330,7 +330,7 @@ sealed class LoginForm : Form
         // earlier, so rejected credentials are never written to the settings file.
         kontroler.SetPrimaryValue(this.txbUzytkownik.Text);
         kontroler.SetSecondaryValue(this.txbKlucz.Text);
-        kontroler.ZapiszDoXML();
+        kontroler.Save();
 
         this.DialogResult = DialogResult.OK;
         this.Close();

@@ -165,7 +165,7 @@ public sealed class OrderCompletionForm : BaseScanForm
                         // the next confirmation uses it as the default.
                         Settings settings = Settings.Default;
                         settings.UI_Kompletowanie_ExportujIDrukuj_Checked = dialog.confirmCheckBox.Checked;
-                        settings.b();
+                        settings.Save();
                         this.ZatwierdzSkompletowaneZamowienie(dialog.confirmCheckBox.Checked);
                     }
                 }

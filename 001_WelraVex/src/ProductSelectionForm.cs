@@ -158,23 +158,23 @@ internal sealed class SettingsAccessor : SettingsBase
 {
     public string GetPrimaryValue()
     {
-        return base.a("SimulatorUIWstepujacegoGodloOperator");
+        return base.GetValue("SimulatorUIWstepujacegoGodloOperator");
     }
 
     public void SetPrimaryValue(string value)
     {
-        a("SimulatorUIWstepujacegoGodloOperator", value);
+        SetValue("SimulatorUIWstepujacegoGodloOperator", value);
     }
 
     public string GetSecondaryValue()
     {
         // When the stored value is missing, a fixed default is returned instead of null.
-        return base.a(StringDecoder.GetString(-1180368353)) ?? StringDecoder.GetString(-1180368331);
+        return base.GetValue(StringDecoder.GetString(-1180368353)) ?? StringDecoder.GetString(-1180368331);
     }
 
     public void SetSecondaryValue(string value)
     {
-        a(StringDecoder.GetString(-1180368353), value);
+        SetValue(StringDecoder.GetString(-1180368353), value);
     }
 
     public string GetKeyName()

@@ -2,7 +2,7 @@ using System.Runtime.CompilerServices;
 
 public sealed class SettingsStore : SettingsBase {
     public string ReadValue() {
-        string value = base.a(StringDecoder.GetString(-1180416747));
+        string value = base.GetValue(StringDecoder.GetString(-1180416747));
         if (value == null)
             value = StringDecoder.GetString(-1180403228);
         return value;
@@ -10,7 +10,7 @@ public sealed class SettingsStore : SettingsBase {
 
     public void WriteValue(string value) {
         string key = StringDecoder.GetString(-1180416747);
-        this.a(key, value.ToString());
+        this.SetValue(key, value.ToString());
     }
 
     public static SettingsStore Create() {

@@ -8,11 +8,11 @@ internal sealed class StoredValue : SettingsBase
 {
     public String GetValue()
     {
-        return base.WezWartoscKonfigu(StringDecoder.GetString(-1180310253));
+        return base.GetValue(StringDecoder.GetString(-1180310253));
     }
 
     public void SetValue(String nazwa)
     {
-        base.UstawWartoscKonfigu(StringDecoder.GetString(-1180310253), nazwa);
+        base.SetValue(StringDecoder.GetString(-1180310253), nazwa);
     }
 }

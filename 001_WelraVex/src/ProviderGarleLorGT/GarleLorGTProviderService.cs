@@ -14,8 +14,8 @@ namespace ProviderGarleLorGT
     /// </summary>
     internal class GarleLorGTProviderService : ProviderGarleLorGTExt.GarleLorWeb.GarleLorGTProvider
     {
-        private ILog m_log;
-        private char[] m_trimChars;
+        private ILog m_log = LogManager.GetLogger(typeof(GarleLorGTProviderService));
+        private char[] m_trimChars = { '/' };
 
         protected override WebResponse GetWebResponse(WebRequest request)
         {

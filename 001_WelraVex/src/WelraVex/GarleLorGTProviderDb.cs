@@ -9,7 +9,6 @@ namespace WelraVex
     using System.Text.RegularExpressions;
     using log4net;
     using ProviderGarleLorGTExt.GarleLorWeb;
-    using Properties;
 
     public class GarleLorGTProviderDb : IDisposable
     {

@@ -177,7 +177,7 @@ namespace WelraVex
                             settings.DBDirectMethodsSQLConnectionString = konfiguracja.DBDirectMethodsSQLConnectionString;
                             settings.ZamRealizujDrukujTimeout = konfiguracja.ZamRealizujDrukujTimeout;
                             // The default barcode type lives in the separate SettingsStore and is
-                            // written to disk only by sC.b() after a successful licence check.
+                            // written to disk only by sC.Save() after a successful licence check.
                             sC.WriteValue(konfiguracja.DomyslnyTypKoduKreskowego);
                         }
                         else
@@ -254,8 +254,8 @@ namespace WelraVex
                 // The display mode is set before FormMain and the cache start using the settings.
                 ScalingDefaults.SetDesignerMode(settings.InterfejsCzarnoBialy);
                 settings.FirstTimeApplicationRun = false;
-                settings.b();
-                sC.b();
+                settings.Save();
+                sC.Save();
                 FormMain.SettingsAppInstance = settings;
                 FormMain.CacheAplikacji = new MyCache(FormMain.SettingsAppInstance);
                 // Settings.Default is replaced only after the cache is built from the same

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using WelraVex.Properties;
 using ProviderGarleLorGTExt.GarleLorWeb;
 using WelraVex.Others;
 using log4net;

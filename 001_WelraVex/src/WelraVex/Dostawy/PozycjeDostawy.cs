@@ -42,7 +42,7 @@ namespace WelraVex.Dostawy
             new LayoutHelper().ApplyAutoScale(this);
             // Longer names take one extra line per item. DrawItem relies on the same setting when
             // it places the second line.
-            if (Properties.Settings.Default.DluzszeNazwyTowarow)
+            if (Settings.Default.DluzszeNazwyTowarow)
                 listBoxPozycjeAsortymentu.SetLinesPerItem(listBoxPozycjeAsortymentu.GetLinesPerItem() + 1);
         }
 
@@ -334,7 +334,7 @@ namespace WelraVex.Dostawy
                     // The server gets the whole current list as well as the new goods id. The list
                     // it sends back is merged in by PrzetworzOdpowiedzSynch, and the new line is
                     // looked up again below.
-                    DokumentPozycjaRowWS_SynchOutput pozycjeOutput = (c.PZPW_DodajPozycje(this.ZamienInputi(Pozycje), PokazywanaDostawa.Id, true, towarRow.tw_Id, true, Properties.Settings.Default.IDMagazynu, true, out error));
+                    DokumentPozycjaRowWS_SynchOutput pozycjeOutput = (c.PZPW_DodajPozycje(this.ZamienInputi(Pozycje), PokazywanaDostawa.Id, true, towarRow.tw_Id, true, Settings.Default.IDMagazynu, true, out error));
 
                     // Sprawdzanie błędu
                     if (error != String.Empty)
@@ -394,7 +394,7 @@ namespace WelraVex.Dostawy
                                 PokazywanaDostawa.Id,
                                 true,
                                 dostawaPozycja, 
-                                Properties.Settings.Default.IDMagazynu, 
+                                Settings.Default.IDMagazynu, 
                                 true,
                                 FormMain.ZalogowanyUzytkownik_ImieiNazwisko, 
                                 out error));
@@ -438,7 +438,7 @@ namespace WelraVex.Dostawy
                 if (this.PokazywanaDostawa.ReadOnly)
                     return;
 
-                Properties.Settings s = Properties.Settings.Default;
+                Settings s = Settings.Default;
 
                 using (Others.SzukanieTowaruForm f = new SzukanieTowaruForm())
                 {
@@ -612,7 +612,7 @@ namespace WelraVex.Dostawy
                             PokazywanaDostawa.Id,
                             true,
                             this.WybranaPozycjaDostawy, 
-                            Properties.Settings.Default.IDMagazynu, 
+                            Settings.Default.IDMagazynu, 
                             true,
                             FormMain.ZalogowanyUzytkownik_ImieiNazwisko, 
                             out error);
@@ -692,7 +692,7 @@ namespace WelraVex.Dostawy
                 // the symbol's bounds.
                 e.GetGraphics().DrawString(DecimalExtensions.FormatDecimal(poz.IloscMag), e.GetFont(), brush,
                     new System.Drawing.Rectangle(bounds.X - 5, bounds.Y, bounds.Width, bounds.Height), str2);
-                if (Properties.Settings.Default.DluzszeNazwyTowarow)
+                if (Settings.Default.DluzszeNazwyTowarow)
                 {
                     // With three lines per item, the full name starts one third of the way down
                     // and may run over two lines because of NoClip. With two lines, as in the else

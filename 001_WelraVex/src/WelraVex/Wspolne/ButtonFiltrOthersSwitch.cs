@@ -111,7 +111,7 @@ namespace WelraVex.Wspolne
                     if (formFiltrSc.ShowDialog() == DialogResult.OK)
                     {
                         settings.SklepFiltr = formFiltrSc.FiltrSklep;
-                        settings.Zapisz();
+                        settings.Save();
                         if (ZmianaFiltrOthersEvt != null)
                         {
                             ZmianaFiltrOthersEvt();

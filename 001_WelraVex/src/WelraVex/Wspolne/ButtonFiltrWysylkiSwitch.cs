@@ -112,7 +112,7 @@ namespace WelraVex.Wspolne
                     if (formFiltrSc.ShowDialog() == DialogResult.OK)
                     {
                         settings.TypPrzesylkiFiltr = formFiltrSc.WybranyFiltr;
-                        settings.Zapisz();
+                        settings.Save();
 
                         WyswietlZawartosc();
 

@@ -99,7 +99,7 @@ namespace WelraVex.Wspolne
 
                 // Settings are saved and the event is raised on every click, even when no mode
                 // changed.
-                settings.Zapisz();
+                settings.Save();
 
                 if (ZmianaHurtDetalEvt != null)
                 {

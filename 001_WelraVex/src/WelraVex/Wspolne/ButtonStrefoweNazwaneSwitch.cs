@@ -99,7 +99,7 @@ namespace WelraVex.Wspolne
                     settings.StrefoweNazwaneFiltr = 0;
                 }
                 
-                settings.Zapisz();
+                settings.Save();
 
                 if (ZmianaStrefoweNazwaneEvt != null)
                 {

@@ -4,4 +4,6 @@ public sealed partial class ChoiceForm : BaseScanForm
     /// Set by the button handlers before Close; Cancel also sets DialogResult.Cancel.
     /// </summary>
     public ChoiceForm.ChoiceKind choice;
+
+    public enum ChoiceKind { BrakTrybu, Detal, ColtHeavy, G1260, DowolnaSelekcja, Cancel }
 }

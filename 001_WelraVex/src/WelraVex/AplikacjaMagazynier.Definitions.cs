@@ -55,6 +55,16 @@ public delegate void TextHandler(string text);
 public delegate void BarcodeScannedHandler(string code, string symbology);
 public delegate void ExitClickHandler();
 public delegate void ProductRowAction(TowarRowWS product);
+public enum SoundEffect { Success, Information, Asterisk, Warning, WindowsExclamation, Error, Buzz, beep, Debug };
+public enum PackingOperationType { Kompletne, Problem, WymagaPaletyUkladanej, ByloNacisniecieBuAuNaPaletowanie, ByloNacisniecieBuAuNaPrawidlowaWage, ByloNacisniecieBuAuNaKomisjonuj };
+public enum PackingResult { Cancelled, Kompletacja, Odswiezenie, OrderTaken, PickingStarted, PrintRequested, ReturnedToPicking, SynchronizacjaStanow, SynchronizacjaZamowienia };
+public enum EditResult { Anuluj, Zatwierdz, Cofnij, UpdateOrder, DoPolaOdstawczego, OneTimeId, PalletId, NadajIDrukujIdentPalety };
+public enum DialogKind { None, Cleared, Packing, Shipping, UpdateOrder, UpdateStock, Zatwierdz };
+/// <summary>
+/// The choice of ChoiceDialog's two buttons; the receiving list reads the first as a delivery from
+/// a contractor and the second as an external one.
+/// </summary>
+public enum ChoiceResult { None = 0, SaveToFile = 1, SaveToServer = 2, Kontrahenta = SaveToFile, Zewnetrzne = SaveToServer };
 
 namespace WelraVex
 {

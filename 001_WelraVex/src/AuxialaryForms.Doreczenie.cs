@@ -121,7 +121,7 @@ public sealed class CourierDeliveryForm : BaseScanForm
                 System.Windows.Forms.MessageBox.Show(StringDecoder.GetString(-1180417685));
                 return;
             }
-            WelraVex.FormMain.Sound.Play(SoundEffect.Success);
+            WelraVex.FormMain.Sound.PlaySound(SoundEffect.Success);
             // The form closes with OK only after a successful update. Every failure path leaves it
             // open.
             this.DialogResult = System.Windows.Forms.DialogResult.OK;

@@ -235,4 +235,19 @@ internal sealed class BarcodeScanner : IBarcodeScannerService
     }
     #endregion
 
+    #region IBarcodeScannerService
+    event BarcodeScannedHandler IBarcodeScannerService.BarcodeScanned
+    {
+        add { zdarzenieOdczytuKreskow += value; }
+        remove { zdarzenieOdczytuKreskow -= value; }
+    }
+
+    void IBarcodeScannerService.Initialize(string settings) { WczytanieUchwytuDoCzytnika(settings); }
+
+    void IBarcodeScannerService.Start(bool option) { OdczytKoduKreskowego(option); }
+
+    void IBarcodeScannerService.Stop() { AnulujOdczytKoduKreskowego(); }
+
+    string IBarcodeScannerService.GetDeviceId() { return PobierzIDterminala(); }
+    #endregion
 }

@@ -250,9 +250,9 @@ public class BaseScanForm : Form
         if (ScalingDefaults.GetScalingEnabled() && this.m_scanner == null)
         {
             this.m_scanner = WelraVex.Program.MyDevice.pchNgeb();
-            this.m_scanner.schNgea(WelraVex.Settings.Default.DBDirectMethodsSQLConnectionString);
-            this.m_scanner.schNgea(true);
-            this.m_scanner.schNgea(new BarcodeScannedHandler(WelraVex.FormMain.Instance.m_reader_OdczytanoKodKreskowyEvt));
+            this.m_scanner.Initialize(WelraVex.Settings.Default.DBDirectMethodsSQLConnectionString);
+            this.m_scanner.Start(true);
+            this.m_scanner.BarcodeScanned += new BarcodeScannedHandler(WelraVex.FormMain.Instance.m_reader_OdczytanoKodKreskowyEvt);
         }
     }
 
@@ -260,8 +260,8 @@ public class BaseScanForm : Form
     {
         if (this.m_scanner != null)
         {
-            this.m_scanner.schNgea();
-            this.m_scanner.schNgeb(new BarcodeScannedHandler(WelraVex.FormMain.Instance.m_reader_OdczytanoKodKreskowyEvt));
+            this.m_scanner.Stop();
+            this.m_scanner.BarcodeScanned -= new BarcodeScannedHandler(WelraVex.FormMain.Instance.m_reader_OdczytanoKodKreskowyEvt);
 
             // The scanner service is also a form and is closed here only if it is still shown.
             Form scannerForm = (Form)this.m_scanner;

@@ -141,4 +141,8 @@ internal sealed class DecoderService : IBarcodeScannerService
     string serialNumber = HandHeldProducts.Embedded.Utility.UtilMethods.GetSerialNumber();
     return StringDecoder.GetString(-1180364929) + serialNumber;
   }
+
+  void IBarcodeScannerService.Start(bool option) { Connect(option); }
+
+  void IBarcodeScannerService.Stop() { Close(); }
 }

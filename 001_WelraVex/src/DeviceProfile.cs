@@ -28,6 +28,15 @@ public abstract class DeviceProfile
   #endregion Public Enums
 
   public abstract IBarcodeScannerService pchNgeb();
+
+  public abstract IOrderProcessor CreateSound();
+
+  public abstract BatteryMonitor CreateBattery();
+
+  /// <summary>
+  /// The device's reader, which also gives the device id.
+  /// </summary>
+  public abstract IBarcodeScannerService GetDeviceInfo();
   #region Public Methods
 
   public static VendorId GetVendor()

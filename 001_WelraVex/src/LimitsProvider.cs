@@ -12,4 +12,14 @@ internal sealed class LimitsProvider : BatteryMonitor
     {
         get { return false; }
     }
+
+    public override int GetLevel()
+    {
+        return Threshold;
+    }
+
+    public override bool IsCharging()
+    {
+        return Enabled;
+    }
 }

@@ -580,6 +580,12 @@ internal sealed class MainForm2 : Form, IBarcodeScannerService
 
     }
 
+    void IBarcodeScannerService.Initialize(string settings) { ShowScanner(settings); }
+
+    void IBarcodeScannerService.Start(bool option) { SetEnabled(option); }
+
+    string IBarcodeScannerService.GetDeviceId() { return GetName(); }
+
     private void LoadData(object sender, EventArgs e)
     {
         try

@@ -466,7 +466,7 @@ public sealed class PickingForm2 : ScannerBaseControl
             }
             else if (Settings.Default.KompletacjaOstrzezGdyTowaruBrakNaLiscie)
             {
-                FormMain.Sound.nchNgea(SoundEffect.Asterisk);
+                FormMain.Sound.PlaySound(SoundEffect.Asterisk);
                 MessageBox.Show("Towaru " + product.tw_Symbol + " - " + product.tw_Nazwa, "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
             }
         }

@@ -25,6 +25,16 @@ internal sealed class PowerStatusHelper : BatteryMonitor
         }
     }
 
+    public override int GetLevel()
+    {
+        return BatteryPercent;
+    }
+
+    public override bool IsCharging()
+    {
+        return IsOnExternalPower;
+    }
+
     public bool IsOnExternalPower
     {
         get

@@ -146,7 +146,7 @@ public sealed class ScanCodesForm : BaseScanForm
             if (ObiektZKodemKreskowym != null)
             {
                 MessageDeduplicator.ShowMessageOnce("Kod był już wcześniej zeskanowany!");
-                FormMain.Sound.Play(SoundEffect.Error);
+                FormMain.Sound.PlaySound(SoundEffect.Error);
                 return;
             }
 
@@ -159,7 +159,7 @@ public sealed class ScanCodesForm : BaseScanForm
                 if (al_JuzZeskanowane.Contains(kod))
                 {
                     MessageDeduplicator.ShowMessageOnce("Kod był na tym dokumencie już wcześniej zeskanowany!");
-                    FormMain.Sound.Play(SoundEffect.Warning);
+                    FormMain.Sound.PlaySound(SoundEffect.Warning);
                     return;
                 }
 

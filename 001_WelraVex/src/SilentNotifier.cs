@@ -14,7 +14,7 @@ internal sealed class SilentNotifier : IOrderProcessor
   /// <summary>
   /// This method does nothing for every effect value.
   /// </summary>
-  public void nchNgea(SoundEffect a)
+  public void PlaySound(SoundEffect a)
   {
   }
 }

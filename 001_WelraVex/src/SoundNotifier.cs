@@ -29,7 +29,7 @@ internal sealed class SoundNotifier : IOrderProcessor
   /// Each effect value plays its own fixed sequence of files. Any value other than Warning,
   /// Information or Debug plays nothing.
   /// </summary>
-  public void nchNgea(SoundEffect effect)
+  public void PlaySound(SoundEffect effect)
   {
     if (effect == SoundEffect.Warning)
     {

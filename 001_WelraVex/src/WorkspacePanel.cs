@@ -68,7 +68,7 @@ public sealed class WorkspacePanel : ScannerBaseControl
 			{
 				// Products cannot be handled from the menu, so a buzz and a warning are given
 				// instead.
-				FormMain.Sound.Play(SoundEffect.Buzz);
+				FormMain.Sound.PlaySound(SoundEffect.Buzz);
 				MessageBox.Show("Towar nie nadaje się do obsługi dokumentu:\nnr33wcPphriMmaw0VIDWzxYoEv8Hpc", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
 			}
 			else if (obiektZKodemKreskowym2 is KuwPoleOdstwczeWS)

@@ -47,7 +47,7 @@ internal delegate void PaintItemHandler(object sender, ItemPaintEventArgs e, Bru
 /// <summary>
 /// Start takes a flag that the shown implementation ignores. Initialize must run before Start.
 /// </summary>
-public interface IBarcodeScannerService { event BarcodeScannedHandler BarcodeScanned; void Initialize(string settings); void Start(bool option); }
+public interface IBarcodeScannerService { event BarcodeScannedHandler BarcodeScanned; void Initialize(string settings); void Start(bool option); void Stop(); string GetDeviceId(); }
 internal delegate void ItemHandler(HighlightPanel panel);
 public delegate void ProductRowHandler(TowarRowWS product);
 public delegate void ProductRowTextHandler(TowarRowWS product, string text);

@@ -178,9 +178,9 @@ namespace WelraVex
                     // Each device object is created in its own try so one failing device does not
                     // prevent the others. On failure the field stays null, and later uses of
                     // Reader, Sound or Battery will then throw.
-                    Reader = Program.MyDevice.CreateBarcodeReader();
-                    Reader.SetConnectionString(Settings.Default.DBDirectMethodsSQLConnectionString);
-                    Reader.SetEnabled(true);
+                    Reader = Program.MyDevice.pchNgeb();
+                    Reader.Initialize(Settings.Default.DBDirectMethodsSQLConnectionString);
+                    Reader.Start(true);
                 }
                 catch (Exception _ex)
                 {
@@ -244,7 +244,7 @@ namespace WelraVex
 
                 // Subscribing here rather than in the constructor means scans only arrive once the
                 // form is loading; if Reader is null this throws and the rest of Load is skipped.
-                Reader.AddBarcodeScanned(new BarcodeScannedHandler(m_reader_OdczytanoKodKreskowyEvt));
+                Reader.BarcodeScanned += new BarcodeScannedHandler(m_reader_OdczytanoKodKreskowyEvt);
 
 
                 // The scaling setting chooses between true full screen and a scaled window;
@@ -405,7 +405,7 @@ namespace WelraVex
                 if (false == ScalingDefaults.GetScalingEnabled())
                 {
                     Reader.Stop();
-                    Reader.RemoveBarcodeScanned(new BarcodeScannedHandler(m_reader_OdczytanoKodKreskowyEvt));
+                    Reader.BarcodeScanned -= new BarcodeScannedHandler(m_reader_OdczytanoKodKreskowyEvt);
                     WindowNative.ExitFullScreen(this);
                 }
             }
@@ -447,7 +447,7 @@ namespace WelraVex
                 if (false == ScalingDefaults.GetScalingEnabled())
                 {
                     Reader.Stop();
-                    Reader.RemoveBarcodeScanned(new BarcodeScannedHandler(m_reader_OdczytanoKodKreskowyEvt));
+                    Reader.BarcodeScanned -= new BarcodeScannedHandler(m_reader_OdczytanoKodKreskowyEvt);
                     // Timer shutdown happens only in the no-scaling branch; with scaling on, the
                     // battery timer keeps running until the form is disposed.
                     timer_Battery.Enabled = false;

@@ -274,7 +274,7 @@ namespace WelraVex
             path = path.Replace("file:\\", "");
 
             // A null device identifier is treated as empty, so the report text is still built.
-            string str = Program.MyDevice.pchNgea().schNgea() ?? string.Empty;
+            string str = Program.MyDevice.GetDeviceInfo().GetDeviceId() ?? string.Empty;
             string str1 = string.Concat(Program.ServerNIP, str, "  UŻY:  ", FormMain.ZalogowanyUzytkownik_ImieiNazwisko);
             pf.Debug(string.Concat("trwaloscpodrozyciaPodGravitasem wysłanie pliku", path, "   z dodatkowymi dokładnymi danymi ", str1));
             ActionDialog d = new ActionDialog(path, Program.m_fullSoftwareName, str1);
@@ -321,7 +321,7 @@ namespace WelraVex
         public bool SprawdzLicencje(Settings appSettings, DateTime serverDateTime)
         {
             string str = string.Empty;
-            str = Program.MyDevice.pchNgea().schNgea();
+            str = Program.MyDevice.GetDeviceInfo().GetDeviceId();
             str = string.Concat(Program.ServerNIP, str);
             // The revocation check runs at most once every 7 days. It also runs when the stored
             // time lies in the future, which happens when the device clock was set back. Example:
@@ -384,7 +384,7 @@ namespace WelraVex
         public void OdswiezLicencje(Settings appSettings, DateTime serverDateTime)
         {
             string str = string.Empty;
-            str = Program.MyDevice.pchNgea().schNgea();
+            str = Program.MyDevice.GetDeviceInfo().GetDeviceId();
             str = string.Concat(Program.ServerNIP, str);
             // Unlike the startup check, the revocation check here runs every time, with no 7-day
             // limit.
@@ -405,7 +405,7 @@ namespace WelraVex
         public void WyswietlLicencje(Settings appSettings, DateTime serverDateTime)
         {
             string str = string.Empty;
-            str = Program.MyDevice.pchNgea().schNgea();
+            str = Program.MyDevice.GetDeviceInfo().GetDeviceId();
             str = string.Concat(Program.ServerNIP, str);
             if (appSettings.LastDeprecatedCheckTime.AddDays(7) < DateTime.Now || appSettings.LastDeprecatedCheckTime > DateTime.Now)
             {

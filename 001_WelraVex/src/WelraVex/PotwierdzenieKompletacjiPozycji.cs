@@ -259,7 +259,7 @@ namespace WelraVex
                 }
                 if (towar.tw_Id != this.zawartosc.TowarId)
                 {
-                    FormMain.Sound.nchNgea(SoundEffect.Error);
+                    FormMain.Sound.PlaySound(SoundEffect.Error);
                     MessageDeduplicator.ShowMessageOnce("zeskanowano towar " + towar.tw_Symbol + "", "ERROR KOMPLETACJI", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand, System.Windows.Forms.MessageBoxDefaultButton.Button1);
                     return;
                 }
@@ -292,7 +292,7 @@ namespace WelraVex
                 // rather than counted as 5.
                 if (this.licznik + num2 > num3)
                 {
-                    FormMain.Sound.nchNgea(SoundEffect.Error);
+                    FormMain.Sound.PlaySound(SoundEffect.Error);
                     MessageDeduplicator.ShowMessageOnce("zeskanowano dodatkowy towar " + towar.tw_Symbol + "", "OSTRZEŻENIE", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk, System.Windows.Forms.MessageBoxDefaultButton.Button1);
                     return;
                 }
@@ -358,7 +358,7 @@ namespace WelraVex
                 {
                     if (!this.zawartosc.NrKuwety.Contains(kuweta.NrKuwety))
                     {
-                        FormMain.Sound.nchNgea(SoundEffect.Error);
+                        FormMain.Sound.PlaySound(SoundEffect.Error);
                         MessageDeduplicator.ShowMessageOnce("zeskanowano kuwetę " + kuweta.NrKuwety + "", "ERROR KOMPLETACJI", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand, System.Windows.Forms.MessageBoxDefaultButton.Button1);
                     }
                     else
@@ -369,12 +369,12 @@ namespace WelraVex
                         // counted reports 1 extra.
                         if ((decimal)num - this.licznik > decimal.Zero)
                         {
-                            FormMain.Sound.nchNgea(SoundEffect.Error);
+                            FormMain.Sound.PlaySound(SoundEffect.Error);
                             MessageDeduplicator.ShowMessageOnce("Nie zliczyłeś jeszcze " + DecimalExtensions.FormatDecimal((decimal)num - this.licznik) + "", "OSTRZEŻENIE", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk, System.Windows.Forms.MessageBoxDefaultButton.Button1);
                         }
                         else if ((decimal)num - this.licznik < decimal.Zero)
                         {
-                            FormMain.Sound.nchNgea(SoundEffect.Error);
+                            FormMain.Sound.PlaySound(SoundEffect.Error);
                             MessageDeduplicator.ShowMessageOnce("zeskanowano dodatkowy towar " + DecimalExtensions.FormatDecimal(this.licznik - (decimal)num) + "", "OSTRZEŻENIE", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk, System.Windows.Forms.MessageBoxDefaultButton.Button1);
                         }
                         else if (this.licznik == (decimal)num && this.zawartosc.NrKuwety.Contains(kuweta.NrKuwety))

@@ -183,7 +183,7 @@ namespace WelraVex
                     // changed, so the line keeps its earlier state.
                     if (iloscSkanowana > maxIloscPodpowiedzi)
                     {
-                        FormMain.Sound.Play(SoundEffect.beep);
+                        FormMain.Sound.PlaySound(SoundEffect.beep);
                         MessageBox.Show("Zbyt duża ilość zeskanowana dla towaru " + towarWithByKod.tw_Symbol + " czy chcesz tylko potwierdzić skan powyżej pozycji na zamówieniu?", "Komunikat", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
                         return false;
                     }

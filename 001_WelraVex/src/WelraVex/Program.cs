@@ -146,8 +146,8 @@ namespace WelraVex
                 {
                     if (fm != null && fm.Reader != null)
                     {
-                        log.Info("Wywołanie 'fm.Reader.schNgea()'!");
-                        fm.Reader.schNgea();
+                        log.Info("Wywołanie 'fm.Reader.Stop()'!");
+                        fm.Reader.Stop();
                     }
                 }
                 catch (Exception ex)

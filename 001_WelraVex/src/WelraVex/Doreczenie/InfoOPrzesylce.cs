@@ -250,7 +250,7 @@ namespace WelraVex.Doreczenie
                 {
                     // A sound rather than a message box warns the user that no shipment accepted
                     // for hand-over is displayed.
-                    FormMain.Sound.nchNgea(SoundEffect.WindowsExclamation); // Coś jest nie tak ...
+                    FormMain.Sound.PlaySound(SoundEffect.WindowsExclamation); // Coś jest nie tak ...
                     return;
                 }
                 if (PrzekazKurierowiEvt != null)

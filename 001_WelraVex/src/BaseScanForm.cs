@@ -93,7 +93,7 @@ public class BaseScanForm : Form
             {
                 if (control is ScannerBaseControl) {
                     m_formDodatkowa = control as ScannerBaseControl;
-                    m_formDodatkowa.ZhNgea(FormMain.Instance);               
+                    m_formDodatkowa.SetMainForm(FormMain.Instance);               
                 }                    
             }
         }
@@ -196,7 +196,7 @@ public class BaseScanForm : Form
 
             if (m_formDodatkowa != null)
             {
-                m_formDodatkowa.ZhNgea(sender, e);
+                m_formDodatkowa.PodczasNacisnieciaPrzyciskuNaKontroleFormularza(sender, e);
             }
             else
             {

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using ProviderGarleLorGTExt.GarleLorWeb;
 using ProviderGarleLorGTExt;
-using Biuroster;
 using System.Drawing.Printing;
 using System.Xml.Serialization;
 using log4net;

@@ -825,7 +825,7 @@ public sealed class DateAmountEntry : ScannerBaseControl
     /// moves to the next visible box after the focused one. If there is none, and one of this
     /// panel's boxes has focus, Enter raises Submitted instead.
     /// </summary>
-    public override void ZhNgea(object sender, KeyEventArgs e)
+    public override void PodczasNacisnieciaPrzyciskuNaKontroleFormularza(object sender, KeyEventArgs e)
     {
         TextBox textBox_toFocus = null;
 

@@ -3,7 +3,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Runtime.CompilerServices;
-using BiurosterControlsCFExt;
 
 #region Panels
 /// <summary>

@@ -1059,7 +1059,7 @@ public sealed class PackingItemForm : ScannerBaseControl
         }
     }
 
-    public override void KeyDownMy(object sender, KeyEventArgs e)
+    public override void PodczasNacisnieciaPrzyciskuNaKontroleFormularza(object sender, KeyEventArgs e)
     {
         try
         {
@@ -1078,7 +1078,7 @@ public sealed class PackingItemForm : ScannerBaseControl
             }
             else
             {
-                base.KeyDownMy(sender, e);
+                base.PodczasNacisnieciaPrzyciskuNaKontroleFormularza(sender, e);
             }
         }
         catch (Exception ex)

@@ -89,12 +89,12 @@ public sealed class PickingForm : ScannerBaseControl
 
             if (obiektBazodanowy is ProviderGarleLorGTExt.GarleLorWeb.OperatorRowWS)
             {
-                GetFormMain().ZalogowanyUzytkownik = (ProviderGarleLorGTExt.GarleLorWeb.OperatorRowWS)obiektBazodanowy;
+                GetMainForm().ZalogowanyUzytkownik = (ProviderGarleLorGTExt.GarleLorWeb.OperatorRowWS)obiektBazodanowy;
             }
             else
                 if (obiektBazodanowy is ProviderGarleLorGTExt.GarleLorWeb.WylogowanieRowWS)
                 {
-                    GetFormMain().Wylogowanie = (ProviderGarleLorGTExt.GarleLorWeb.WylogowanieRowWS)obiektBazodanowy;
+                    GetMainForm().Wylogowanie = (ProviderGarleLorGTExt.GarleLorWeb.WylogowanieRowWS)obiektBazodanowy;
                 }
                 else
                     if (obiektBazodanowy is ProviderGarleLorGTExt.GarleLorWeb.KuwPoleOdstwczeWS)

@@ -982,7 +982,7 @@ public sealed class PickingForm2 : ScannerBaseControl
         }
     }
 
-    public override void ZhNgea(object sender, KeyEventArgs e)
+    public override void PodczasNacisnieciaPrzyciskuNaKontroleFormularza(object sender, KeyEventArgs e)
     {
         try
         {
@@ -998,7 +998,7 @@ public sealed class PickingForm2 : ScannerBaseControl
             }
             else
             {
-                base.ZhNgea(sender, e);
+                base.PodczasNacisnieciaPrzyciskuNaKontroleFormularza(sender, e);
             }
         }
         catch (Exception exception)

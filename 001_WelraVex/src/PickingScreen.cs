@@ -1149,7 +1149,7 @@ public sealed class PickingScreen : ScannerBaseControl {
 	/// handlers. While the confirmation panel is open, all other keys go to it instead of the base
 	/// navigation.
 	/// </summary>
-	public override void ZhNgea( object sender, System.Windows.Forms.KeyEventArgs e ) {
+	public override void PodczasNacisnieciaPrzyciskuNaKontroleFormularza( object sender, System.Windows.Forms.KeyEventArgs e ) {
 		try {
 			NumericInputParser parser = new NumericInputParser();
 			if( parser.IsScannerKey( e ) )
@@ -1158,7 +1158,7 @@ public sealed class PickingScreen : ScannerBaseControl {
 				this.confirmation.KeyDownMy( e );
 			}
 			else {
-				base.ZhNgea( sender, e );
+				base.PodczasNacisnieciaPrzyciskuNaKontroleFormularza( sender, e );
 			}
 		}
 		catch( System.Exception ex ) {

@@ -361,7 +361,7 @@ public sealed class RecordEntryPanel : ScannerBaseControl
   /// Key handler for the section. Enter moves focus to the next field. Enter in a field with no
   /// next one raises submitted. Escape cancels.
   /// </summary>
-  public override void ZhNgea(object sender, KeyEventArgs e)
+  public override void PodczasNacisnieciaPrzyciskuNaKontroleFormularza(object sender, KeyEventArgs e)
   {
     try
     {

@@ -49,6 +49,16 @@ public class ScannerBaseControl : UserControl, IKompletacjaView
         set { mainForm = value; }
     }
 
+    public FormMain GetMainForm()
+    {
+        return MainForm;
+    }
+
+    public void SetMainForm(FormMain form)
+    {
+        MainForm = form;
+    }
+
     /// <summary>
     /// Each call builds a new client and provider; nothing is cached between calls.
     /// </summary>
@@ -147,7 +157,7 @@ public class ScannerBaseControl : UserControl, IKompletacjaView
             // The main form is passed on before the panel is shown, so its handlers can reach it.
             if (panel is IKompletacjaView)
             {
-                ((IKompletacjaView)panel).MainForm = MainForm;
+                ((IKompletacjaView)panel).SetMainForm(MainForm);
             }
 
             if (activePanel != null)

@@ -27,7 +27,7 @@ public enum WarehouseOperation { Deklaracja = 10, Rozwoz = 20, Przyjecie = 30, K
 /// Views receive scanned codes already trimmed by the scanner service, along with the symbology
 /// name as text.
 /// </summary>
-public interface IKompletacjaView { void OdczytanoKodKreskowy(string code, string symbology); void OnKeyDown(object sender, KeyEventArgs e); FormMain GetMainForm(); void SetMainForm(FormMain form); void KomponentWybranoZMenu(); }
+public interface IKompletacjaView { void OdczytanoKodKreskowy(string code, string symbology); void PodczasNacisnieciaPrzyciskuNaKontroleFormularza(object sender, KeyEventArgs e); FormMain GetMainForm(); void SetMainForm(FormMain form); void KomponentWybranoZMenu(); }
 public delegate void StartRequested();
 public delegate void StopRequested();
 public delegate void ResetRequested();

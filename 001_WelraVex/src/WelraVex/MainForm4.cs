@@ -92,7 +92,7 @@ public sealed class MainForm4 : ScannerBaseControl
 			}
 			if (obj is OperatorRowWS)
 			{
-				ZhNgea().ZalogowanyUzytkownik = (OperatorRowWS)(object)obj;
+				GetMainForm().ZalogowanyUzytkownik = (OperatorRowWS)(object)obj;
 			}
 			else if (obj is WylogowanieRowWS)
 			{
@@ -114,7 +114,7 @@ public sealed class MainForm4 : ScannerBaseControl
 	{
 		try
 		{
-			if (ZhNgea().ZalogowanyUzytkownik != null)
+			if (GetMainForm().ZalogowanyUzytkownik != null)
 			{
 				ShowPanel(mainMenu);
 				return;
@@ -134,7 +134,7 @@ public sealed class MainForm4 : ScannerBaseControl
 		{
 			// Every menu action checks for a logged-in operator first and then the permission for
 			// that module. UprawnionyKomunikat returning false means the panel is not opened.
-			if (ZhNgea().ZalogowanyUzytkownik != null)
+			if (GetMainForm().ZalogowanyUzytkownik != null)
 			{
 				if (!FormMain.Ochrona.UprawnionyKomunikat((Others.Ochroniarz.Permission)2050100))
 				{
@@ -161,7 +161,7 @@ public sealed class MainForm4 : ScannerBaseControl
 	{
 		try
 		{
-			if (ZhNgea().ZalogowanyUzytkownik != null)
+			if (GetMainForm().ZalogowanyUzytkownik != null)
 			{
 				if (!FormMain.Ochrona.UprawnionyKomunikat((Others.Ochroniarz.Permission)2070100))
 				{
@@ -186,7 +186,7 @@ public sealed class MainForm4 : ScannerBaseControl
 	{
 		try
 		{
-			if (ZhNgea().ZalogowanyUzytkownik != null)
+			if (GetMainForm().ZalogowanyUzytkownik != null)
 			{
 				if (!FormMain.Ochrona.UprawnionyKomunikat((Others.Ochroniarz.Permission)2020100))
 				{
@@ -211,7 +211,7 @@ public sealed class MainForm4 : ScannerBaseControl
 	{
 		try
 		{
-			if (ZhNgea().ZalogowanyUzytkownik != null)
+			if (GetMainForm().ZalogowanyUzytkownik != null)
 			{
 				if (!FormMain.Ochrona.UprawnionyKomunikat((Others.Ochroniarz.Permission)2030100))
 				{
@@ -236,7 +236,7 @@ public sealed class MainForm4 : ScannerBaseControl
 	{
 		try
 		{
-			if (ZhNgea().ZalogowanyUzytkownik != null)
+			if (GetMainForm().ZalogowanyUzytkownik != null)
 			{
 				if (!FormMain.Ochrona.UprawnionyKomunikat((Others.Ochroniarz.Permission)2060100))
 				{
@@ -261,7 +261,7 @@ public sealed class MainForm4 : ScannerBaseControl
 	{
 		try
 		{
-			if (ZhNgea().ZalogowanyUzytkownik != null)
+			if (GetMainForm().ZalogowanyUzytkownik != null)
 			{
 				if (!FormMain.Ochrona.UprawnionyKomunikat((Others.Ochroniarz.Permission)2040100))
 				{
@@ -409,7 +409,7 @@ public sealed class MainForm4 : ScannerBaseControl
 			titleButton.Text = ((logout != null) ? logout.Nazwa : Program.m_fullSoftwareName);
 			Text = Program.m_fullSoftwareName;
 			welcomePanel.Visible = true;
-			ZhNgea().ZalogowanyUzytkownik = null;
+			GetMainForm().ZalogowanyUzytkownik = null;
 			if (activePanel != null)
 			{
 				activePanel.Visible = false;
@@ -432,9 +432,9 @@ public sealed class MainForm4 : ScannerBaseControl
 	{
 		try
 		{
-			// ZhNgea is updated first and the base class last, so the base sees settings the child
+			// The main form is updated first and the base class last, so the base sees settings the child
 			// controls have already applied.
-			ZhNgea().ZastosujUstawieniaWyswietlania(settings);
+			GetMainForm().ZastosujUstawieniaWyswietlania(settings);
 			mainMenu.ZastosujUstawieniaWyswietlania(settings);
 			welcomePanel.ZastosujUstawieniaWyswietlania(settings);
 			base.ZastosujUstawieniaWyswietlania(settings);

@@ -1,6 +1,5 @@
 using log4net;
 using ProviderGarleLorGTExt.GarleLorWeb;
-using ProviderGarleLorGTExt.Utils;
 using System;
 using System.Drawing;
 using System.IO;

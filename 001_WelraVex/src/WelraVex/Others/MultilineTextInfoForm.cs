@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using WelraVex.Libraries;
 using ProviderGarleLorGTExt.GarleLorWeb;
 using log4net;
 

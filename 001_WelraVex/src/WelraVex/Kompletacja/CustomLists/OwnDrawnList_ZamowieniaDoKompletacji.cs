@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Linq;
 using log4net;
 using ProviderGarleLorGTExt.GarleLorWeb;
-using BiurosterControlsCFExt.Misc;
 
 namespace WelraVex.Kompletacja.CustomLists
 {

@@ -40,8 +40,8 @@ public sealed class ContractorPickerForm : BaseScanForm
         this.listaKontrahentow.Name = "listaKontrahentow";
         this.listaKontrahentow.Size = new System.Drawing.Size(240, 300);
         this.listaKontrahentow.TabIndex = 0;
-        this.listaKontrahentow.buttonOKClickedEvt += new CancelRequested(this.listaKontrahentow_buttonOKClickedEvt);
-        this.listaKontrahentow.buttonAnulujClickedEvt += new ConfirmRequested(this.listaKontrahentow_buttonAnulujClickedEvt);
+        this.listaKontrahentow.buttonOKClickedEvt += new ConfirmRequested(this.listaKontrahentow_buttonOKClickedEvt);
+        this.listaKontrahentow.buttonAnulujClickedEvt += new CancelRequested(this.listaKontrahentow_buttonAnulujClickedEvt);
         // 
         // ContractorPickerForm
         // 

@@ -365,8 +365,7 @@ public sealed class DeliveryLinesForm : BaseScanForm
         // 
         // linesList
         // 
-        this.linesList.SetSelectionBackColor(Color.LightYellow);
-        this.linesList.SetOwnerDrawEnabled(true);
+        this.linesList.SetSelectionColor(Color.LightYellow);
         this.linesList.BackColor = System.Drawing.Color.PaleGoldenrod;
         this.linesList.Dock = System.Windows.Forms.DockStyle.Fill;
         this.linesList.Font = new System.Drawing.Font(StringDecoder.GetString(-1180404667), 10F, System.Drawing.FontStyle.Bold);

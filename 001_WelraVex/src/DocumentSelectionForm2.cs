@@ -38,7 +38,6 @@ public sealed class DocumentSelectionForm2 : BaseScanForm
         // lbxZamowienia
         // 
         this.lbxZamowienia.SetAlternateColor(System.Drawing.Color.LightYellow);
-        this.lbxZamowienia.SetRandomForegroundColors(true);
         this.lbxZamowienia.BackColor = System.Drawing.Color.Azure;
         this.lbxZamowienia.Dock = System.Windows.Forms.DockStyle.Fill;
         this.lbxZamowienia.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Bold);
@@ -182,7 +181,7 @@ public sealed class DocumentSelectionForm2 : BaseScanForm
                 System.Windows.Forms.MessageBox.Show("Wystąpił BŁĄD podczas przetwarzania operacji na serwerze: " + errorMsg);
                 return;
             }
-            this.lbxZamowienia.WczytanoListeZamowienRezerwacji(this.documents);
+            this.lbxZamowienia.SetItems(this.documents);
         }
         catch (Exception ex)
         {

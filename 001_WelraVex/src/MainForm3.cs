@@ -77,11 +77,11 @@ public sealed class MainForm3 : BaseScanForm
         this.cancelButton.Click += new System.EventHandler(this.btWstecz);
 
         this.PrintListControl1.AutoWidth = true;
-        this.PrintListControl1.BackColorFocused = System.Drawing.Color.LightYellow;
+        this.PrintListControl1.SetSelectionColor(System.Drawing.Color.LightYellow);
         this.PrintListControl1.BackColor = System.Drawing.Color.PaleGoldenrod;
         this.PrintListControl1.Dock = System.Windows.Forms.DockStyle.Fill;
         this.PrintListControl1.Font = new System.Drawing.Font("Tahoma", 10, System.Drawing.FontStyle.Bold);
-        this.PrintListControl1.ItemHeight = 2;
+        this.PrintListControl1.SetLinesPerItem(2);
         this.PrintListControl1.Items = new object[] {
         };
         this.PrintListControl1.Location = new System.Drawing.Point(0, 22);
@@ -264,12 +264,12 @@ public sealed class MainForm3 : BaseScanForm
                 // With longer product names the full name starts a third of the row height down so
                 // it can run over more lines (NoClip); otherwise it starts at half height and
                 // stays on one line (NoWrap).
-                rect.Y += (PrintListControl1.ItemHeight / 3) + 1;
+                rect.Y += (PrintListControl1.GetItemHeight() / 3) + 1;
                 e.GetGraphics().DrawString(dataRow.TowarNazwaPelna, normal, brush, rect, LayoutHelper.GetCachedFormat(StringFormatFlags.NoClip));
             }
             else
             {
-                rect.Y += (PrintListControl1.ItemHeight / 2) + 1;
+                rect.Y += (PrintListControl1.GetItemHeight() / 2) + 1;
                 e.GetGraphics().DrawString(dataRow.TowarNazwaPelna, normal, brush, rect, LayoutHelper.GetCachedFormat(StringFormatFlags.NoWrap));
             }
         }

@@ -603,7 +603,7 @@ public sealed class OrderPickingPanel : UserControl
 
 	private ClearRequested orderCancelled;
 
-	private log4net.ILog log = LogManager.GetLogger(typeof(InfoOKuwecie));
+	private log4net.ILog log = LogManager.GetLogger(typeof(OrderPickingPanel));
 
 	public DokumentRowWS_Kompletacja CurrentOrder;
 

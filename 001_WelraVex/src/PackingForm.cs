@@ -12,7 +12,7 @@ public sealed class PackingForm : BaseScanForm
     /// <summary>
     /// Panel z informacjami o kuwecie
     /// </summary>
-    public WelraVex.InfoOKuwecie InfoPanel;
+    public OrderPickingPanel InfoPanel;
 
     /// <summary>
     /// Wynik zamknięcia formularza
@@ -30,17 +30,15 @@ public sealed class PackingForm : BaseScanForm
 
     private void InitializeComponent()
     {
-        this.InfoPanel = new WelraVex.InfoOKuwecie();
+        this.InfoPanel = new OrderPickingPanel();
         this.SuspendLayout();
         this.InfoPanel.Dock = DockStyle.Fill;
         this.InfoPanel.Location = new System.Drawing.Point(0, 0);
         this.InfoPanel.Name = StringDecoder.GetString(-1180432151);
         this.InfoPanel.Size = new System.Drawing.Size(320, 300);
         this.InfoPanel.TabIndex = 0;
-        this.InfoPanel.RozkazanoWydrukiEvt += new ClearRequested(this.OnPrintRequested);
-        this.InfoPanel.RozpoczecieKompletacjiEvt += new CompletionDocumentCallback(this.OnPickingStarted);
-        this.InfoPanel.PrzywrocenieDoKompletacjiEvt += new PickingDocumentCallback(this.OnReturnedToPicking);
-        this.InfoPanel.PrzejtoZamowienieEvt += new PackingDocumentCallback(this.OnOrderTaken);
+        this.InfoPanel.AddOrderCancelledHandler(new ClearRequested(this.OnPrintRequested));
+        this.InfoPanel.AddOrderChangedHandler(new PackingDocumentCallback(this.OnOrderTaken));
         this.AutoScaleMode = AutoScaleMode.None;
         this.ClientSize = new System.Drawing.Size(320, 300);
         this.ControlBox = false;
@@ -90,7 +88,7 @@ public sealed class PackingForm : BaseScanForm
     /// </summary>
     public void ApplyDeliveryField(KuwPoleOdstwczeWS field)
     {
-        this.InfoPanel.LoadContainer(field);
+        this.InfoPanel.LoadOrder(field);
     }
 
     private void OnOrderTaken(DokumentRowWS_Kompletacja document)

@@ -22,7 +22,7 @@ internal sealed class PaintRelay : OwnerDrawItemBase<object>
   /// <summary>
   /// A null handler list means no subscriber, so the item is skipped rather than drawn by default.
   /// </summary>
-  protected override void PaintItem(object item, ItemPaintEventArgs args, Brush brush, Rectangle bounds)
+  protected override void DrawItemContent(object item, ItemPaintEventArgs args, Brush brush, Rectangle bounds)
   {
     if (this.painting == null)
       return;

@@ -82,7 +82,7 @@ public sealed class PalletItemsForm : BaseScanForm
         // 
         // myDataGrid
         // 
-        this.myDataGrid.SetItemBackColor(System.Drawing.Color.LightYellow);
+        this.myDataGrid.SetSelectionColor(System.Drawing.Color.LightYellow);
         this.myDataGrid.SetShowGridLines(true);
         this.myDataGrid.BackColor = System.Drawing.Color.PaleGoldenrod;
         this.myDataGrid.Dock = System.Windows.Forms.DockStyle.Fill;

@@ -78,8 +78,7 @@ public sealed class PalletPickForm : BaseScanForm
         // 
         // numerKodKreskowyControlKod
         // 
-        this.numerKodKreskowyControlKod.SetSelectionBackColor(System.Drawing.Color.LightYellow);
-        this.numerKodKreskowyControlKod.SetOwnerDraw(true);
+        this.numerKodKreskowyControlKod.SetSelectionColor(System.Drawing.Color.LightYellow);
         this.numerKodKreskowyControlKod.BackColor = System.Drawing.Color.PaleGoldenrod;
         this.numerKodKreskowyControlKod.Dock = System.Windows.Forms.DockStyle.Fill;
         this.numerKodKreskowyControlKod.Font = new System.Drawing.Font("Arial", 10F, System.Drawing.FontStyle.Bold);

@@ -44,8 +44,8 @@ public sealed class PositionPickerForm : BaseScanForm
         // 
         // listView_LinieDokumentu
         // 
-        this.listView_LinieDokumentu.SetHighlightColor(Color.LightYellow);
-        this.listView_LinieDokumentu.SetDrawSeparators(true);
+        this.listView_LinieDokumentu.SetSelectionColor(Color.LightYellow);
+        this.listView_LinieDokumentu.SetShowGridLines(true);
         this.listView_LinieDokumentu.BackColor = Color.PaleGoldenrod;
         this.listView_LinieDokumentu.Dock = DockStyle.Fill;
         this.listView_LinieDokumentu.Font = new Font(StringDecoder.GetString(-1180404667), 10F, FontStyle.Bold);

@@ -262,7 +262,7 @@ public sealed class ScanCodesForm : BaseScanForm
 
     void Pokaz()
     {
-        LabelPozycja.updateData(al_JuzZeskanowane.ToArray());
+        LabelPozycja.SetItems(al_JuzZeskanowane.ToArray());
 
         LabelPozycja_Tytul.Text = "Lista skanowanych: " + al_JuzZeskanowane.Count + " z " + DecimalExtensions.FormatDecimal(ilosc);
     }
@@ -341,7 +341,6 @@ public sealed class ScanCodesForm : BaseScanForm
         // LabelPozycja
         // 
         this.LabelPozycja.SetSelectionColor(Color.LightYellow);
-        this.LabelPozycja.SetMultiLine(true);
         this.LabelPozycja.BackColor = Color.Azure;
         this.LabelPozycja.Dock = DockStyle.Fill;
         this.LabelPozycja.Font = new Font(StringDecoder.GetString(-1180404667), 16f, FontStyle.Bold);

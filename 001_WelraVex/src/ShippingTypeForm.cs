@@ -136,7 +136,7 @@ public sealed class ShippingTypeForm : BaseScanForm
             }
 
                 // WYPELNIENIE TYPOW WYSYLEK DO PRZEGLADARKI
-            ucComboBoxWysylki.WstawZrodloDanych(typyWysylek.ToArray());
+            ucComboBoxWysylki.SetItems(typyWysylek.ToArray());
 
                 // WSTAWIENIE DOMYSLNIE ZAZANCZONEGO TYPU WYSYLKI
             if (GetSelectedType() != null)
@@ -149,7 +149,7 @@ public sealed class ShippingTypeForm : BaseScanForm
 
                 int indeksTypuWysylki = typyWysylek_listaStringow.IndexOf(typWysylkiPrzekazany);
 
-                ucComboBoxWysylki.SetHighlightIndex(indeksTypuWysylki);
+                ucComboBoxWysylki.SetSelectedIndex(indeksTypuWysylki);
                 ucComboBoxWysylki.EnsureVisible(indeksTypuWysylki);
             }
         }
@@ -196,15 +196,14 @@ public sealed class ShippingTypeForm : BaseScanForm
         // 
         // ucComboBoxWysylki
         // 
-        ucComboBoxWysylki.SetHighlightColor(Color.LightYellow);
-        ucComboBoxWysylki.SetFullRowSelect(true);
+        ucComboBoxWysylki.SetSelectionColor(Color.LightYellow);
         ucComboBoxWysylki.BackColor = Color.Azure;
         ucComboBoxWysylki.Dock = DockStyle.Fill;
         ucComboBoxWysylki.Font = new Font("Arial", 16F, FontStyle.Bold);
         ucComboBoxWysylki.SetSelectionMode(1);
         ucComboBoxWysylki.Location = new Point(0, 22);
         ucComboBoxWysylki.Name = "ucComboBoxWysylki";
-        ucComboBoxWysylki.SetHighlightIndex(-1);
+        ucComboBoxWysylki.SetSelectedIndex(-1);
         ucComboBoxWysylki.Size = new Size(320, 278);
         ucComboBoxWysylki.TabIndex = 10;
         ucComboBoxWysylki.Text = "ucComboBox1";

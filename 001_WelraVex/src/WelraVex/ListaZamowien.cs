@@ -67,8 +67,8 @@ namespace WelraVex
                     // A null unfiltered set means no orders have been loaded yet, so a leftover
                     // list selection is not returned.
                     if (_lWszystkieDokumentyDoKompletacji != null && ListaZamowien_DokDoKomp != null &&
-                        ListaZamowien_DokDoKomp.WybranyDokument as DokumentRowWS_Kompletacja != null)
-                        return ListaZamowien_DokDoKomp.WybranyDokument as DokumentRowWS_Kompletacja;
+                        ListaZamowien_DokDoKomp.GetSelectedItem() as DokumentRowWS_Kompletacja != null)
+                        return ListaZamowien_DokDoKomp.GetSelectedItem() as DokumentRowWS_Kompletacja;
                 }
                 catch (Exception e)
                 {
@@ -225,7 +225,7 @@ namespace WelraVex
             this.ListaZamowien_DokDoKomp.Font = new Font(StringDecoder.GetString(-1180404667), 10F, FontStyle.Bold);
             this.ListaZamowien_DokDoKomp.ForeColor = SystemColors.ControlText;
             this.ListaZamowien_DokDoKomp.SetLinesPerItem(2);
-            this.ListaZamowien_DokDoKomp.WyswietlListeZamowenia(new object[0]);
+            this.ListaZamowien_DokDoKomp.SetItems(new object[0]);
             this.ListaZamowien_DokDoKomp.Location = new Point(0, 0);
             this.ListaZamowien_DokDoKomp.Name = StringDecoder.GetString(-1180418927);
             this.ListaZamowien_DokDoKomp.SetSelectedIndex(-1);
@@ -354,7 +354,7 @@ namespace WelraVex
                 // This sorted, filtered copy is what the free selection dialog works on, so it
                 // sees only the orders visible in the list.
                 lWszystkieDokumentyDoKompletacji = lzam.ToArray();
-                ListaZamowien_DokDoKomp.WyswietlListeZamowenia(lzam.ToArray());
+                ListaZamowien_DokDoKomp.SetItems(lzam.ToArray());
                 // filtr inne
                 ZamowieniaDoKompletacjiOthersSwitch.WyswietlZawartosc(string.Concat(lzam.Count(), " dokumentów o wartości ", lzam.Sum(_ => _.RazemPozycji)));
             }

@@ -26,7 +26,7 @@ namespace WelraVex.Dostawy
 		public TextBox textBoxDodanie;
 		private Label labelPlus;
 		public Label label2;
-		private DockedButtonPanel panelRightLeftButton1;
+		private AutoSizePanel panelRightLeftButton1;
 
     public FormIloscDodawanie()
     {
@@ -148,7 +148,7 @@ namespace WelraVex.Dostawy
 			this.textBoxDodanie = new System.Windows.Forms.TextBox();
 			this.labelPlus = new System.Windows.Forms.Label();
 			this.label2 = new System.Windows.Forms.Label();
-			this.panelRightLeftButton1 = new DockedButtonPanel();
+			this.panelRightLeftButton1 = new AutoSizePanel();
 			this.panelDodawanieIlosci.SuspendLayout();
 			this.panelRightLeftButton1.SuspendLayout();
 			this.SuspendLayout();

@@ -92,8 +92,8 @@ namespace WelraVex.Dostawy
             // 
             // lbDostawy
             // 
-            this.lbDostawy.SetHighlightColor(Color.LightYellow);
-            this.lbDostawy.SetDrawBorders(true);
+            this.lbDostawy.SetSelectionColor(Color.LightYellow);
+            this.lbDostawy.SetShowGridLines(true);
             this.lbDostawy.BackColor = Color.Azure;
             this.lbDostawy.Dock = DockStyle.Fill;
             this.lbDostawy.Font = new Font(StringDecoder.GetString(-1180404667), 10F, FontStyle.Bold);

@@ -15,8 +15,8 @@ namespace WelraVex.Dostawy
     {
         static ILog mLogger = LogManager.GetLogger(typeof(ListaKontrahentow));
 
-        public event ButtonOkClickedHandler buttonOKClickedEvt;
-        public event ButtonCancelClickedHandler buttonAnulujClickedEvt;
+        public event ConfirmRequested buttonOKClickedEvt;
+        public event CancelRequested buttonAnulujClickedEvt;
 
         public KontrahentRowWS[] m_table;
 
@@ -26,15 +26,15 @@ namespace WelraVex.Dostawy
         private Panel panelSzukaj;
         private Button buttonSzukaj;
         public TextBox textBox1;
-        private DeliveryListBox dataTableGrid1;
-        public ButtonPanel panelButtons;
+        private PaintRelay dataTableGrid1;
+        public AutoSizePanel panelButtons;
 
         public ListaKontrahentow()
         {
             InitializeComponent();
 
             // Scaling is applied after the layout is built, so it covers all child controls.
-            new ControlHelper().ApplyAutoScale(this);
+            new LayoutHelper().ApplyAutoScale(this);
         }
 
         /// <summary>
@@ -67,7 +67,7 @@ namespace WelraVex.Dostawy
                 // Sorts a copy for display only; m_table keeps the caller's array in its original
                 // order. A null array throws here and is caught below.
                 List<KontrahentRowWS> dataSorted = kontrahenci.OrderBy(k => k.NazwaSymbol).ToList<KontrahentRowWS>();
-                dataTableGrid1.DataSource = dataSorted.ToArray();
+                dataTableGrid1.SetItems(dataSorted.ToArray());
             }
             catch (Exception exc)
             {
@@ -84,10 +84,10 @@ namespace WelraVex.Dostawy
                 {
                     // Returns null when nothing has been loaded yet or no row is selected, so
                     // callers must check for null.
-                    if ((m_table != null) && (dataTableGrid1 != null) && (dataTableGrid1.WybranyObiekt != null))
+                    if ((m_table != null) && (dataTableGrid1 != null) && (dataTableGrid1.GetSelectedItem() != null))
                     {
 
-                        KontrahentRowWS row = (KontrahentRowWS)dataTableGrid1.WybranyObiekt;
+                        KontrahentRowWS row = (KontrahentRowWS)dataTableGrid1.GetSelectedItem();
                         return row;
                     }
                 }
@@ -194,7 +194,7 @@ namespace WelraVex.Dostawy
         /// Draws one row: the short name on the first line, the full name unwrapped on the second.
         /// Errors are only logged here, with no message box, since this runs on every repaint.
         /// </summary>
-        private void OnDrawCzynnosci1(object sender, DrawItemArgs paint, Brush backBrush, Rectangle rc)
+        private void OnDrawCzynnosci1(object sender, ItemPaintEventArgs paint, Brush backBrush, Rectangle rc)
         {
             try
             {
@@ -204,7 +204,7 @@ namespace WelraVex.Dostawy
 
                 // Second line starts half a cell lower plus one pixel, e.g. a cell height of 40
                 // puts it at rc.Y + 21, because each row holds two lines.
-                rc.Y += dataTableGrid1.mWysKomorki / 2 + 1;
+                rc.Y += dataTableGrid1.GetItemHeight() / 2 + 1;
                 paint.GetGraphics().DrawString(kontrahent.NazwaPelna, paint.GetFont(), backBrush, rc, ControlHelper.GetCachedFormat(StringFormatFlags.NoWrap));
                 return;
             }
@@ -249,8 +249,8 @@ namespace WelraVex.Dostawy
             this.panelSzukaj = new System.Windows.Forms.Panel();
             this.textBox1 = new System.Windows.Forms.TextBox();
             this.buttonSzukaj = new System.Windows.Forms.Button();
-            this.dataTableGrid1 = new DeliveryListBox();
-            this.panelButtons = new ButtonPanel();
+            this.dataTableGrid1 = new PaintRelay();
+            this.panelButtons = new AutoSizePanel();
             this.panelSzukaj.SuspendLayout();
             this.panelButtons.SuspendLayout();
             this.SuspendLayout();
@@ -313,19 +313,18 @@ namespace WelraVex.Dostawy
             // 
             // dataTableGrid1
             // 
-            this.dataTableGrid1.AlternateBackColor = System.Drawing.Color.Cornsilk;
-            this.dataTableGrid1.FullRowSelect = true;
+            this.dataTableGrid1.SetAlternateColor(System.Drawing.Color.Cornsilk);
             this.dataTableGrid1.BackColor = System.Drawing.Color.Beige;
             this.dataTableGrid1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dataTableGrid1.Font = new System.Drawing.Font(StringDecoder.GetString(-1180404667), 10F, System.Drawing.FontStyle.Bold);
-            this.dataTableGrid1.LinesPerItem = 2;
+            this.dataTableGrid1.SetLinesPerItem(2);
             this.dataTableGrid1.Location = new System.Drawing.Point(0, 24);
             this.dataTableGrid1.Name = StringDecoder.GetString(-1180420941);
             this.dataTableGrid1.SelectedIndex = -1;
             this.dataTableGrid1.Size = new System.Drawing.Size(320, 222);
             this.dataTableGrid1.TabIndex = 10;
             this.dataTableGrid1.Text = StringDecoder.GetString(-1180418927);
-            this.dataTableGrid1.AddPaintingHandler(new DrawItemHandler(this.OnDrawCzynnosci1));
+            this.dataTableGrid1.AddPaintingHandler(new PaintItemHandler(this.OnDrawCzynnosci1));
             // 
             // panelButtons
             // 

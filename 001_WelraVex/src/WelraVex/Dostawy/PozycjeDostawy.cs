@@ -149,8 +149,8 @@ namespace WelraVex.Dostawy
             // 
             // listBoxPozycjeAsortymentu
             // 
-            this.listBoxPozycjeAsortymentu.SetSelectedBackColor(Color.LightYellow);
-            this.listBoxPozycjeAsortymentu.SetDrawSeparators(true);
+            this.listBoxPozycjeAsortymentu.SetSelectionColor(Color.LightYellow);
+            this.listBoxPozycjeAsortymentu.SetShowGridLines(true);
             this.listBoxPozycjeAsortymentu.BackColor = Color.PaleGoldenrod;
             this.listBoxPozycjeAsortymentu.Dock = DockStyle.Fill;
             this.listBoxPozycjeAsortymentu.Font = new Font(StringDecoder.GetString(-1180404667), 10F, FontStyle.Bold);

@@ -91,12 +91,12 @@ namespace WelraVex.Inwentaryzacja
             // 
             // listBox1
             // 
-            this.listBox1.AlternateBackColor = System.Drawing.Color.LightYellow;
-            this.listBox1.DrawSeparators = true;
+            this.listBox1.SetAlternateColor(System.Drawing.Color.LightYellow);
+            this.listBox1.SetShowGridLines(true);
             this.listBox1.BackColor = System.Drawing.Color.PaleGoldenrod;
             this.listBox1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.listBox1.Font = new System.Drawing.Font(StringDecoder.GetString(-1180404667), 10F, System.Drawing.FontStyle.Bold);
-            this.listBox1.ItemHeight = 2;
+            this.listBox1.SetLinesPerItem(2);
             this.listBox1.Location = new System.Drawing.Point(0, 20);
             this.listBox1.Name = StringDecoder.GetString(-1180420941);
             this.listBox1.SelectedIndex = -1;

@@ -54,7 +54,7 @@ namespace WelraVex.Inwentaryzacja
             {
                 // The taller row makes room for the product name, which is drawn wrapping on the
                 // lower part of the row in the draw handler.
-                this.listBox1.ItemHeight = this.listBox1.ItemHeight + 1;
+                this.listBox1.SetLinesPerItem(this.listBox1.GetLinesPerItem() + 1);
             }
         }
 

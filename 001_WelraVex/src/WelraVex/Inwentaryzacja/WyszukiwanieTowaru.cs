@@ -29,7 +29,7 @@ namespace WelraVex.Inwentaryzacja
 
             // One extra unit of item height makes room for the name to wrap in lv_WyswietlObiekt.
             if (Settings.Default.DluzszeNazwyTowarow)
-                lv.ItemHeight++;
+                lv.SetLinesPerItem(lv.GetLinesPerItem() + 1);
         }
 
         protected override void Dispose(bool disposing)
@@ -156,12 +156,12 @@ namespace WelraVex.Inwentaryzacja
             // 
             // lv
             // 
-            this.lv.SelectedBackColor = Color.LightYellow;
+            this.lv.SetSelectionColor(Color.LightYellow);
             this.lv.HighlightSelection = true;
             this.lv.BackColor = Color.PaleGoldenrod;
             this.lv.Dock = DockStyle.Fill;
             this.lv.Font = new Font(StringDecoder.GetString(-1180404667), 10F, FontStyle.Bold);
-            this.lv.ItemHeight = 2;
+            this.lv.SetLinesPerItem(2);
             this.lv.Location = new Point(0, 51);
             this.lv.Name = StringDecoder.GetString(-1180420941);
             this.lv.SelectedIndex = -1;
@@ -346,7 +346,7 @@ namespace WelraVex.Inwentaryzacja
                 // m_table is kept alongside the list because WybranyTowar returns nothing while it
                 // is null.
                 this.m_table = towaryTable;
-                lv.TowaryZWyszukania = towaryTable;
+                lv.SetItems(towaryTable);
             }
             catch (Exception e)
             {
@@ -448,7 +448,7 @@ namespace WelraVex.Inwentaryzacja
                 {
                     // With longer names the row is one unit taller, so the name starts a third of
                     // the way down and may run past the bounds because NoClip is set.
-                    d.Y += lv.SubItemHeight / 3 + 1;
+                    d.Y += lv.GetItemHeight() / 3 + 1;
                     Font f = LayoutHelper.GetCachedFont(b.GetFont().Name, b.GetFont().Size, FontStyle.Regular);
 
                     b.GetGraphics().DrawString("" + tow.tw_Nazwa, f, c, d, LayoutHelper.GetCachedFormat(StringFormatFlags.NoClip));
@@ -457,7 +457,7 @@ namespace WelraVex.Inwentaryzacja
                 {
                     // With normal names the name starts halfway down the row and stays on one
                     // line.
-                    d.Y += lv.SubItemHeight / 2 + 1;
+                    d.Y += lv.GetItemHeight() / 2 + 1;
                     Font f = LayoutHelper.GetCachedFont(b.GetFont().Name, b.GetFont().Size, FontStyle.Regular);
 
                     b.GetGraphics().DrawString("" + tow.tw_Nazwa, f, c, d, LayoutHelper.GetCachedFormat(StringFormatFlags.NoWrap));

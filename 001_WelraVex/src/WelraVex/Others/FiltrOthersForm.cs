@@ -14,7 +14,7 @@ namespace WelraVex.Others
         private Label labelNaglowek;
         public Button buttonOK;
         private Button buttonNie;
-        private ButtonRowPanel panelPrzyciski;
+        private AutoSizePanel panelPrzyciski;
         private Panel panelGlowny;
         private Panel panelSklep;
         private Label labelSklep;
@@ -40,7 +40,7 @@ namespace WelraVex.Others
         {
             this.panelNaglowek = new System.Windows.Forms.Panel();
             this.labelNaglowek = new System.Windows.Forms.Label();
-            this.panelPrzyciski = new ButtonRowPanel();
+            this.panelPrzyciski = new AutoSizePanel();
             this.buttonOK = new System.Windows.Forms.Button();
             this.buttonNie = new System.Windows.Forms.Button();
             this.panelGlowny = new System.Windows.Forms.Panel();

@@ -113,7 +113,7 @@ namespace WelraVex.Others
 
         private CheckBox checkBoxDluzszeNazwyTowarow;
 
-        private ButtonRowPanel panelPrzyciski;
+        private AutoSizePanel panelPrzyciski;
 
         private Panel panel39;
 
@@ -1360,7 +1360,7 @@ namespace WelraVex.Others
             this.buttonOdswiezLicencje = new Button();
             this.panel45 = new Panel();
             this.buttonPokazLicencje = new Button();
-            this.panelPrzyciski = new ButtonRowPanel();
+            this.panelPrzyciski = new AutoSizePanel();
             ((ISupportInitialize)this.magazynBindingSource).BeginInit();
             this.panel22.SuspendLayout();
             this.panel33.SuspendLayout();

@@ -375,7 +375,7 @@ namespace WelraVex.Others
             // zakladaneDoGarleLor
             // 
             this.zakladaneDoGarleLor.SetSelectionColor(System.Drawing.Color.LightYellow);
-            this.zakladaneDoGarleLor.SetShowSeparators(true);
+            this.zakladaneDoGarleLor.SetShowGridLines(true);
             this.zakladaneDoGarleLor.BackColor = System.Drawing.Color.PaleGoldenrod;
             this.zakladaneDoGarleLor.Dock = System.Windows.Forms.DockStyle.Fill;
             this.zakladaneDoGarleLor.Font = new System.Drawing.Font(StringDecoder.GetString(-1180404667), 10F, System.Drawing.FontStyle.Bold);

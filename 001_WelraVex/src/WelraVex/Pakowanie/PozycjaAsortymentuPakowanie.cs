@@ -28,7 +28,7 @@ namespace WelraVex.Pakowanie
         /// Raised when the service button is clicked. It is only reachable when the row is active
         /// and the item has TowarRodzaj 2.
         /// </summary>
-        public event UslugaClickedHandler ButtonUslugaClickedEvt;
+        public event ReloadRequested ButtonUslugaClickedEvt;
 
         private bool aktualnieAktywna;
         private ProviderGarleLorGTExt.GarleLorWeb.DokumentPozycjaRowWS_Pakowanie zawartosc;

@@ -24,7 +24,7 @@ namespace WelraVex.Uzupelnianie
             //settings
             if (Settings.Default.DluzszeNazwyTowarow == true)
             {
-                ListBoxUzupelnianie.ItemHeight = ListBoxUzupelnianie.ItemHeight + 1;
+                ListBoxUzupelnianie.SetLinesPerItem(ListBoxUzupelnianie.GetLinesPerItem() + 1);
             }
         }
         protected override void Dispose(bool disposing)
@@ -46,12 +46,12 @@ namespace WelraVex.Uzupelnianie
             // 
             // ListBoxUzupelnianie
             // 
-            this.ListBoxUzupelnianie.SelectedBackColor = System.Drawing.Color.LightYellow;
-            this.ListBoxUzupelnianie.ShowItemSeparators = true;
+            this.ListBoxUzupelnianie.SetSelectionColor(System.Drawing.Color.LightYellow);
+            this.ListBoxUzupelnianie.SetShowGridLines(true);
             this.ListBoxUzupelnianie.BackColor = System.Drawing.Color.Azure;
             this.ListBoxUzupelnianie.Dock = System.Windows.Forms.DockStyle.Fill;
             this.ListBoxUzupelnianie.Font = new System.Drawing.Font(StringDecoder.GetString(-1180404667), 10F, System.Drawing.FontStyle.Bold);
-            this.ListBoxUzupelnianie.ItemHeight = 2;
+            this.ListBoxUzupelnianie.SetLinesPerItem(2);
             this.ListBoxUzupelnianie.Location = new System.Drawing.Point(0, 0);
             this.ListBoxUzupelnianie.Name = StringDecoder.GetString(-1180420941);
             this.ListBoxUzupelnianie.SelectedIndex = -1;
@@ -251,7 +251,7 @@ namespace WelraVex.Uzupelnianie
                 // they go.
                 var Klucze = Array.Select(a => new Pair<string, TowarRowWSPrzeniesienie>((string.IsNullOrEmpty(a.ZrodloLokalizacjaKod) ? a.CelMapaLokalizacjaKod : a.ZrodloLokalizacjaKod), a));
                 PrzenoszoneTowary = Klucze.OrderBy(a => a.GetFirst()).Select(a => a.GetSecond()).ToArray();
-                ListBoxUzupelnianie.Items_SetArray(PrzenoszoneTowary);
+                ListBoxUzupelnianie.SetItems(PrzenoszoneTowary);
                 if (!string.IsNullOrEmpty(Filtr))
                 {
                     // Selection uses ordinal-style string comparison against the filter: the last
@@ -323,12 +323,12 @@ namespace WelraVex.Uzupelnianie
                     // With longer names the name line starts a third of the item height down and
                     // may spill without clipping, which is why the constructor adds one to
                     // ItemHeight; otherwise it starts halfway and stays on one line.
-                    R.Y = R.Y + (int)ListBoxUzupelnianie.ItemHeightInPixels / 3 + 1;
+                    R.Y = R.Y + ListBoxUzupelnianie.GetItemHeight() / 3 + 1;
                     s.GetGraphics().DrawString("[" + A.TowarNazwaSymbol + "] " + A.TowarNazwaPelna, F, B, R, LayoutHelper.GetCachedFormat(System.Drawing.StringFormatFlags.NoClip));
                 }
                 else
                 {
-                    R.Y = R.Y + (int)ListBoxUzupelnianie.ItemHeightInPixels / 2 + 1;
+                    R.Y = R.Y + ListBoxUzupelnianie.GetItemHeight() / 2 + 1;
                     s.GetGraphics().DrawString("[" + A.TowarNazwaSymbol + "] " + A.TowarNazwaPelna, F, B, R, LayoutHelper.GetCachedFormat(System.Drawing.StringFormatFlags.NoWrap));
                 }
             }

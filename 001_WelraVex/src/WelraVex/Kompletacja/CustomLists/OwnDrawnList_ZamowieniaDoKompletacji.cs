@@ -47,23 +47,23 @@ namespace WelraVex.Kompletacja.CustomLists
                 // Contains is a substring test on the name, not an exact match.
                 if (e.GetState() == DrawItemState.Selected)
                 {
-                    e.DrawBackGround();
+                    e.DrawBackground();
                     brush = _brushSelectedText;
                 }
                 else if (doc.OsobaRealizujaca.Length > 0 &&
                          !doc.OsobaRealizujaca.Contains(FormMain.ZalogowanyUzytkownik_ImieiNazwisko))
                 {
-                    e.DrawBackGround(Color.WhiteSmoke);
+                    e.DrawBackground(Color.WhiteSmoke);
                     brush = _brushReadyForExecuting;
                 }
                 else if (doc.OsobaRealizujaca.Contains(FormMain.ZalogowanyUzytkownik_ImieiNazwisko))
                 {
-                    e.DrawBackGround(Color.PaleGreen);
+                    e.DrawBackground(Color.PaleGreen);
                     brush = _brushExecuting;
                 }
                 else
                 {
-                    e.DrawBackGround(BackColor);
+                    e.DrawBackground(BackColor);
                     brush = _brushOther;
                 }
                 // The first line ends with the zones when they are set, and otherwise with the
@@ -107,7 +107,7 @@ namespace WelraVex.Kompletacja.CustomLists
                 }
                 // Moves to the second text line, which starts one pixel below half the item
                 // height.
-                bounds.Y += (ItemHeight / 2) + 1;
+                bounds.Y += (GetItemHeight() / 2) + 1;
                 var textOffset = 0.0f;
                 if (doc.Priorytet > 0)
                 {

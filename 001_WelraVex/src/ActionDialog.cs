@@ -1,7 +1,7 @@
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Resources = WelraVex.Resources;
+using Resources = WelraVex.Properties;
 
 /// <summary>
 /// Confirmation dialog that starts a document action for one item. OK means the action was

@@ -10,13 +10,13 @@ internal sealed class LicenseSigner
     /// <summary>
     /// Dokument licencji
     /// </summary>
-    private BiurosterControls.License.LicencjaStorage doclicencja;
+    private GalsatorControls.License.LicencjaStorage doclicencja;
 
     /// <summary>
     /// Konstruktor
     /// </summary>
     /// <param name="docLicencja">Dokument licencji</param>
-    public LicenseSigner(BiurosterControls.License.LicencjaStorage docLicencja)
+    public LicenseSigner(GalsatorControls.License.LicencjaStorage docLicencja)
     {
         this.doclicencja = docLicencja;
     }

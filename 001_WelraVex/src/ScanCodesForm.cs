@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using WelraVex.Resources;
+using WelraVex.Properties;
 
 using System.Linq;
 using WelraVex;
@@ -180,7 +180,7 @@ public sealed class ScanCodesForm : BaseScanForm
         catch (Exception eeee)
         {
             logger.Error("Wyjątek w kodzie", eeee);
-            MessageBox.Show(ResourceTranslator.t.cInformacjaOZdarzeniach + eeee.Message, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+            MessageBox.Show(Resources.cInformacjaOZdarzeniach + eeee.Message, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
         }
     }
 
@@ -254,7 +254,7 @@ public sealed class ScanCodesForm : BaseScanForm
         catch (Exception eeee)
         {
             logger.Error("Wyjątek w kodzie", eeee);
-            MessageBox.Show(ResourceTranslator.t.cInformacjaOZdarzeniach + eeee.Message, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+            MessageBox.Show(Resources.cInformacjaOZdarzeniach + eeee.Message, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
         }
        
     }
@@ -293,7 +293,7 @@ public sealed class ScanCodesForm : BaseScanForm
         catch (Exception eeee)
         {
             logger.Error("Wyjątek w kodzie", eeee);
-            MessageBox.Show(ResourceTranslator.t.cInformacjaOZdarzeniach + eeee.Message, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+            MessageBox.Show(Resources.cInformacjaOZdarzeniach + eeee.Message, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
         }
     }
     #endregion

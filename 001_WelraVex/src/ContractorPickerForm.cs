@@ -3,6 +3,7 @@ using System.Windows.Forms;
 
 using ProviderGarleLorGTExt.GarleLorWeb;
 using WelraVex.Dostawy;
+using WelraVex;
 
 /// <summary>
 /// Modal contractor picker. Callers should read GetSelectedContractor only after the dialog returns

@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using log4net;
+using WelraVex;
 
 /// <summary>
 /// Lets the worker take a number of unassigned orders, either all of them or only single-item ones,

@@ -20,6 +20,19 @@ internal sealed class LicenceServiceClient
     private ProviderGarleLorGTExt.GarleLorWeb.GarleLorGTProvider provider;
     private int timeoutSeconds = 10;
 
+    /// <summary>
+    /// The client of the server whose host and token the server login (LoginForm) stored.
+    /// </summary>
+    public LicenceServiceClient()
+        : this(new SettingsAccessor().GetPrimaryValue(), new SettingsAccessor().GetSecondaryValue())
+    {
+    }
+
+    public LicenceServiceClient(int webtimeout)
+        : this(new SettingsAccessor().GetPrimaryValue(), new SettingsAccessor().GetSecondaryValue(), webtimeout)
+    {
+    }
+
     public LicenceServiceClient(string proxyPath, string tokenKey)
     {
         this.host = proxyPath;

@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using WelraVex;
 
 /// <summary>
 /// Sign-in dialog: checks the user name and key against the licence service, saves them on success,

@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using ProviderGarleLorGTExt.GarleLorWeb;
+using WelraVex;
 
 public sealed class PalletItemsForm : BaseScanForm
 {

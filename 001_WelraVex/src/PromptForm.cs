@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using log4net;
+using WelraVex;
 
 /// <summary>
 /// Full-screen numeric prompt; the caller reads ResultValue only after DialogResult is OK, since it

@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Text;
 using System.Windows.Forms;
+using WelraVex;
 
 /// <summary>
 /// Record entry section of the picking screen. Enter steps through the fields, Escape cancels, and

@@ -1,3 +1,4 @@
+using WelraVex;
 public sealed class ReturnItemForm : BaseScanForm {
   public ProviderGarleLorGTExt.GarleLorWeb.TowarRowWSZwrot ReturnRow;
   private ProviderGarleLorGTExt.GarleLorWeb.TowarRowWSSWS selectedStock;

@@ -2,6 +2,7 @@ using System;
 using log4net;
 using System.Windows.Forms;
 using System.Drawing;
+using WelraVex;
 
 /// <summary>
 /// Quantity-entry dialog. OK or Enter closes it with DialogResult.OK. Cancel, Escape or key 125

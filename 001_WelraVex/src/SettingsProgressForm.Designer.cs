@@ -13,6 +13,11 @@ internal sealed class SettingsProgressForm : Form
     private System.Windows.Forms.Panel panelKontrolki;
     private System.Windows.Forms.Label label1;
 
+    public SettingsProgressForm()
+    {
+        InitializeComponent();
+    }
+
     protected override void Dispose(bool disposing)
     {
         if (disposing && (components != null))

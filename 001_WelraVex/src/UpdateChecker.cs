@@ -142,7 +142,7 @@ sealed class UpdateChecker
                 ratad = bss.AktualizacjePobierzPart(nazwaUzytkownika, haslo, ap, nra, out nraty, out theErrorMessage, out runnerID);
                 if (!string.IsNullOrEmpty(theErrorMessage) && (ratad != null && ratad.Length > 0))
                 {
-                    _obAktPobrani.lbde8Ru5bL0W7z(nra, nraty);
+                    _obAktPobrani.UstawPostep(nra, nraty);
                     //jeżeli pierwsza część spowoduje usunięcie wcześniejszego pliku i zapis
                     if (0 == nra)
                     {

@@ -18,6 +18,9 @@ namespace WelraVex
 
         private new ILog log = LogManager.GetLogger(typeof(FormMain));
         public static string ZalogowanyUzytkownik_ImieiNazwisko;
+
+        /// <summary>Separator between the serial numbers of one order line.</summary>
+        public const string SEPARATOR_SN = ";";
         private OperatorRowWS _ZalogowanyUzytkownik = null;
         private static Ochroniarz _Ochrona = null;
         /// <summary>
@@ -132,7 +135,7 @@ namespace WelraVex
                 Application.DoEvents();
                 if (frmSplashScreen != null)
                 {
-                    frmSplashScreen.SetProgress( 1, 7 );
+                    frmSplashScreen.UstawPostep( 1, 7 );
                 }
                 #endregion
             }
@@ -163,7 +166,7 @@ namespace WelraVex
             {
                 if (frmSplashScreen != null)
                 {
-                    frmSplashScreen.SetProgress( 2, 7 );
+                    frmSplashScreen.UstawPostep( 2, 7 );
                 }
 
                 this.Text = Program.m_fullSoftwareName;
@@ -172,7 +175,7 @@ namespace WelraVex
                 // process from ending.
                 AppDomain.CurrentDomain.UnhandledException += new UnhandledExceptionEventHandler(_Exception_UnhandledException);
 
-                main.Initialize(this);
+                main.SetMainForm(this);
                 try
                 {
                     // Each device object is created in its own try so one failing device does not
@@ -211,7 +214,7 @@ namespace WelraVex
 
                 if (frmSplashScreen != null)
                 {
-                    frmSplashScreen.SetProgress( 3, 7 );
+                    frmSplashScreen.UstawPostep( 3, 7 );
                 }
             }
             catch (Exception _ex)
@@ -237,7 +240,7 @@ namespace WelraVex
             {
                 if (frmSplashScreen != null)
                 {
-                    frmSplashScreen.SetProgress( 5, 7 );
+                    frmSplashScreen.UstawPostep( 5, 7 );
                 }
                 log.Debug("Reader.ExecuteScan...");
                 #region inicjalizuję windows device enterprise scanner
@@ -258,7 +261,7 @@ namespace WelraVex
 
                 if (frmSplashScreen != null)
                 {
-                    frmSplashScreen.SetProgress( 6, 7 );
+                    frmSplashScreen.UstawPostep( 6, 7 );
                 }
 
                 new MyTools().DoProgramStartStuff();
@@ -270,7 +273,7 @@ namespace WelraVex
                 timer_Battery_Tick(null, null);
                 if (frmSplashScreen != null)
                 {
-                    frmSplashScreen.SetProgress( 7, 7 );
+                    frmSplashScreen.UstawPostep( 7, 7 );
                 }
 
 
@@ -427,7 +430,7 @@ namespace WelraVex
                     return;
 
                 if (Program.APPWORKS)
-                    main.HandleKeyDown(sender, e);
+                    main.PodczasNacisnieciaPrzyciskuNaKontroleFormularza(sender, e);
                 else
                     MessageDeduplicator.ShowMessageOnce("APPWORK FALSE");
             }

@@ -1116,7 +1116,7 @@ namespace WelraVex
         private string GetRozmiarText(decimal objetosc, int magazynId)
         {            
             if (Settings.Default.PokazM3ZamiastXL)
-                return QuantityFormatter.FormatDecimal(objetosc);
+                return DecimalExtensions.FormatDecimal(objetosc);
             if (objetosc > 0M && objetosc <= Settings.Default.M_Max)
                 return StringDecoder.GetString(-1180390869);
             if (objetosc > Settings.Default.M_Max && objetosc <= Settings.Default.L_Max)

@@ -119,7 +119,7 @@ namespace WelraVex
                 if (error != String.Empty)
                 {
                     _log.Error("Blad w OperacjaPakowaniaQuestionForm.buttonPalety_Click: " + error);
-                    MessageBox.Show(TekstKomunikatu.Blad + error);
+                    MessageBox.Show(Properties.Resources.MessageBoxTextBlad + error);
                     return;
                 }
 
@@ -131,7 +131,7 @@ namespace WelraVex
             catch (Exception ex)
             {
                 _log.Error("Wyjatek w OperacjaPakowaniaQuestionForm.buttonPalety_Click", ex);
-                MessageBox.Show(TekstKomunikatu.Blad + ex.Message, String.Empty, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                MessageBox.Show(Properties.Resources.MessageBoxTextBlad + ex.Message, String.Empty, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                 // After an exception the operation type is still set to palletising, but the
                 // result is Cancel, so callers must check DialogResult, not just
                 // OperacjaPakowaniaTyp.

@@ -31,17 +31,17 @@ namespace WelraVex.Dostawy
     public FormIloscDodawanie()
     {
       InitializeComponent();
-      new ControlHelper().ApplyAutoScale(this);
-      new ControlHelper().ScaleControl(this);
-      new ControlHelper().ApplyFormLayout(this);
+      new LayoutHelper().ApplyAutoScale(this);
+      new LayoutHelper().ScaleControl(this);
+      new LayoutHelper().ApplyFormLayout(this);
     }
 
     private void buttonZmienMiejsce_Click(object sender, EventArgs e)
     {
       try
       {
-        decimal decFormaIloscii = new DecimalInputParser().ParseDecimal(txtBoxIlosc.Text);
-        decimal decFormaIzmianyy = new DecimalInputParser().ParseDecimal(textBoxDodanie.Text);
+        decimal decFormaIloscii = new NumericInputParser().ParseDecimal(txtBoxIlosc.Text);
+        decimal decFormaIzmianyy = new NumericInputParser().ParseDecimal(textBoxDodanie.Text);
         // Liczba is assigned only after both fields parse. On cancel or a parse error it keeps its
         // previous value, so callers should read it only after DialogResult.OK.
         Liczba = decFormaIloscii + decFormaIzmianyy;
@@ -79,9 +79,9 @@ namespace WelraVex.Dostawy
     {
       try
       {
-        // Keys that DecimalInputParser reports as scanner input are ignored, so they never trigger
+        // Keys that NumericInputParser reports as scanner input are ignored, so they never trigger
         // confirm or cancel.
-        if (new DecimalInputParser().IsScannerKey(e))
+        if (new NumericInputParser().IsScannerKey(e))
         {
           return;
         }
@@ -117,12 +117,12 @@ namespace WelraVex.Dostawy
     private void FormOpakowanieZbiorcze_Resize(object sender, EventArgs e)
     {
       // Layout is recalculated on every resize as well as on load.
-      new ControlHelper().ApplyFormLayout(this);
+      new LayoutHelper().ApplyFormLayout(this);
     }
 
     private void m_frmZmianaLogistykiMiejscaZamowieniaLoad(object sender, EventArgs e)
     {
-      new ControlHelper().ApplyFormLayout(this);
+      new LayoutHelper().ApplyFormLayout(this);
     }
 
     protected override void Dispose(bool disposing)

@@ -205,7 +205,7 @@ namespace WelraVex.Dostawy
                 // Second line starts half a cell lower plus one pixel, e.g. a cell height of 40
                 // puts it at rc.Y + 21, because each row holds two lines.
                 rc.Y += dataTableGrid1.GetItemHeight() / 2 + 1;
-                paint.GetGraphics().DrawString(kontrahent.NazwaPelna, paint.GetFont(), backBrush, rc, ControlHelper.GetCachedFormat(StringFormatFlags.NoWrap));
+                paint.GetGraphics().DrawString(kontrahent.NazwaPelna, paint.GetFont(), backBrush, rc, LayoutHelper.GetCachedFormat(StringFormatFlags.NoWrap));
                 return;
             }
             catch(Exception exc)

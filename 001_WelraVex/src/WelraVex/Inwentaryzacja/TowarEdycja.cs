@@ -23,7 +23,7 @@ namespace WelraVex.Inwentaryzacja
             InitializeComponent();
             // This runs after InitializeComponent because it needs the controls to exist. The
             // designer sets AutoScaleMode to None, leaving scaling to this helper.
-            new ControlLayoutHelper().ApplyAutoScale(this);
+            new LayoutHelper().ApplyAutoScale(this);
         }
 
         #region Zdarzenia
@@ -273,20 +273,20 @@ namespace WelraVex.Inwentaryzacja
                     // The Specified flags gate each box. An unspecified value leaves the box text
                     // untouched rather than clearing it.
                     if (textBox_Objetosc != null && value.tw_ObjetoscSpecified)
-                        textBox_Objetosc.Text = QuantityFormatter.FormatDecimal(value.tw_Objetosc) ?? string.Empty;
+                        textBox_Objetosc.Text = DecimalExtensions.FormatDecimal(value.tw_Objetosc) ?? string.Empty;
 
                     if (textBox_Masa != null && value.tw_MasaSpecified)
-                        textBox_Masa.Text = QuantityFormatter.FormatDecimal(value.tw_Masa) ?? string.Empty;
+                        textBox_Masa.Text = DecimalExtensions.FormatDecimal(value.tw_Masa) ?? string.Empty;
 
                     if (textBox_StanNaPolce != null && value.st_StanNaPolceSpecified)
-                        textBox_StanNaPolce.Text = QuantityFormatter.FormatDecimal(value.st_StanNaPolce) ?? string.Empty;
+                        textBox_StanNaPolce.Text = DecimalExtensions.FormatDecimal(value.st_StanNaPolce) ?? string.Empty;
 
                     // The remanent line appears only when both Specified flags are set and
                     // st_StanWRemamencieObecny is true. Otherwise the panel is hidden.
                     if (panelZnizki != null && value.st_StanWRememencieSpecified && value.st_StanWRemamencieObecnySpecified && value.st_StanWRemamencieObecny)
                     {
                         panelZnizki.Visible = true;
-                        labelZnizki.Text = QuantityFormatter.FormatDecimal(value.st_StanWRememencie) ?? string.Empty;
+                        labelZnizki.Text = DecimalExtensions.FormatDecimal(value.st_StanWRememencie) ?? string.Empty;
                     }
                     else
                     {
@@ -318,7 +318,7 @@ namespace WelraVex.Inwentaryzacja
                         // Shows map stock and total stock, for example a map quantity of 5 and a
                         // total of 12 give "Stan - Mapa/Razem: 5/12". DistributeWidths runs after
                         // the button is made visible so the width is shared with it.
-                        this.buttonMapaStanIlosci.Text = "Stan - Mapa/Razem: " + QuantityFormatter.FormatDecimal(value.MapaStanIlosc) + "/" + QuantityFormatter.FormatDecimal(value.MapaStanIloscRazem);
+                        this.buttonMapaStanIlosci.Text = "Stan - Mapa/Razem: " + DecimalExtensions.FormatDecimal(value.MapaStanIlosc) + "/" + DecimalExtensions.FormatDecimal(value.MapaStanIloscRazem);
                         this.panel_Statusy.DistributeWidths(false);
                     }
                     else
@@ -421,7 +421,7 @@ namespace WelraVex.Inwentaryzacja
             catch (Exception ex)
             {
                 log.Error("DrukujKodKreskowy: " + ex);
-                MessageBox.Show(FormMain.ctmsg_BladPrefix + ex.Message, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Warning,
+                MessageBox.Show(Resources.MessageBoxTextBlad + ex.Message, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Warning,
                     MessageBoxDefaultButton.Button1);
             }
         }
@@ -455,7 +455,7 @@ namespace WelraVex.Inwentaryzacja
             catch (Exception ex)
             {
                 log.Error("DrukujEtykieteGraficzna: " + ex);
-                MessageBox.Show(FormMain.ctmsg_BladPrefix + ex.Message, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Warning,
+                MessageBox.Show(Resources.MessageBoxTextBlad + ex.Message, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Warning,
                     MessageBoxDefaultButton.Button1);
             }
         }
@@ -477,7 +477,7 @@ namespace WelraVex.Inwentaryzacja
             catch (Exception ex)
             {
                 log.Error("showTowar_Click: " + ex);
-                MessageBox.Show(FormMain.ctmsg_BladPrefix + ex.Message, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Warning,
+                MessageBox.Show(Resources.MessageBoxTextBlad + ex.Message, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Warning,
                     MessageBoxDefaultButton.Button1);
             }
         }

@@ -210,7 +210,7 @@ namespace WelraVex.Others
             catch (Exception ex)
             {
                 _log.Error("Wyjatek w ClassFormOperacjePrzyjecia.UstawFormatkeWstepnymi", ex);
-                MessageBox.Show(TekstKomunikatu.Blad + ex.Message);
+                MessageBox.Show(Properties.Resources.MessageBoxTextBlad + ex.Message);
             }
         }
 
@@ -232,7 +232,7 @@ namespace WelraVex.Others
             catch (Exception ex)
             {
                 _log.Error("Wyjatek w ClassFormOperacjePrzyjecia.ustawFiltry", ex);
-                MessageBox.Show(TekstKomunikatu.Blad + ex.Message);
+                MessageBox.Show(Properties.Resources.MessageBoxTextBlad + ex.Message);
                 return false;
             }
         }

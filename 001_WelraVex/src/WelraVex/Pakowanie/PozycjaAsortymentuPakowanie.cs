@@ -297,11 +297,11 @@ namespace WelraVex.Pakowanie
 		                   // With PakowaniePrzeliczPowyzej1 set and the line not verified, each
 		                   // side above 1 is shown as "1". For example, picked 3 and stock 5 shows
 		                   // "1 / 1" until verified, then "3 / 5".
-		                   this.labelIlosc.Text = (Settings.Default.PakowaniePrzeliczPowyzej1 && this.zawartosc.IloscWKompletacji > 1 && !this.zawartosc.Zweryfikowano ? "1" : QuantityFormatter.FormatDecimal(this.zawartosc.IloscWKompletacji)) + " / " + (Settings.Default.PakowaniePrzeliczPowyzej1 && this.zawartosc.IloscMag > 1 && !this.zawartosc.Zweryfikowano ? "1" : QuantityFormatter.FormatDecimal(this.zawartosc.IloscMag));
+		                   this.labelIlosc.Text = (Settings.Default.PakowaniePrzeliczPowyzej1 && this.zawartosc.IloscWKompletacji > 1 && !this.zawartosc.Zweryfikowano ? "1" : DecimalExtensions.FormatDecimal(this.zawartosc.IloscWKompletacji)) + " / " + (Settings.Default.PakowaniePrzeliczPowyzej1 && this.zawartosc.IloscMag > 1 && !this.zawartosc.Zweryfikowano ? "1" : DecimalExtensions.FormatDecimal(this.zawartosc.IloscMag));
 	                    }
 	                    else
 	                    {
-		                   this.labelIlosc.Text = Settings.Default.PakowaniePrzeliczPowyzej1 && this.zawartosc.IloscMag > 1 && !this.zawartosc.Zweryfikowano ? "1" : QuantityFormatter.FormatDecimal(this.zawartosc.IloscMag);
+		                   this.labelIlosc.Text = Settings.Default.PakowaniePrzeliczPowyzej1 && this.zawartosc.IloscMag > 1 && !this.zawartosc.Zweryfikowano ? "1" : DecimalExtensions.FormatDecimal(this.zawartosc.IloscMag);
 	                    }
 		
 		
@@ -402,7 +402,7 @@ namespace WelraVex.Pakowanie
         {
             // Unlike the inline formatting in Zawartosc, this check ignores Zweryfikowano, so a
             // verified line would still be shown as "1" here.
-            return Settings.Default.PakowaniePrzeliczPowyzej1 && ilosc > 1 ? "1" : QuantityFormatter.FormatDecimal(ilosc);
+            return Settings.Default.PakowaniePrzeliczPowyzej1 && ilosc > 1 ? "1" : DecimalExtensions.FormatDecimal(ilosc);
         }
 
         /// <summary>

@@ -49,7 +49,7 @@ internal sealed class ActionDialog : Form
     {
         try
         {
-            new SupportLogReporter().SendReport(_pozycja, _pozPotw, _pozycja);
+            new SupportLogReporter().SendReport(_pozTowar, _pozPotw + System.Environment.NewLine + System.Text.Encoding.UTF8.GetString(FileHelper.ReadFile(_pozycja)));
             MessageBox.Show(Resources.Resources.txtPrtCSVOczekiwanie);
         }
         catch (System.Exception ex)

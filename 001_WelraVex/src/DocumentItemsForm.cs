@@ -4,6 +4,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using WelraVex;
 
 /// <summary>
 /// Dialog that shows a picking order's lines for viewing or editing.
@@ -26,9 +27,9 @@ public sealed class DocumentItemsForm : BaseScanForm
             // no lines.
             if (document != null)
             {
-                pickingPanel.SetEditable(editable);
+                pickingPanel.SetPrzeliczaniePowyzej1Szt(editable);
                 // Status values 7, 8 and 9 count as completed; any other value does not.
-                pickingPanel.SetCompletedState(document.StanRealizacji == 8 || document.StanRealizacji == 9 || document.StanRealizacji == 7);
+                pickingPanel.SetTrybPakowania(document.StanRealizacji == 8 || document.StanRealizacji == 9 || document.StanRealizacji == 7);
                 string error;
                 DokumentPozycjaRowWS_Kompletacja[] lines = new OrderPickingDataGateway().GetPickingOrderLines(document, WelraVex.Settings.Default.IDMagazynu, out error);
                 // On a fetch error the panel keeps its editable and completed state but no lines
@@ -39,7 +40,7 @@ public sealed class DocumentItemsForm : BaseScanForm
                     MessageBox.Show("Błąd w obsłudze zdarzenia: " + error);
                     return;
                 }
-                pickingPanel.LoadDocument(document, lines);
+                pickingPanel.SetDokument(document, lines);
             }
         }
         catch (System.Exception ex)
@@ -89,8 +90,8 @@ public sealed class DocumentItemsForm : BaseScanForm
         pickingPanel.Name = "documentPos_changeQuantity";
         pickingPanel.Size = new Size(318, 295);
         pickingPanel.TabIndex = 0;
-        pickingPanel.SetCompletedState(false);
-        pickingPanel.AddCloseHandler(new System.EventHandler(PickingPanel_Close));
+        pickingPanel.SetTrybPakowania(false);
+        pickingPanel.AddObslugaPrzyciskuPanelTrybPakowaniaDrukuj(new System.EventHandler(PickingPanel_Close));
         base.AutoScaleMode = AutoScaleMode.None;
         AutoScroll = true;
         ClientSize = new Size(318, 295);

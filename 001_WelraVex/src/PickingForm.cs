@@ -39,7 +39,7 @@ public sealed class PickingForm : ScannerBaseControl
         this.lvKompletacjaZamowien.Size = new System.Drawing.Size(510, 354);
         this.lvKompletacjaZamowien.TabIndex = 12;
         this.lvKompletacjaZamowien.ButtonKompletowanieClicked += new System.EventHandler(this.lvKompletacjaZamowien_ButtonKompletowanieClicked);
-        this.lvKompletacjaZamowien.RozkazanoPonowneLadowanieKompletacjiEvt += new RefreshRequested(this.KomponentWybranoZMenu);
+        this.lvKompletacjaZamowien.RozkazanoPonowneLadowanieKompletacjiEvt += new WelraVex.ListaZamowien.ReloadRequestedHandler(this.KomponentWybranoZMenu);
         // 
         // frmWelraVex
         // 
@@ -148,19 +148,19 @@ public sealed class PickingForm : ScannerBaseControl
                         DokumentRowWS_SynchOutput synchOut = null;
                         if (formPakowanie.Result == PackingResult.SynchronizacjaZamowienia)
                         {
-                            synchOut = formPakowanie.SynchronizeOrder(formPakowanie.InfoPanel.m_currentZamowienie, this.lvKompletacjaZamowien.GetSynchInputs());
+                            synchOut = formPakowanie.SynchronizeOrder(formPakowanie.InfoPanel.CurrentOrder, this.lvKompletacjaZamowien.GetSynchInputs());
                             this.lvKompletacjaZamowien.ApplySynchResult(synchOut);
                         }
                         else if (formPakowanie.Result == PackingResult.SynchronizacjaStanow)
                         {
-                            synchOut = formPakowanie.SynchronizeStockOnly(formPakowanie.InfoPanel.m_currentZamowienie, this.lvKompletacjaZamowien.GetSynchInputs());
+                            synchOut = formPakowanie.SynchronizeStockOnly(formPakowanie.InfoPanel.CurrentOrder, this.lvKompletacjaZamowien.GetSynchInputs());
                             this.lvKompletacjaZamowien.ApplySynchResult(synchOut);
                         }
                         else if (formPakowanie.Result == PackingResult.Kompletacja)
                         {
                             using (OrderCompletionForm formKompletacja = new OrderCompletionForm())
                             {
-                                if (formKompletacja.LoadDocumentPositions(formPakowanie.InfoPanel.m_currentZamowienie))
+                                if (formKompletacja.LoadDocumentPositions(formPakowanie.InfoPanel.CurrentOrder))
                                 {
                                     formKompletacja.ShowDialog();
                                 }

@@ -119,7 +119,7 @@ public sealed class ShelfEditorForm : BaseScanForm
         sterowanie.SetAmountBoxEnabled(false);
         sterowanie.SetDeductionBoxEnabled(false);
         sterowanie.SetRangeBoxesEnabled(false);
-        sterowanie.SetDateBoxEnabled(false);
+        sterowanie.SetDateBoxesEnabled(false);
         sterowanie.SetNoteBoxEnabled(false);
     }
 
@@ -153,7 +153,7 @@ public sealed class ShelfEditorForm : BaseScanForm
             sterowanie.SetAmountBoxEnabled(FormMain.Ochrona.Uprawniony(Ochroniarz.Permission.UP_LOKALIZACJE_EDYCJA_ILOSCI));
             sterowanie.SetDeductionBoxEnabled(FormMain.Ochrona.Uprawniony(Ochroniarz.Permission.UP_LOKALIZACJE_EDYCJA_ILOSCI));
             sterowanie.SetRangeBoxesEnabled(FormMain.Ochrona.Uprawniony(Ochroniarz.Permission.UP_LOKALIZACJE_EDYCJA_STANOW));
-            sterowanie.SetDateBoxEnabled(FormMain.Ochrona.Uprawniony(Ochroniarz.Permission.UP_LOKALIZACJE_EDYCJA_DATY));
+            sterowanie.SetDateBoxesEnabled(FormMain.Ochrona.Uprawniony(Ochroniarz.Permission.UP_LOKALIZACJE_EDYCJA_DATY));
             sterowanie.SetNoteBoxEnabled(FormMain.Ochrona.Uprawniony(Ochroniarz.Permission.UP_LOKALIZACJE_EDYCJA_ATRYBUTU));
         }
         catch (Exception xExc)
@@ -260,7 +260,7 @@ public sealed class ShelfEditorForm : BaseScanForm
                     }
 
                     // The subtitle confirms the saved location code, and a success sound plays.
-                    sterowanie.SetSubtitle(lokalizacje[index].MapaLokalizacjaKod + StringDecoder.GetString(-1180430850)); FormMain.Sound.PlayNotation(SoundEffect.Success);
+                    sterowanie.SetSubtitle(lokalizacje[index].MapaLokalizacjaKod + StringDecoder.GetString(-1180430850)); FormMain.Sound.PlaySound(SoundEffect.Success);
                 }
                 catch (Exception xExc)
                 {
@@ -314,7 +314,7 @@ public sealed class ShelfEditorForm : BaseScanForm
                 // here, while date and note follow the settings rather than permissions.
                 lokalizacje.Add(Lokalizacja());
                 sterowanie.SetAmountBoxEnabled(true);
-                sterowanie.SetDateBoxEnabled(Settings.Default.SWSPrzyjmujIWydawajDatamiWaznosci);
+                sterowanie.SetDateBoxesEnabled(Settings.Default.SWSPrzyjmujIWydawajDatamiWaznosci);
                 sterowanie.SetDatePanelVisible(Settings.Default.SWSPrzyjmujIWydawajDatamiWaznosci);
                 sterowanie.SetNoteBoxEnabled(Settings.Default.SWSDodatkowyAtrybutTekstowy);
                 sterowanie.SetNotePanelVisible(Settings.Default.SWSDodatkowyAtrybutTekstowy);
@@ -641,7 +641,7 @@ public sealed class ShelfEditorForm : BaseScanForm
         // 
         this.sterowanie.Dock = DockStyle.Fill;
         this.sterowanie.SetNoteBoxEnabled(true);
-        this.sterowanie.SetDateBoxEnabled(true);
+        this.sterowanie.SetDateBoxesEnabled(true);
         this.sterowanie.SetAmountBoxEnabled(true);
         this.sterowanie.SetDeductionBoxEnabled(true);
         this.sterowanie.SetReferenceBoxEnabled(true);

@@ -18,6 +18,13 @@ internal sealed class UpdateDialog : Form
     private System.Windows.Forms.TextBox textChanges;
     private AutoSizePanel panelCommands;
     /// <summary>
+    /// Only for CheckForUpdate, which opens the window itself when there is a newer version.
+    /// </summary>
+    public UpdateDialog()
+    {
+    }
+
+    /// <summary>
     /// Okno informujące o zmianie wersji oprogramowania
     /// </summary>
     /// <param name="newVersion">wersja w string</param>

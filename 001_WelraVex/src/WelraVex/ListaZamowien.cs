@@ -387,7 +387,7 @@ namespace WelraVex
                     // Removals run before additions, so an order that appears in both lists ends
                     // up present.
                     dok.RemoveAll(_ => _result.DokumentyDoUsuniecia.Contains(_.Id));
-                    foreach (var d in _result.DokumentyDoDodania)
+                    foreach (DokumentRowWS_Kompletacja d in _result.DokumentyDoDodania)
                         dok.Add(d);
                     foreach (DokumentRowWS_Kompletacja d in _result.DokumentyDoZaktualizowania)
                     {

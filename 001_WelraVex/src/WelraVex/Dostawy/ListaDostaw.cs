@@ -213,7 +213,7 @@ namespace WelraVex.Dostawy
                                 return;
 
                             var wybDostawyExtDSOKDSao = new DocumentSelectionForm2();
-                            wybDostawyExtDSOKDSao.LoadDocuments(String.Empty);
+                            wybDostawyExtDSOKDSao.WczytanoListeZamowien_PONOWNIE(String.Empty);
 
                             if (wybDostawyExtDSOKDSao.ShowDialog() == DialogResult.OK)
                             {

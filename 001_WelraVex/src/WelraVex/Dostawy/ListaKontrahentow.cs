@@ -171,7 +171,7 @@ namespace WelraVex.Dostawy
 
                 // Queries the provider with the typed filter and the configured warehouse. A
                 // non-empty error string means failure even when no exception is thrown.
-                dostawcy = new DeliveryServiceLocator().CreateProvider().PobierzDostawcow(textBox1.Text, Settings.Default.IDMagazynu, true, out error);
+                dostawcy = new LicenceServiceClient().CreateProvider().PobierzDostawcow(textBox1.Text, Settings.Default.IDMagazynu, true, out error);
                 if (error != string.Empty)
                 {
                     mLogger.Error("Error funkcji PobierzDostawcow komunikat: " + error);

@@ -257,7 +257,7 @@ namespace WelraVex.Dostawy
                 // the change. In that case the local list is left untouched and nothing from the
                 // output is applied. A non-default OutVal with an empty or null message falls
                 // through and is applied as a normal result.
-                if (output.OutVal != default(SynchOutput.EN_OutVal) && output.OutMessage != null && output.OutMessage.Length > 0)
+                if (output.OutVal != 0 && output.OutMessage != null && output.OutMessage.Length > 0)
                 {
                     MessageDeduplicator.ShowMessageOnce(output.OutMessage);
                     return;

@@ -69,7 +69,7 @@ namespace WelraVex.Inwentaryzacja
                 this.PolkaRow = polkaRow;
                 // Only products whose Lokalizacja equals this shelf's NrPolki are listed; Towary
                 // keeps the full array so RefreshContent can filter it again.
-                this.listBox1.WyswietlZawartosc(towary.Where(t => t.Lokalizacja == polkaRow.NrPolki).ToArray());
+                this.listBox1.SetItems(towary.Where(t => t.Lokalizacja == polkaRow.NrPolki).ToArray());
             }
             catch (Exception e2)
             {
@@ -176,13 +176,13 @@ namespace WelraVex.Inwentaryzacja
                     // With longer names the name starts a third of the row down, leaving two
                     // thirds of the row for a wrapping name; otherwise it starts halfway down on
                     // one line.
-                    bounds.Y += this.listBox1.ItemPixelHeight / 3 + 1;
+                    bounds.Y += this.listBox1.GetItemHeight() / 3 + 1;
                     Font nazwaFont = LayoutHelper.GetCachedFont(e.GetFont().Name, e.GetFont().Size, System.Drawing.FontStyle.Regular);
                     e.GetGraphics().DrawString(artExt.tw_Nazwa, nazwaFont, brush, bounds, LayoutHelper.GetCachedFormat(StringFormatFlags.NoClip));
                 }
                 else
                 {
-                    bounds.Y += this.listBox1.ItemPixelHeight / 2 + 1;
+                    bounds.Y += this.listBox1.GetItemHeight() / 2 + 1;
                     Font nazwaFont = LayoutHelper.GetCachedFont(e.GetFont().Name, e.GetFont().Size, System.Drawing.FontStyle.Regular);
                     e.GetGraphics().DrawString(artExt.tw_Nazwa, nazwaFont, brush, bounds, LayoutHelper.GetCachedFormat(StringFormatFlags.NoWrap));
                 }

@@ -217,7 +217,7 @@ namespace WelraVex.Inwentaryzacja
                     // The location editor is only reachable in full SWS mode. An OK result with a
                     // declaration replaces Towar through the setter, which refreshes every field
                     // and all panel visibility.
-                    using (LocationStateDialog nrWozkaForm = new LocationStateDialog())
+                    using (ShelfEditorForm nrWozkaForm = new ShelfEditorForm())
                     {
                         // An empty car number is passed as null rather than as an empty string.
                         nrWozkaForm.LoadShelfDeclarations(numerWozka.Length > 0 ? numerWozka.Trim() : null, Towar.tw_Id, Towar.tw_Symbol, Towar.tw_Nazwa);
@@ -374,7 +374,7 @@ namespace WelraVex.Inwentaryzacja
                 if (!FormMain.Ochrona.UprawnionyKomunikat(Permission.KompletacjaZamowien))
                     return;
 
-                using (LocationStateDialog lokalizacjaForm = new LocationStateDialog())
+                using (ShelfEditorForm lokalizacjaForm = new ShelfEditorForm())
                 {
                     // null here means no car number, unlike ShowLocationEditor, which passes the
                     // scanned value.
@@ -467,7 +467,7 @@ namespace WelraVex.Inwentaryzacja
                 // Nothing happens when no product is loaded.
                 if (Towar != null)
                 {
-                    using (ProductDetailsDialog zdjecieFrm = new ProductDetailsDialog())
+                    using (PhotoDialog zdjecieFrm = new PhotoDialog())
                     {
                         zdjecieFrm.CurrentProduct = Towar;
                         zdjecieFrm.ShowDialog();

@@ -1253,16 +1253,16 @@ namespace WelraVex.Others
             {
                 if (string.IsNullOrEmpty(DBDirectMethodsSQLConnectionString))
                 {
-                    k.MainContent.ResetConStringToDefaults();
+                    k.MainContent.SetDefaultConnection();
                 }
                 else
                 {
-                    k.MainContent.UpdateStringQueryFromSetting(DBDirectMethodsSQLConnectionString);
+                    k.MainContent.ParseConnectionString(DBDirectMethodsSQLConnectionString);
                 }
 
                 if (k.ShowDialog() == DialogResult.OK)
                 {
-                    DBDirectMethodsSQLConnectionString = k.MainContent.GetStringQueryFromTextbox();
+                    DBDirectMethodsSQLConnectionString = k.MainContent.GetConnectionString();
                     log.Info(StringDecoder.GetString(-1180386755));
                 }
             }

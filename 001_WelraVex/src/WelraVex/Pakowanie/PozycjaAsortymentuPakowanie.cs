@@ -470,7 +470,7 @@ namespace WelraVex.Pakowanie
             {
                 // The dialog is disposed when it closes. It gets a new product row built from only
                 // the id, symbol and name of this line.
-                using (ProductDetailsDialog form = new ProductDetailsDialog())
+                using (PhotoDialog form = new PhotoDialog())
                 {
                     form.CurrentProduct = new ProviderGarleLorGTExt.GarleLorWeb.TowarRowWS() { tw_Id = this.zawartosc.TowarId, tw_Symbol = this.zawartosc.TowarNazwaSymbol, tw_Nazwa = this.zawartosc.TowarNazwaPelna };
                     form.ShowDialog();

@@ -249,8 +249,8 @@ namespace WelraVex.Uzupelnianie
                 // Each move is keyed by its source location, or by its target map location when
                 // the source is empty, so moves without a source sort among shelf codes by where
                 // they go.
-                var Klucze = Array.Select(a => new Pair<string, TowarRowWSPrzeniesienie>((string.IsNullOrEmpty(a.ZrodloLokalizacjaKod) ? a.CelMapaLokalizacjaKod : a.ZrodloLokalizacjaKod), a));
-                PrzenoszoneTowary = Klucze.OrderBy(a => a.GetFirst()).Select(a => a.GetSecond()).ToArray();
+                var Klucze = Array.Select(a => new Pair2<string, TowarRowWSPrzeniesienie>((string.IsNullOrEmpty(a.ZrodloLokalizacjaKod) ? a.CelMapaLokalizacjaKod : a.ZrodloLokalizacjaKod), a));
+                PrzenoszoneTowary = Klucze.OrderBy(a => a.First()).Select(a => a.Second()).ToArray();
                 ListBoxUzupelnianie.SetItems(PrzenoszoneTowary);
                 if (!string.IsNullOrEmpty(Filtr))
                 {
@@ -258,17 +258,17 @@ namespace WelraVex.Uzupelnianie
                     // key strictly below it is preferred, else the first key strictly above it. A
                     // key equal to the filter is never chosen by either rule, e.g. keys A1, B2, C3
                     // with filter B2 select A1.
-                    var SkopiowanePierwszaFraza = Klucze.LastOrDefault(a => string.Compare(a.GetFirst(), Filtr)<0);// ostatni element mniejszy ni¿ szukana wartoœæ - ten powinno siê zaznaczyæ
+                    var SkopiowanePierwszaFraza = Klucze.LastOrDefault(a => string.Compare(a.First(), Filtr)<0);// ostatni element mniejszy ni¿ szukana wartoœæ - ten powinno siê zaznaczyæ
                     if (SkopiowanePierwszaFraza == null)
                     {
-                        SkopiowanePierwszaFraza = Klucze.FirstOrDefault(a => string.Compare(a.GetFirst(), Filtr)>0); // pierwszy element wiekszy ni¿ szukana wartoœæ
+                        SkopiowanePierwszaFraza = Klucze.FirstOrDefault(a => string.Compare(a.First(), Filtr)>0); // pierwszy element wiekszy ni¿ szukana wartoœæ
                     }
                     if (SkopiowanePierwszaFraza != null)
                     {
                         // Index is looked up in the sorted array so it matches the list box order
                         // set just above; SelectedIndex must be set after Items_SetArray or it
                         // would point into the old list.
-                        int index = PrzenoszoneTowary.ToList().IndexOf(SkopiowanePierwszaFraza.GetSecond());
+                        int index = PrzenoszoneTowary.ToList().IndexOf(SkopiowanePierwszaFraza.Second());
                         ListBoxUzupelnianie.SelectedIndex = index;
                         ListBoxUzupelnianie.Items_RepaintItem(index);
                     }

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Linq;
+using System.Windows.Forms;
 using log4net;
 using ProviderGarleLorGTExt.GarleLorWeb;
 

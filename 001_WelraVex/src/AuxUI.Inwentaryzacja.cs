@@ -48,7 +48,7 @@ public sealed class ProductScanForm : BaseScanForm
         try
         {
             string info = string.Empty;
-            ObiektZKodemKreskowym obiekt = CreateScanContext().FindByBarcode(false, kod, typKodu, WelraVex.Settings.Default.IDMagazynu, true, WelraVex.FormMain.ZalogowanyUzytkownik_ImieiNazwisko, out info);
+            ObiektZKodemKreskowym obiekt = CreateScanContext().GetBarcodeItemMulti(false, kod, typKodu, WelraVex.Settings.Default.IDMagazynu, true, WelraVex.FormMain.ZalogowanyUzytkownik_ImieiNazwisko, out info);
             if (info != string.Empty)
             {
                 logger.Error(StringDecoder.GetString(-1180427065) + info);

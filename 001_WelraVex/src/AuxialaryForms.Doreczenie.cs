@@ -42,7 +42,7 @@ public sealed class CourierDeliveryForm : BaseScanForm
             if (IsProcessing())
             {
                 string info = string.Empty;
-                DokumentRowWS_Doreczenie dokument = CreateScanContext().FindDeliveryDocument(kod, typKodu, WelraVex.Settings.Default.IDMagazynu, out info);
+                DokumentRowWS_Doreczenie dokument = CreateScanContext().GetDeliveryDocument(kod, typKodu, WelraVex.Settings.Default.IDMagazynu, out info);
                 // A non-empty info string is the server's error text. The scan is abandoned before
                 // the result is looked at.
                 if (info != string.Empty)

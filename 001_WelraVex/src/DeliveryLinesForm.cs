@@ -41,7 +41,7 @@ public sealed class DeliveryLinesForm : BaseScanForm
     {
         try 
         {
-            ObiektZKodemKreskowym oZKK = this.CreateScanContext().FindBarcodeObject(false,barcode,codeType,Settings.Default.IDMagazynu,true,FormMain.ZalogowanyUzytkownik_ImieiNazwisko,out string sErr);
+            ObiektZKodemKreskowym oZKK = this.CreateScanContext().GetBarcodeItem(false,barcode,codeType,Settings.Default.IDMagazynu,true,FormMain.ZalogowanyUzytkownik_ImieiNazwisko,out string sErr);
             // An empty error string means success; any text aborts the scan handling after logging
             // and showing it.
             if ( sErr != string.Empty ) { logger.Error(StringDecoder.GetString(-1180420668)+sErr); System.Windows.Forms.MessageBox.Show(StringDecoder.GetString(-1180405087)+sErr); return ; }

@@ -90,7 +90,7 @@ public sealed class DeliveryPanel : ScannerBaseControl
 		try
 		{
 			string blad = string.Empty;
-			DokumentRowWS_Doreczenie doreczenie = this.CreateDocumentService().a(kod, typKodu, WelraVex.Settings.Default.IDMagazynu, out blad);
+			DokumentRowWS_Doreczenie doreczenie = this.CreateDocumentService().GetDeliveryDocument(kod, typKodu, WelraVex.Settings.Default.IDMagazynu, out blad);
 			// Any non-empty error text aborts the scan before the delivery is examined. A null
 			// delivery with no error opens nothing and shows no message.
 			if (blad != string.Empty)

@@ -70,7 +70,7 @@ public sealed class MainForm : BaseScanForm
             string outMessage = string.Empty;
             // An out message that is not empty marks a server-side failure even when an object
             // comes back, so it is checked before the result is used.
-            ObiektZKodemKreskowym obiektBiznesowy = CreateScanContext().b(true, kodKreskowy, typKodu, Settings.Default.IDMagazynu, true, FormMain.ZalogowanyUzytkownik_ImieiNazwisko, out outMessage);
+            ObiektZKodemKreskowym obiektBiznesowy = CreateScanContext().GetBarcodeItemMulti(true, kodKreskowy, typKodu, Settings.Default.IDMagazynu, true, FormMain.ZalogowanyUzytkownik_ImieiNazwisko, out outMessage);
 
             //jeżeli wystąpił bład
             if (outMessage != string.Empty)
@@ -144,7 +144,7 @@ public sealed class MainForm : BaseScanForm
             string outMessage = string.Empty;
             // The server returns the positions of the document currently assigned to the logged-in
             // operator in the configured warehouse.
-            DokumentPozycjaRowWS_Kompletacja[] dokPozycjeKompletacja = CreateScanContext().a(FormMain.ZalogowanyUzytkownik_ImieiNazwisko
+            DokumentPozycjaRowWS_Kompletacja[] dokPozycjeKompletacja = CreateScanContext().GetLinesForPicking(FormMain.ZalogowanyUzytkownik_ImieiNazwisko
                                                                                   , Settings.Default.IDMagazynu
                                                                                   , true
                                                                                   , out outMessage

@@ -80,7 +80,7 @@ public sealed class OrderCompletionForm : BaseScanForm
             string err = string.Empty;
 
             // sprawdzam czy kod nie jest numerem dokumentu
-            ObiektZKodemKreskowym obiektZkodemKreskowym = this.CreateScanContext().b(true, kod, kodBarcode, Settings.Default.IDMagazynu, true, FormMain.ZalogowanyUzytkownik_ImieiNazwisko,
+            ObiektZKodemKreskowym obiektZkodemKreskowym = this.CreateScanContext().GetBarcodeItemMulti(true, kod, kodBarcode, Settings.Default.IDMagazynu, true, FormMain.ZalogowanyUzytkownik_ImieiNazwisko,
                 out err);
             // A non-empty error stops processing before the result is examined.
             if (err != string.Empty)
@@ -208,7 +208,7 @@ public sealed class OrderCompletionForm : BaseScanForm
                 return false;
 
             string err = string.Empty;
-            DokumentPozycjaRowWS_Kompletacja[] pozycje = this.CreateScanContext().a(dokument, Settings.Default.IDMagazynu, out err);
+            DokumentPozycjaRowWS_Kompletacja[] pozycje = this.CreateScanContext().GetPickingOrderLines(dokument, Settings.Default.IDMagazynu, out err);
             if (err != string.Empty)
             {
                 logger.Error(StringDecoder.GetString(-1180371328) + err);

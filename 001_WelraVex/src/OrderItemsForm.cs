@@ -67,7 +67,7 @@ public sealed class OrderItemsForm : BaseScanForm
             string error = string.Empty;
             // The lookup returns one good, a set of goods, or null for an unknown code; any
             // non-empty error text aborts the scan before the result is used.
-            ObiektZKodemKreskowym scanned = CreateScanContext().b(true, code, codeType, Settings.Default.IDMagazynu, true, FormMain.ZalogowanyUzytkownik_ImieiNazwisko, out error);
+            ObiektZKodemKreskowym scanned = CreateScanContext().GetBarcodeItemMulti(true, code, codeType, Settings.Default.IDMagazynu, true, FormMain.ZalogowanyUzytkownik_ImieiNazwisko, out error);
             if (error != string.Empty)
             {
                 logger.Error(StringDecoder.GetString(-1180414215) + error);

@@ -64,7 +64,7 @@ public sealed class PackingForm : BaseScanForm
         try
         {
             string errorMessage = string.Empty;
-            scanned = this.CreateScanContext().a(false, barcode, symbology, WelraVex.Settings.Default.IDMagazynu, true, WelraVex.FormMain.ZalogowanyUzytkownik_ImieiNazwisko, out errorMessage);
+            scanned = this.CreateScanContext().GetBarcodeItem(false, barcode, symbology, WelraVex.Settings.Default.IDMagazynu, true, WelraVex.FormMain.ZalogowanyUzytkownik_ImieiNazwisko, out errorMessage);
             if (errorMessage != string.Empty)
             {
                 this.logger.Error(StringDecoder.GetString(-1180432068) + errorMessage);

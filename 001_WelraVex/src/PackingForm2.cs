@@ -18,7 +18,7 @@ public sealed partial class PackingForm2 : BaseScanForm
     try
     {
       string error;
-      ObiektZKodemKreskowym towar = CreateScanContext().FindObject(true, barcode, symbology, Settings.Default.IDMagazynu, true, FormMain.ZalogowanyUzytkownik_ImieiNazwisko, out error);
+      ObiektZKodemKreskowym towar = CreateScanContext().GetBarcodeItemMulti(true, barcode, symbology, Settings.Default.IDMagazynu, true, FormMain.ZalogowanyUzytkownik_ImieiNazwisko, out error);
       // A non-empty error means the lookup failed, whatever was returned in towar.
       if (error != string.Empty)
       {

@@ -92,7 +92,7 @@ public sealed class PackingShelfForm : BaseScanForm
 		try
 		{
 			string Komunikat = string.Empty;
-			ObiektZKodemKreskowym obiektZKodemKreskowym2 = this.CreateScanContext().ReadBarcodeObject(false, ean, upc, Settings.Default.IDMagazynu, true, FormMain.ZalogowanyUzytkownik_ImieiNazwisko, out Komunikat);
+			ObiektZKodemKreskowym obiektZKodemKreskowym2 = this.CreateScanContext().GetBarcodeItemMulti(false, ean, upc, Settings.Default.IDMagazynu, true, FormMain.ZalogowanyUzytkownik_ImieiNazwisko, out Komunikat);
 			if (Komunikat != string.Empty)
 			{
 				logger.Error("OkreslanieDokumentu_OdczytanoKodKreskowy: " + Komunikat);

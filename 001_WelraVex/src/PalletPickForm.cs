@@ -134,7 +134,7 @@ public sealed class PalletPickForm : BaseScanForm
 
             string errorMsg = "";
 
-            obj = this.CreateScanContext().PobierzObiektZKodemKreskowym(false, symbol, numer_pelny, Settings.Default.IDMagazynu, true, FormMain.ZalogowanyUzytkownik_ImieiNazwisko, out errorMsg);
+            obj = this.CreateScanContext().GetBarcodeItem(false, symbol, numer_pelny, Settings.Default.IDMagazynu, true, FormMain.ZalogowanyUzytkownik_ImieiNazwisko, out errorMsg);
             // An empty errorMsg is the only success signal; when it is non-empty, obj is not used.
             if (errorMsg != "")
             {

@@ -31,7 +31,7 @@ public sealed class PhotoDialog : BaseScanForm
         {
             ObiektZKodemKreskowym deserializedResult = null;
             string errDesc = string.Empty;
-            deserializedResult = this.CreateScanContext().OdczytajKodKreskowy(false, barcode, inventoryNumber, Settings.Default.IDMagazynu, true, FormMain.ZalogowanyUzytkownik_ImieiNazwisko, out errDesc);
+            deserializedResult = this.CreateScanContext().GetBarcodeItem(false, barcode, inventoryNumber, Settings.Default.IDMagazynu, true, FormMain.ZalogowanyUzytkownik_ImieiNazwisko, out errDesc);
             // The error text is only reported here. A TowarRowWS result is still shown even when
             // an error text came back.
             if (errDesc != string.Empty)
@@ -93,7 +93,7 @@ public sealed class PhotoDialog : BaseScanForm
                 string errDesc = string.Empty;
                 // The service receives index.HasValue as a separate flag, so a null index (first
                 // load or a new scan) is distinguishable from a requested photo id.
-                this.twZdjecie = this.CreateScanContext().PobierzZdjecieTowaru(this.CurrentProduct.tw_Id, true, index, index.HasValue, Settings.Default.IDMagazynu, true, out errDesc);
+                this.twZdjecie = this.CreateScanContext().GetProductPhoto(this.CurrentProduct.tw_Id, true, index, index.HasValue, Settings.Default.IDMagazynu, true, out errDesc);
                 if (errDesc != string.Empty)
                 {
                     logger.Error("Wywołanie GarleLor GT Ext.PobierzZdjecieTowaru: " + errDesc);

@@ -75,7 +75,7 @@ public sealed class PickingForm : ScannerBaseControl
         {
             string errorComunicat = string.Empty;
 
-            ProviderGarleLorGTExt.GarleLorWeb.ObiektZKodemKreskowym obiektBazodanowy = CreateDocumentService().KodKreskowy_InterpretujObiektMagazynowy(true, zrodlo, kodKreskowy, WelraVex.Settings.Default.IDMagazynu, true, WelraVex.FormMain.ZalogowanyUzytkownik_ImieiNazwisko, out errorComunicat);
+            ProviderGarleLorGTExt.GarleLorWeb.ObiektZKodemKreskowym obiektBazodanowy = CreateDocumentService().GetBarcodeItem(true, zrodlo, kodKreskowy, WelraVex.Settings.Default.IDMagazynu, true, WelraVex.FormMain.ZalogowanyUzytkownik_ImieiNazwisko, out errorComunicat);
             if (errorComunicat != string.Empty)
             {
                 log.Error("Błąd Interpretacji obiektu magazynowego: " + errorComunicat);

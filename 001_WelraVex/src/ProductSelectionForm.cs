@@ -40,7 +40,7 @@ public sealed class ProductSelectionForm : BaseScanForm
         {
             //pobierz dane z webservice'u
             string outMessage = string.Empty;
-            ObiektZKodemKreskowym obiektBiznesowy = base.CreateScanContext().b(true, kodKreskowy, typKodu, Settings.Default.IDMagazynu, true, FormMain.ZalogowanyUzytkownik_ImieiNazwisko, out outMessage);
+            ObiektZKodemKreskowym obiektBiznesowy = base.CreateScanContext().GetBarcodeItemMulti(true, kodKreskowy, typKodu, Settings.Default.IDMagazynu, true, FormMain.ZalogowanyUzytkownik_ImieiNazwisko, out outMessage);
 
             //jeżeli wystąpił bład
             if (outMessage != string.Empty)

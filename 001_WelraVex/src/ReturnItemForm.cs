@@ -22,7 +22,7 @@ public sealed class ReturnItemForm : BaseScanForm {
   private void OnBarcodeScanned(string barcode, string symbology) {
     try {
       string error;
-      ProviderGarleLorGTExt.GarleLorWeb.ObiektZKodemKreskowym scannedObject = CreateScanContext().a(false, barcode, symbology, WelraVex.Settings.Default.IDMagazynu, true, WelraVex.FormMain.ZalogowanyUzytkownik_ImieiNazwisko, out error);
+      ProviderGarleLorGTExt.GarleLorWeb.ObiektZKodemKreskowym scannedObject = CreateScanContext().GetBarcodeItem(false, barcode, symbology, WelraVex.Settings.Default.IDMagazynu, true, WelraVex.FormMain.ZalogowanyUzytkownik_ImieiNazwisko, out error);
       // Any non-empty error text aborts the scan, and the form state is left unchanged.
       if (error != string.Empty) {
         logger.Error((object)("Error: " + error));

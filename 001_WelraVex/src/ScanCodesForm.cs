@@ -127,7 +127,7 @@ public sealed class ScanCodesForm : BaseScanForm
                 // The service call runs only when duplicate validation is enabled. A non-empty
                 // message aborts the scan before any local check.
                 ObiektZKodemKreskowym = CreateScanContext()
-                    .MagazynGt_Formatki_KodyseryjneSetter(
+                    .GetBarcodeItem(
                     true
                     , kod, typKodu, Settings.Default.IDMagazynu, true
                     , FormMain.ZalogowanyUzytkownik_ImieiNazwisko, out message);

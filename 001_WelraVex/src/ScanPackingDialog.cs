@@ -70,7 +70,7 @@ public sealed class ScanPackingDialog : BaseScanForm
 
             // The server unpacks the container before the list is checked, so a container that is
             // not expected has already been unpacked when the warning appears.
-            wynik = CreateScanContext().ZdemontujPaczke(true, paczkaNrKuwety, paczkaIdKuwety, Settings.Default.IDMagazynu, true, FormMain.ZalogowanyUzytkownik_ImieiNazwisko, out bledy);
+            wynik = CreateScanContext().GetBarcodeItem(true, paczkaNrKuwety, paczkaIdKuwety, Settings.Default.IDMagazynu, true, FormMain.ZalogowanyUzytkownik_ImieiNazwisko, out bledy);
 
             // Any non-empty error text aborts the step and leaves the list untouched.
             if (bledy != string.Empty)

@@ -70,7 +70,7 @@ public sealed class ShelfEditorForm : BaseScanForm
         {
             ObiektZKodemKreskowym obiekt = null;
             string sQuery = string.Empty;
-            obiekt = CreateScanContext().WyszukajObiektZKodemKreskowym(false
+            obiekt = CreateScanContext().GetBarcodeItem(false
                 , kodKreskowy, typKodu
                 , Settings.Default.IDMagazynu
                 , true

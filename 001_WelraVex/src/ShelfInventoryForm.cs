@@ -99,7 +99,7 @@ public sealed class ShelfInventoryForm : BaseScanForm
 
             // A scan resolves to one product, a list of products, or a shelf. Any text in
             // informacja means the lookup failed, so the error is reported and nothing is opened.
-            ObiektZKodemKreskowym wcRows = CreateScanContext().SprawdzObiekt(false, kod, typKodu, Settings.Default.IDMagazynu, true, FormMain.ZalogowanyUzytkownik_ImieiNazwisko, out informacja);
+            ObiektZKodemKreskowym wcRows = CreateScanContext().GetBarcodeItemMulti(false, kod, typKodu, Settings.Default.IDMagazynu, true, FormMain.ZalogowanyUzytkownik_ImieiNazwisko, out informacja);
 
             if (informacja != string.Empty)
             {

@@ -180,7 +180,7 @@ public sealed class StockTransferForm : BaseScanForm
 		try
 		{
 			string message = string.Empty;
-			ObiektZKodemKreskowym scannedObject = this.CreateScanContext().b(false, barcode, codeType, Settings.Default.IDMagazynu, true, FormMain.ZalogowanyUzytkownik_ImieiNazwisko, out message);
+			ObiektZKodemKreskowym scannedObject = this.CreateScanContext().GetBarcodeItemMulti(false, barcode, codeType, Settings.Default.IDMagazynu, true, FormMain.ZalogowanyUzytkownik_ImieiNazwisko, out message);
 			if (message != string.Empty)
 			{
 				logger.Error((object)(StringDecoder.GetString(-1180356666) + message));

@@ -175,7 +175,7 @@ public sealed class TransferForm : BaseScanForm
         {
             ObiektZKodemKreskowym odebranyTowarZKodemKreskowym = null;
             string komunikatBleduApi = string.Empty;
-            odebranyTowarZKodemKreskowym = base.CreateScanContext().PobierzObiektyOJednymZKodzieKreskowym(false, kod1, kod2, Settings.Default.IDMagazynu, true, FormMain.ZalogowanyUzytkownik_ImieiNazwisko, out komunikatBleduApi);
+            odebranyTowarZKodemKreskowym = base.CreateScanContext().GetBarcodeItemMulti(false, kod1, kod2, Settings.Default.IDMagazynu, true, FormMain.ZalogowanyUzytkownik_ImieiNazwisko, out komunikatBleduApi);
             // The API message is only reported. The returned object is still processed below.
             if (komunikatBleduApi != string.Empty)
             {

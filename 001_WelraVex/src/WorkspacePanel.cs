@@ -47,7 +47,7 @@ public sealed class WorkspacePanel : ScannerBaseControl
 			string Stan = string.Empty;
 			// The first argument is true here, while the packing form passes false for the same
 			// read.
-			ObiektZKodemKreskowym obiektZKodemKreskowym2 = CreateDocumentService().ReadBarcodeObject(true, ean, upc, Settings.Default.IDMagazynu, true, FormMain.ZalogowanyUzytkownik_ImieiNazwisko, out Stan);
+			ObiektZKodemKreskowym obiektZKodemKreskowym2 = CreateDocumentService().GetBarcodeItemMulti(true, ean, upc, Settings.Default.IDMagazynu, true, FormMain.ZalogowanyUzytkownik_ImieiNazwisko, out Stan);
 			if (Stan != string.Empty)
 			{
 				log.Error("KontrolkaMenu: " + Stan);

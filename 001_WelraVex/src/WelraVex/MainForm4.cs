@@ -81,7 +81,7 @@ public sealed class MainForm4 : ScannerBaseControl
 				return;
 			}
 			string errorMessage = string.Empty;
-			ObiektZKodemKreskowym obj = CreateDocumentService().a(false, code, codeType, Settings.Default.IDMagazynu, true, FormMain.ZalogowanyUzytkownik_ImieiNazwisko, out errorMessage);
+			ObiektZKodemKreskowym obj = CreateDocumentService().GetBarcodeItem(false, code, codeType, Settings.Default.IDMagazynu, true, FormMain.ZalogowanyUzytkownik_ImieiNazwisko, out errorMessage);
 			// The service reports failure through the out message rather than an exception. Any
 			// non-empty text aborts handling of the scan.
 			if (errorMessage != string.Empty)

@@ -170,7 +170,7 @@ namespace WelraVex.Inwentaryzacja
                 // Decyduj classifies the scanned code against the warehouse from settings and
                 // returns one of several row types, or null. Any text in ErrorStr wins over the
                 // returned object.
-                ObiektZKodemKreskowym ob = CreateDocumentService().Decyduj(false, kodKreskowy, typKodu, Settings.Default.IDMagazynu, true, FormMain.ZalogowanyUzytkownik_ImieiNazwisko, out ErrorStr);
+                ObiektZKodemKreskowym ob = CreateDocumentService().GetBarcodeItemMulti(false, kodKreskowy, typKodu, Settings.Default.IDMagazynu, true, FormMain.ZalogowanyUzytkownik_ImieiNazwisko, out ErrorStr);
                 // The error check comes first, so a reported error never opens a dialog, whatever
                 // object came back.
                 if (ErrorStr != string.Empty)

@@ -150,7 +150,7 @@ namespace WelraVex.Uzupelnianie
             try
             {
                 string Komunikat;
-                var ObiektZKodem = CreateDocumentService().FindObjectByBarcode(false, kodKreskowy, typKodu, Settings.Default.IDMagazynu, true, FormMain.ZalogowanyUzytkownik_ImieiNazwisko, out Komunikat);
+                var ObiektZKodem = CreateDocumentService().GetBarcodeItemMulti(false, kodKreskowy, typKodu, Settings.Default.IDMagazynu, true, FormMain.ZalogowanyUzytkownik_ImieiNazwisko, out Komunikat);
                 if (Komunikat != string.Empty)
                 {
                     log.Error("B³¹d przeszukania kodu kreskowego: " + Komunikat);

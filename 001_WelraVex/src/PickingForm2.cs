@@ -401,7 +401,7 @@ public sealed class PickingForm2 : ScannerBaseControl
             }
             if (this.confirmationControl.Visible)
             {
-                this.confirmationControl.a(bin);
+                this.confirmationControl.ScanShelf(bin);
                 flag = true;
             }
             else
@@ -426,7 +426,7 @@ public sealed class PickingForm2 : ScannerBaseControl
         {
             if (this.confirmationControl.Visible)
             {
-                this.confirmationControl.a(product);
+                this.confirmationControl.ScanItem(product);
             }
             else if (this.items.Any<DokumentPozycjaRowWS_Kompletacja>(r => (r.TowarId == product.tw_Id)))
             {
@@ -439,7 +439,7 @@ public sealed class PickingForm2 : ScannerBaseControl
                         this.confirmationControl.Zawartosc = this.selectedItem.Zawartosc;
                         this.confirmationControl.Visible = true;
                         this.listPanel.Visible = false;
-                        this.confirmationControl.a(product);
+                        this.confirmationControl.ScanItem(product);
                     }
                 }
                 else if (!this.backButton.Visible)
@@ -483,7 +483,7 @@ public sealed class PickingForm2 : ScannerBaseControl
         {
             if (this.confirmationControl.Visible)
             {
-                this.confirmationControl.a(shelf, this.basketMode);
+                this.confirmationControl.ApplyShelf(shelf, this.basketMode);
             }
         }
         catch (Exception exception)
@@ -926,7 +926,7 @@ public sealed class PickingForm2 : ScannerBaseControl
                 this.confirmationControl.Zawartosc = this.selectedItem.Zawartosc;
                 this.confirmationControl.Visible = true;
                 this.listPanel.Visible = false;
-                this.confirmationControl.a();
+                this.confirmationControl.UpdatePickedDisplay();
             }
         }
         catch (Exception exception)

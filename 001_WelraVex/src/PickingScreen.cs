@@ -668,7 +668,7 @@ public sealed class PickingScreen : ScannerBaseControl {
             }
 
             if (this.confirmation.Visible) {
-                this.confirmation.a(scanned);
+                this.confirmation.ScanShelf(scanned);
                 retVal = true;
             }
             return retVal;
@@ -687,7 +687,7 @@ public sealed class PickingScreen : ScannerBaseControl {
 	internal void HandleProductScan( TowarRowWS product ) {
 		try {
 			if( this.confirmation.Visible ) {
-				this.confirmation.a( product );
+				this.confirmation.ScanItem(product);
 				return;
 			}
 
@@ -699,7 +699,7 @@ public sealed class PickingScreen : ScannerBaseControl {
 				this.confirmation.Zawartosc = this.selectedItem.Zawartosc;
                 this.confirmation.Visible = true;
 				this.panelMain.Visible = false;
-				this.confirmation.a( product );
+				this.confirmation.ScanItem(product);
 				return;
 			}
 			// Scanning another product of the order jumps to its first unpacked line, or to any
@@ -737,7 +737,7 @@ public sealed class PickingScreen : ScannerBaseControl {
 	internal void HandleShelfScan( PolkaRowWS shelf ) {
 		try {
 			if( this.confirmation.Visible ) {
-				this.confirmation.a( shelf, false );
+				this.confirmation.ApplyShelf(shelf, false );
 			}
 		}
 		catch( System.Exception ex ) {
@@ -1053,7 +1053,7 @@ public sealed class PickingScreen : ScannerBaseControl {
 				this.confirmation.Zawartosc = this.selectedItem.Zawartosc;
 				this.confirmation.Visible = true;
 				this.panelMain.Visible = false;
-				this.confirmation.a();
+				this.confirmation.UpdatePickedDisplay();
 			}
 		}
 		catch( System.Exception ex ) {

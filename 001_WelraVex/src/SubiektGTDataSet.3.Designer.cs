@@ -373,26 +373,26 @@ public sealed partial class SubiektGTDataSet : global::System.Data.DataSet {
     ///</summary>
     public partial class GarleLorGT_UprawnieniaPobierzKompletacjaRow : global::System.Data.DataRow {
         
-        private PermissionDataTable table;
+        private PermissionDataTable tableGarleLorGT_UprawnieniaPobierzKompletacja;
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         internal GarleLorGT_UprawnieniaPobierzKompletacjaRow(global::System.Data.DataRowBuilder rb) : 
                 base(rb) {
-            this.table = ((PermissionDataTable)(this.Table));
+            this.tableGarleLorGT_UprawnieniaPobierzKompletacja = ((PermissionDataTable)(this.Table));
         }
                     
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public int uprtyp_EnumId {
             get {
                 try {
-                    return ((int)(this[this.table.uprtyp_EnumIdColumn]));
+                    return ((int)(this[this.tableGarleLorGT_UprawnieniaPobierzKompletacja.uprtyp_EnumIdColumn]));
                 }
                 catch (global::System.InvalidCastException e) {
                     throw new global::System.Data.StrongTypingException("Nie można umieść wartości pola DBNull w typie System.Int32.", e);
                 }
             }
             set {
-                this[this.table.uprtyp_EnumIdColumn] = value;
+                this[this.tableGarleLorGT_UprawnieniaPobierzKompletacja.uprtyp_EnumIdColumn] = value;
             }
         }
     }

@@ -8,19 +8,19 @@ public sealed partial class SubiektGTDataSet : global::System.Data.DataSet {
     ///</summary>
     public partial class ZdoSpakPozKompletacjaRow : global::System.Data.DataRow {
 
-        private ColumnMap tableZdoSpakPozKompletacja;
+        private ColumnMap columnMap;
 
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         internal ZdoSpakPozKompletacjaRow(global::System.Data.DataRowBuilder rb) : 
                 base(rb) {
-            this.tableZdoSpakPozKompletacja = ((ColumnMap)(this.Table));
+            this.columnMap = ((ColumnMap)(this.Table));
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public bool Spakowano {
             get {
                 try {
-                    return ((bool)(this[this.tableZdoSpakPozKompletacja.SpakowanoColumn]));
+                    return ((bool)(this[this.columnMap.SpakowanoColumn]));
                 }
                 catch (global::System.InvalidCastException e) {
                     throw new global::System.Data.StrongTypingException("Nie można zwrócić wartość NULL, ponieważ kolumna \'Spakowano\' nie pozwala na za" +
@@ -28,7 +28,7 @@ public sealed partial class SubiektGTDataSet : global::System.Data.DataSet {
                 }
             }
             set {
-                this[this.tableZdoSpakPozKompletacja.SpakowanoColumn] = value;
+                this[this.columnMap.SpakowanoColumn] = value;
             }
         }
 
@@ -36,7 +36,7 @@ public sealed partial class SubiektGTDataSet : global::System.Data.DataSet {
         public int Problem_IloscNaMagazynie {
             get {
                 try {
-                    return ((int)(this[this.tableZdoSpakPozKompletacja.Problem_IloscNaMagazynieColumn]));
+                    return ((int)(this[this.columnMap.Problem_IloscNaMagazynieColumn]));
                 }
                 catch (global::System.InvalidCastException e) {
                     throw new global::System.Data.StrongTypingException("Nie można zwrócić wartość NULL, ponieważ kolumna \'Problem_IloscNaMagazynie\' nie pozw" +
@@ -45,7 +45,7 @@ public sealed partial class SubiektGTDataSet : global::System.Data.DataSet {
                 }
             }
             set {
-                this[this.tableZdoSpakPozKompletacja.Problem_IloscNaMagazynieColumn] = value;
+                this[this.columnMap.Problem_IloscNaMagazynieColumn] = value;
             }
         }
         
@@ -53,7 +53,7 @@ public sealed partial class SubiektGTDataSet : global::System.Data.DataSet {
         public bool Problem {
             get {
                 try {
-                    return ((bool)(this[this.tableZdoSpakPozKompletacja.ProblemColumn]));
+                    return ((bool)(this[this.columnMap.ProblemColumn]));
                 }
                 catch (global::System.InvalidCastException e) {
                     throw new global::System.Data.StrongTypingException("Nie można zwrócić wartość NULL, ponieważ kolumna \'Problem\' nie pozwala na zawalno" +
@@ -61,7 +61,7 @@ public sealed partial class SubiektGTDataSet : global::System.Data.DataSet {
                 }
             }
             set {
-                this[this.tableZdoSpakPozKompletacja.ProblemColumn] = value;
+                this[this.columnMap.ProblemColumn] = value;
             }
         }
         
@@ -69,7 +69,7 @@ public sealed partial class SubiektGTDataSet : global::System.Data.DataSet {
         public bool Zweryfikowano {
             get {
                 try {
-                    return ((bool)(this[this.tableZdoSpakPozKompletacja.ZweryfikowanoColumn]));
+                    return ((bool)(this[this.columnMap.ZweryfikowanoColumn]));
                 }
                 catch (global::System.InvalidCastException e) {
                     throw new global::System.Data.StrongTypingException("Nie można zwrócić wartość NULL, ponieważ kolumna \'Zweryfikowano\' nie pozwala na" +
@@ -78,7 +78,7 @@ public sealed partial class SubiektGTDataSet : global::System.Data.DataSet {
                 }
             }
             set {
-                this[this.tableZdoSpakPozKompletacja.ZweryfikowanoColumn] = value;
+                this[this.columnMap.ZweryfikowanoColumn] = value;
             }
         }
         
@@ -86,7 +86,7 @@ public sealed partial class SubiektGTDataSet : global::System.Data.DataSet {
         public bool InBasket {
             get {
                 try {
-                    return ((bool)(this[this.tableZdoSpakPozKompletacja.WKoszykuColumn]));
+                    return ((bool)(this[this.columnMap.WKoszykuColumn]));
                 }
                 catch (global::System.InvalidCastException e) {
                     throw new global::System.Data.StrongTypingException("Nie można zwrócić wartość NULL, ponieważ kolumna \'WKoszyku\' nie pozwala na zawal" +
@@ -94,7 +94,7 @@ public sealed partial class SubiektGTDataSet : global::System.Data.DataSet {
                 }
             }
             set {
-                this[this.tableZdoSpakPozKompletacja.WKoszykuColumn] = value;
+                this[this.columnMap.WKoszykuColumn] = value;
             }
         }
         
@@ -102,7 +102,7 @@ public sealed partial class SubiektGTDataSet : global::System.Data.DataSet {
         public decimal IloscWKompletacji {
             get {
                 try {
-                    return ((decimal)(this[this.tableZdoSpakPozKompletacja.IloscWKompletacjiColumn]));
+                    return ((decimal)(this[this.columnMap.IloscWKompletacjiColumn]));
                 }
                 catch (global::System.InvalidCastException e) {
                     throw new global::System.Data.StrongTypingException("Nie można zwrócić wartość NULL, ponieważ kolumna \'IloscWKompletacji\' nie pozwala" +
@@ -111,7 +111,7 @@ public sealed partial class SubiektGTDataSet : global::System.Data.DataSet {
                 }
             }
             set {
-                this[this.tableZdoSpakPozKompletacja.IloscWKompletacjiColumn] = value;
+                this[this.columnMap.IloscWKompletacjiColumn] = value;
             }
         }
         
@@ -119,7 +119,7 @@ public sealed partial class SubiektGTDataSet : global::System.Data.DataSet {
         public bool Pomijaj {
             get {
                 try {
-                    return ((bool)(this[this.tableZdoSpakPozKompletacja.PomijajColumn]));
+                    return ((bool)(this[this.columnMap.PomijajColumn]));
                 }
                 catch (global::System.InvalidCastException e) {
                     throw new global::System.Data.StrongTypingException("Nie można zwrócić wartość NULL, ponieważ kolumna \'Pomijaj\' nie pozwala na zawa" +
@@ -127,7 +127,7 @@ public sealed partial class SubiektGTDataSet : global::System.Data.DataSet {
                 }
             }
             set {
-                this[this.tableZdoSpakPozKompletacja.PomijajColumn] = value;
+                this[this.columnMap.PomijajColumn] = value;
             }
         }
     }

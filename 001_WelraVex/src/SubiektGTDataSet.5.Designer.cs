@@ -9,35 +9,35 @@ public sealed partial class SubiektGTDataSet : global::System.Data.DataSet {
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public int dok_Id {
             get {
-                return ((int)(this[this.columnMap.dok_IdColumn()]));
+                return ((int)(this[this.columnMap.dok_IdColumn]));
             }
             set {
-                this[this.columnMap.dok_IdColumn()] = value;
+                this[this.columnMap.dok_IdColumn] = value;
             }
         }
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public string NrKuwety {
             get {
-                return ((string)(this[this.columnMap.NrKuwetyColumn()]));
+                return ((string)(this[this.columnMap.NrKuwetyColumn]));
             }
             set {
-                this[this.columnMap.NrKuwetyColumn()] = value;
+                this[this.columnMap.NrKuwetyColumn] = value;
             }
         }
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public int ZewnNrZamowienia {
             get {
-                return ((int)(this[this.columnMap.ZewnNrZamowieniaColumn()]));
+                return ((int)(this[this.columnMap.ZewnNrZamowieniaColumn]));
             }
             set {
-                this[this.columnMap.ZewnNrZamowieniaColumn()] = value;
+                this[this.columnMap.ZewnNrZamowieniaColumn] = value;
             }
         }
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public int dok_MagId {
             get {
                 try {
-                    return ((int)(this[this.columnMap.dok_MagIdColumn()]));
+                    return ((int)(this[this.columnMap.dok_MagIdColumn]));
                 }
                 catch (global::System.InvalidCastException e) {
                     throw new global::System.Data.StrongTypingException("Wartość \'SuperFaktura\' w kolumnie \'dok_MagId\' tabeli \'ZdoSpakPozKompletacja\' ma " +
@@ -45,23 +45,23 @@ public sealed partial class SubiektGTDataSet : global::System.Data.DataSet {
                 }
             }
             set {
-                this[this.columnMap.dok_MagIdColumn()] = value;
+                this[this.columnMap.dok_MagIdColumn] = value;
             }
         }
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public int ob_Id {
             get {
-                return ((int)(this[this.columnMap.ob_IdColumn()]));
+                return ((int)(this[this.columnMap.ob_IdColumn]));
             }
             set {
-                this[this.columnMap.ob_IdColumn()] = value;
+                this[this.columnMap.ob_IdColumn] = value;
             }
         }
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public decimal ob_IloscMag {
             get {
                 try {
-                    return ((decimal)(this[this.columnMap.ob_IloscMagColumn()]));
+                    return ((decimal)(this[this.columnMap.ob_IloscMagColumn]));
                 }
                 catch (global::System.InvalidCastException e) {
                     throw new global::System.Data.StrongTypingException("Wartość \'SuperFaktura\' w kolumnie \'ob_IloscMag\' tabeli \'ZdoSpakPozKompletacja\' ma w" +
@@ -69,14 +69,14 @@ public sealed partial class SubiektGTDataSet : global::System.Data.DataSet {
                 }
             }
             set {
-                this[this.columnMap.ob_IloscMagColumn()] = value;
+                this[this.columnMap.ob_IloscMagColumn] = value;
             }
         }
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public decimal ob_Ilosc {
             get {
                 try {
-                    return ((decimal)(this[this.columnMap.ob_IloscColumn()]));
+                    return ((decimal)(this[this.columnMap.ob_IloscColumn]));
                 }
                 catch (global::System.InvalidCastException e) {
                     throw new global::System.Data.StrongTypingException("Wartość \'SuperFaktura\' w kolumnie \'ob_Ilosc\' tabeli \'ZdoSpakPozKompletacja\' ma wa" +
@@ -84,14 +84,14 @@ public sealed partial class SubiektGTDataSet : global::System.Data.DataSet {
                 }
             }
             set {
-                this[this.columnMap.ob_IloscColumn()] = value;
+                this[this.columnMap.ob_IloscColumn] = value;
             }
         }
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public string ob_Jm {
             get {
                 try {
-                    return ((string)(this[this.columnMap.ob_JmColumn()]));
+                    return ((string)(this[this.columnMap.ob_JmColumn]));
                 }
                 catch (global::System.InvalidCastException e) {
                     throw new global::System.Data.StrongTypingException("Wartość \'SuperFaktura\' w kolumnie \'ob_Jm\' tabeli \'ZdoSpakPozKompletacja\' ma wa" +
@@ -99,14 +99,14 @@ public sealed partial class SubiektGTDataSet : global::System.Data.DataSet {
                 }
             }
             set {
-                this[this.columnMap.ob_JmColumn()] = value;
+                this[this.columnMap.ob_JmColumn] = value;
             }
         }
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public string ob_Opis {
             get {
                 try {
-                    return ((string)(this[this.columnMap.ob_OpisColumn()]));
+                    return ((string)(this[this.columnMap.ob_OpisColumn]));
                 }
                 catch (global::System.InvalidCastException e) {
                     throw new global::System.Data.StrongTypingException("Wartość \'SuperFaktura\' w kolumnie \'ob_Opis\' tabeli \'ZdoSpakPozKompletacja\' ma w" +
@@ -114,32 +114,32 @@ public sealed partial class SubiektGTDataSet : global::System.Data.DataSet {
                 }
             }
             set {
-                this[this.columnMap.ob_OpisColumn()] = value;
+                this[this.columnMap.ob_OpisColumn] = value;
             }
         }
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public string tw_Symbol {
             get {
-                return ((string)(this[this.columnMap.tw_SymbolColumn()]));
+                return ((string)(this[this.columnMap.tw_SymbolColumn]));
             }
             set {
-                this[this.columnMap.tw_SymbolColumn()] = value;
+                this[this.columnMap.tw_SymbolColumn] = value;
             }
         }
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public string tw_Nazwa {
             get {
-                return ((string)(this[this.columnMap.tw_NazwaColumn()]));
+                return ((string)(this[this.columnMap.tw_NazwaColumn]));
             }
             set {
-                this[this.columnMap.tw_NazwaColumn()] = value;
+                this[this.columnMap.tw_NazwaColumn] = value;
             }
         }
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public decimal tw_Objetosc {
             get {
                 try {
-                    return ((decimal)(this[this.columnMap.tw_ObjetoscColumn()]));
+                    return ((decimal)(this[this.columnMap.tw_ObjetoscColumn]));
                 }
                 catch (global::System.InvalidCastException e) {
                     throw new global::System.Data.StrongTypingException("Wartość \'SuperFaktura\' w kolumnie \'tw_Objetosc\' tabeli \'ZdoSpakPozKompletacja\' ma " +
@@ -147,41 +147,41 @@ public sealed partial class SubiektGTDataSet : global::System.Data.DataSet {
                 }
             }
             set {
-                this[this.columnMap.tw_ObjetoscColumn()] = value;
+                this[this.columnMap.tw_ObjetoscColumn] = value;
             }
         }
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public string tw_JednMiary {
             get {
-                return ((string)(this[this.columnMap.tw_JednMiaryColumn()]));
+                return ((string)(this[this.columnMap.tw_JednMiaryColumn]));
             }
             set {
-                this[this.columnMap.tw_JednMiaryColumn()] = value;
+                this[this.columnMap.tw_JednMiaryColumn] = value;
             }
         }
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public int tw_Id {
             get {
-                return ((int)(this[this.columnMap.tw_IdColumn()]));
+                return ((int)(this[this.columnMap.tw_IdColumn]));
             }
             set {
-                this[this.columnMap.tw_IdColumn()] = value;
+                this[this.columnMap.tw_IdColumn] = value;
             }
         }
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public int tw_Rodzaj {
             get {
-                return ((int)(this[this.columnMap.tw_RodzajColumn()]));
+                return ((int)(this[this.columnMap.tw_RodzajColumn]));
             }
             set {
-                this[this.columnMap.tw_RodzajColumn()] = value;
+                this[this.columnMap.tw_RodzajColumn] = value;
             }
         }
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public bool zd_ZdjecieDostepne {
             get {
                 try {
-                    return ((bool)(this[this.columnMap.zd_ZdjecieDostepneColumn()]));
+                    return ((bool)(this[this.columnMap.zd_ZdjecieDostepneColumn]));
                 }
                 catch (global::System.InvalidCastException e) {
                     throw new global::System.Data.StrongTypingException("Wartość \'SuperFaktura\' w kolumnie \'zd_ZdjecieDostepne\' tabeli \'ZdoSpakPozKompleta" +
@@ -189,14 +189,14 @@ public sealed partial class SubiektGTDataSet : global::System.Data.DataSet {
                 }
             }
             set {
-                this[this.columnMap.zd_ZdjecieDostepneColumn()] = value;
+                this[this.columnMap.zd_ZdjecieDostepneColumn] = value;
             }
         }
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public string MapaLokalizacjaKod {
             get {
                 try {
-                    return ((string)(this[this.columnMap.MapaLokalizacjaKodColumn()]));
+                    return ((string)(this[this.columnMap.MapaLokalizacjaKodColumn]));
                 }
                 catch (global::System.InvalidCastException e) {
                     throw new global::System.Data.StrongTypingException("Wartość \'SuperFaktura\' w kolumnie \'MapaLokalizacjaKod\' tabeli \'ZdoSpakPozKomple" +
@@ -204,14 +204,14 @@ public sealed partial class SubiektGTDataSet : global::System.Data.DataSet {
                 }
             }
             set {
-                this[this.columnMap.MapaLokalizacjaKodColumn()] = value;
+                this[this.columnMap.MapaLokalizacjaKodColumn] = value;
             }
         }
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public int MapaLokalizacjaId {
             get {
                 try {
-                    return ((int)(this[this.columnMap.MapaLokalizacjaIdColumn()]));
+                    return ((int)(this[this.columnMap.MapaLokalizacjaIdColumn]));
                 }
                 catch (global::System.InvalidCastException e) {
                     throw new global::System.Data.StrongTypingException("Wartość \'SuperFaktura\' w kolumnie \'MapaLokalizacjaId\' tabeli \'ZdoSpakPozKomple" +
@@ -219,14 +219,14 @@ public sealed partial class SubiektGTDataSet : global::System.Data.DataSet {
                 }
             }
             set {
-                this[this.columnMap.MapaLokalizacjaIdColumn()] = value;
+                this[this.columnMap.MapaLokalizacjaIdColumn] = value;
             }
         }
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public int MapaStanId {
             get {
                 try {
-                    return ((int)(this[this.columnMap.MapaStanIdColumn()]));
+                    return ((int)(this[this.columnMap.MapaStanIdColumn]));
                 }
                 catch (global::System.InvalidCastException e) {
                     throw new global::System.Data.StrongTypingException("Wartość \'SuperFaktura\' w kolumnie \'MapaStanId\' tabeli \'ZdoSpakPozKompletacja\' " +
@@ -234,14 +234,14 @@ public sealed partial class SubiektGTDataSet : global::System.Data.DataSet {
                 }
             }
             set {
-                this[this.columnMap.MapaStanIdColumn()] = value;
+                this[this.columnMap.MapaStanIdColumn] = value;
             }
         }
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public decimal MapaStanIlosc {
             get {
                 try {
-                    return ((decimal)(this[this.columnMap.MapaStanIloscColumn()]));
+                    return ((decimal)(this[this.columnMap.MapaStanIloscColumn]));
                 }
                 catch (global::System.InvalidCastException e) {
                     throw new global::System.Data.StrongTypingException("Wartość \'SuperFaktura\' w kolumnie \'MapaStanIlosc\' tabeli \'ZdoSpakPozKompletacj" +
@@ -249,14 +249,14 @@ public sealed partial class SubiektGTDataSet : global::System.Data.DataSet {
                 }
             }
             set {
-                this[this.columnMap.MapaStanIloscColumn()] = value;
+                this[this.columnMap.MapaStanIloscColumn] = value;
             }
         }
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public decimal MapaStanIloscUszk {
             get {
                 try {
-                    return ((decimal)(this[this.columnMap.MapaStanIloscUszkColumn()]));
+                    return ((decimal)(this[this.columnMap.MapaStanIloscUszkColumn]));
                 }
                 catch (global::System.InvalidCastException e) {
                     throw new global::System.Data.StrongTypingException("Wartość \'SuperFaktura\' w kolumnie \'MapaStanIloscUszk\' tabeli \'ZdoSpakPozKomp" +
@@ -264,14 +264,14 @@ public sealed partial class SubiektGTDataSet : global::System.Data.DataSet {
                 }
             }
             set {
-                this[this.columnMap.MapaStanIloscUszkColumn()] = value;
+                this[this.columnMap.MapaStanIloscUszkColumn] = value;
             }
         }
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public decimal MapaStanIloscRazem {
             get {
                 try {
-                    return ((decimal)(this[this.columnMap.MapaStanIloscRazemColumn()]));
+                    return ((decimal)(this[this.columnMap.MapaStanIloscRazemColumn]));
                 }
                 catch (global::System.InvalidCastException e) {
                     throw new global::System.Data.StrongTypingException("Wartość \'SuperFaktura\' w kolumnie \'MapaStanIloscRazem\' tabeli \'ZdoSpakPozKomp" +
@@ -279,14 +279,14 @@ public sealed partial class SubiektGTDataSet : global::System.Data.DataSet {
                 }
             }
             set {
-                this[this.columnMap.MapaStanIloscRazemColumn()] = value;
+                this[this.columnMap.MapaStanIloscRazemColumn] = value;
             }
         }
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public System.DateTime MapaStanDataWazn {
             get {
                 try {
-                    return ((global::System.DateTime)(this[this.columnMap.MapaStanDataWaznColumn()]));
+                    return ((global::System.DateTime)(this[this.columnMap.MapaStanDataWaznColumn]));
                 }
                 catch (global::System.InvalidCastException e) {
                     throw new global::System.Data.StrongTypingException("Wartość \'SuperFaktura\' w kolumnie \'MapaStanDataWazn\' tabeli \'ZdoSpakPozKompl" +
@@ -294,14 +294,14 @@ public sealed partial class SubiektGTDataSet : global::System.Data.DataSet {
                 }
             }
             set {
-                this[this.columnMap.MapaStanDataWaznColumn()] = value;
+                this[this.columnMap.MapaStanDataWaznColumn] = value;
             }
         }
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public string MapaAtrybut {
             get {
                 try {
-                    return ((string)(this[this.columnMap.MapaAtrybutColumn()]));
+                    return ((string)(this[this.columnMap.MapaAtrybutColumn]));
                 }
                 catch (global::System.InvalidCastException e) {
                     throw new global::System.Data.StrongTypingException("Wartość \'SuperFaktura\' w kolumnie \'MapaAtrybut\' tabeli \'ZdoSpakPozKompleta" +
@@ -309,14 +309,14 @@ public sealed partial class SubiektGTDataSet : global::System.Data.DataSet {
                 }
             }
             set {
-                this[this.columnMap.MapaAtrybutColumn()] = value;
+                this[this.columnMap.MapaAtrybutColumn] = value;
             }
         }
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public int PobranieId {
             get {
                 try {
-                    return ((int)(this[this.columnMap.PobranieIdColumn()]));
+                    return ((int)(this[this.columnMap.PobranieIdColumn]));
                 }
                 catch (global::System.InvalidCastException e) {
                     throw new global::System.Data.StrongTypingException("Wartość \'SuperFaktura\' w kolumnie \'PobranieId\' tabeli \'ZdoSpakPozKompletacja" +
@@ -324,14 +324,14 @@ public sealed partial class SubiektGTDataSet : global::System.Data.DataSet {
                 }
             }
             set {
-                this[this.columnMap.PobranieIdColumn()] = value;
+                this[this.columnMap.PobranieIdColumn] = value;
             }
         }
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public decimal PobranieIlosc {
             get {
                 try {
-                    return ((decimal)(this[this.columnMap.PobranieIloscColumn()]));
+                    return ((decimal)(this[this.columnMap.PobranieIloscColumn]));
                 }
                 catch (global::System.InvalidCastException e) {
                     throw new global::System.Data.StrongTypingException("Wartość \'SuperFaktura\' w kolumnie \'PobranieIlosc\' tabeli \'ZdoSpakPozKomplet" +
@@ -339,7 +339,7 @@ public sealed partial class SubiektGTDataSet : global::System.Data.DataSet {
                 }
             }
             set {
-                this[this.columnMap.PobranieIloscColumn()] = value;
+                this[this.columnMap.PobranieIloscColumn] = value;
             }
         }
     }

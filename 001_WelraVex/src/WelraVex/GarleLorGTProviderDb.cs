@@ -747,7 +747,7 @@ namespace WelraVex
                                                  SpakowanoSpecified = true,
                                                  Zweryfikowano = !row.IsZweryfikowanoNull() && row.Zweryfikowano,
                                                  ZweryfikowanoSpecified = true,
-                                                 WKoszyku = !row.IsWKoszykuNull() && row.WKoszyku,
+                                                 WKoszyku = !row.IsWKoszykuNull() && row.InBasket,
                                                  WKoszykuSpecified = true,
                                                  IloscWKompletacji = row.IsIloscWKompletacjiNull()
                                                                          ? 0M
@@ -818,13 +818,13 @@ namespace WelraVex
                                                     IdsString = row.Isdok_IdsNull() ? string.Empty : row.dok_Ids,
                                                     IdsCnt = row.Isdok_IdsNull() ? -1 : row.dok_IdsCnt,
                                                     IdsCntSpecified = true,
-                                                    TowarId = row.tw_Id,
+                                                    TowarId = row.ProductId,
                                                     TowarIdSpecified = true,
-                                                    TowarNazwaPelna = row.tw_Nazwa,
+                                                    TowarNazwaPelna = row.ProductName,
                                                     TowarNazwaSymbol = row.tw_Symbol,
                                                     TowarIloscMag = row.Isob_IloscMagNull() ? 0M : row.ob_IloscMag,
                                                     TowarIloscMagSpecified = true,
-                                                    TypWysylki = row.IsTypWysylkiNull() ? 0 : row.TypWysylki,
+                                                    TypWysylki = row.IsTypWysylkiNull() ? 0 : row.ShipmentType,
                                                     TypWysylkiSpecified = true,
 #pragma warning restore 612,618
                                                 };

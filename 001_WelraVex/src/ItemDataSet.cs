@@ -20,6 +20,17 @@ public sealed class ItemDataSet : DataSet
         Tables.Add(warehouseTable);
     }
 
+    /// <summary>An empty name keeps the data set's own name.</summary>
+    public new string DataSetName
+    {
+        get { return base.DataSetName; }
+        set
+        {
+            if (!string.IsNullOrEmpty(value))
+                base.DataSetName = value;
+        }
+    }
+
     public TableData a()
     {
         return tableData;

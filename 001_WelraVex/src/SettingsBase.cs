@@ -35,6 +35,12 @@ public abstract class SettingsBase
         return values.TryGetValue(key, out value) ? value : null;
     }
 
+    /// <summary>The value under the key, or an empty text when there is none.</summary>
+    public string WezWartoscKonfigu(string key)
+    {
+        return GetValue(key) ?? string.Empty;
+    }
+
     public bool GetValue(string key, bool defaultValue)
     {
         string value = GetValue(key);

@@ -8,7 +8,7 @@ internal sealed class StoredValue : SettingsBase
 {
     public String GetValue()
     {
-        return base.GetValue(StringDecoder.GetString(-1180310253));
+        return base.WezWartoscKonfigu(StringDecoder.GetString(-1180310253));
     }
 
     public void SetValue(String nazwa)

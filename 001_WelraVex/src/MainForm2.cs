@@ -530,7 +530,7 @@ internal sealed class MainForm2 : Form, IBarcodeScannerService
     /// </summary>
     public static MainForm2 GetInstance()
     {
-        if (instance == null)
+        if (instance == null || instance.IsDisposed)
             instance = new MainForm2();
 
 

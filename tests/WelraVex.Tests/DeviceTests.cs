@@ -1,0 +1,48 @@
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace WelraVex.Tests
+{
+    public class DeviceTests
+    {
+        [Fact]
+        public void OnAPc_TheReaderIsTheSimulator_AndATypedCodeReachesTheHandler()
+        {
+            TerminalDevice device = new TerminalDevice();
+            Assert.Equal(DeviceProfile.VendorId.Pecet, DeviceProfile.GetVendor());
+
+            IBarcodeScannerService reader = device.pchNgeb();
+            Assert.IsType<MainForm2>(reader);
+            reader.Initialize(string.Empty);
+            reader.Start(true);
+            string code = null;
+            reader.BarcodeScanned += (scanned, symbology) => code = scanned;
+
+            FieldInfo box = typeof(MainForm2).GetField("codeTextBox", BindingFlags.Instance | BindingFlags.NonPublic);
+            FieldInfo send = typeof(MainForm2).GetField("sendTextButton", BindingFlags.Instance | BindingFlags.NonPublic);
+            ((TextBox)box.GetValue(reader)).Text = "5901234123457";
+            ((Button)send.GetValue(reader)).PerformClick();
+
+            Assert.Equal("5901234123457", code);
+            ((Form)reader).Close();
+        }
+
+        [Fact]
+        public void OnAPc_SoundIsSilentAndTheBatteryNeverCharges()
+        {
+            TerminalDevice device = new TerminalDevice();
+            Assert.IsType<SilentNotifier>(device.CreateSound());
+            BatteryMonitor battery = device.CreateBattery();
+            Assert.Equal(10, battery.GetLevel());
+            Assert.False(battery.IsCharging());
+        }
+
+        [Fact]
+        public void ScannerKey_DependsOnTheVendor()
+        {
+            Assert.True(new NumericInputParser().IsScannerKey(new KeyEventArgs((Keys)239)));
+            Assert.False(new NumericInputParser().IsScannerKey(new KeyEventArgs((Keys)42)));
+        }
+    }
+}

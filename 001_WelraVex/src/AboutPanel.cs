@@ -13,6 +13,12 @@ sealed class AboutPanel : UserControl {
     private Label versionLabel;
     private PictureBox logoPictureBox;
 
+    public AboutPanel()
+    {
+        InitializeComponent();
+        new LayoutHelper().ApplyAutoScale(this);
+    }
+
     protected override void Dispose(bool disposing) {
         if (disposing && (this.components != null)) {
             this.components.Dispose();

@@ -140,6 +140,12 @@ public sealed class CourierDeliveryForm : BaseScanForm
         layoutHelper.ApplyFormLayout(this);
     }
 
+    public CourierDeliveryForm()
+    {
+        InitializeComponent();
+        new LayoutHelper().ApplyAutoScale(this);
+    }
+
     protected override void Dispose(bool disposing)
     {
         if (disposing && (components != null))

@@ -135,6 +135,12 @@ public sealed class BarcodeLookupForm : BaseScanForm
         layoutHelper.ApplyFormLayout(this);
     }
 
+    public BarcodeLookupForm()
+    {
+        InitializeComponent();
+        new LayoutHelper().ApplyAutoScale(this);
+    }
+
     protected override void Dispose(bool disposing)
     {
         if (disposing && components != null)

@@ -17,6 +17,12 @@ public sealed class ChoiceDialog : BaseScanForm
     #endregion
 
     #region Protected Methods
+    public ChoiceDialog()
+    {
+        InitializeComponent();
+        new LayoutHelper().ApplyAutoScale(this);
+    }
+
     protected override void Dispose(bool disposing)
     {
         if (disposing && (components != null))

@@ -4,6 +4,12 @@ using System.Windows.Forms;
 partial class ChoiceForm
 {
     #region Metody
+    public ChoiceForm()
+    {
+        InitializeComponent();
+        new LayoutHelper().ApplyAutoScale(this);
+    }
+
     protected override void Dispose(bool disposing)
     {
         if (disposing)

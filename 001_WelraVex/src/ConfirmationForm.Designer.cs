@@ -5,6 +5,12 @@ partial class ConfirmationForm
   /// </summary>
   private System.ComponentModel.IContainer components = null;
 
+  public ConfirmationForm()
+  {
+    InitializeComponent();
+    new LayoutHelper().ApplyAutoScale(this);
+  }
+
   /// <summary>
   /// Clean up any resources being used.
   /// </summary>

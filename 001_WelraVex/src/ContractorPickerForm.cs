@@ -11,6 +11,12 @@ using WelraVex;
 /// </summary>
 public sealed class ContractorPickerForm : BaseScanForm
 {
+    public ContractorPickerForm()
+    {
+        InitializeComponent();
+        new LayoutHelper().ApplyAutoScale(this);
+    }
+
     /// <summary>
     /// Clean up any resources being used.
     /// </summary>

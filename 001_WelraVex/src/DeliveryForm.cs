@@ -238,6 +238,12 @@ public sealed class DeliveryForm : BaseScanForm
         }
     }
 
+    public DeliveryForm()
+    {
+        InitializeComponent();
+        new LayoutHelper().ApplyAutoScale(this);
+    }
+
     /// <summary>
     /// Releases designer-held components only on explicit disposal; the base class disposes the
     /// child controls.

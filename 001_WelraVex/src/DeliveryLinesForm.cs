@@ -279,6 +279,12 @@ public sealed class DeliveryLinesForm : BaseScanForm
 
     #endregion
 
+    public DeliveryLinesForm()
+    {
+        InitializeComponent();
+        new LayoutHelper().ApplyAutoScale(this);
+    }
+
     protected override void Dispose( bool disposing )
     {
         // components is disposed only when disposing is true, that is, on an explicit Dispose

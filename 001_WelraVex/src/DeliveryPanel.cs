@@ -15,6 +15,12 @@ public sealed class DeliveryPanel : ScannerBaseControl
 	private System.Windows.Forms.Label _labelOpis;
 	private System.Windows.Forms.Label _labelTytul;
 
+	public DeliveryPanel()
+	{
+		InitializeComponent();
+		new LayoutHelper().ApplyAutoScale(this);
+	}
+
 	protected override void Dispose(bool disposing)
 	{
 		if (disposing)

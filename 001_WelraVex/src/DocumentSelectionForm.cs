@@ -234,6 +234,12 @@ public sealed class DocumentSelectionForm : BaseScanForm
         }
     }
 
+    public DocumentSelectionForm()
+    {
+        InitializeComponent();
+        new LayoutHelper().ApplyAutoScale(this);
+    }
+
     protected override void Dispose(bool disposing)
     {
         if (disposing && (this.components != null)) { this.components.Dispose(); }

@@ -11,6 +11,12 @@ public sealed class DocumentSelectionForm2 : BaseScanForm
 {
     private IContainer components = null;
 
+    public DocumentSelectionForm2()
+    {
+        InitializeComponent();
+        new LayoutHelper().ApplyAutoScale(this);
+    }
+
     protected override void Dispose(bool disposing)
     {
         if (disposing && (components != null))

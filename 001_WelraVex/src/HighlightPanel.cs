@@ -20,6 +20,12 @@ internal sealed class HighlightPanel : UserControl
 
   #region Protected Methods
 
+  public HighlightPanel()
+  {
+    InitializeComponent();
+    new LayoutHelper().ApplyAutoScale(this);
+  }
+
   protected override void Dispose(bool disposing)
   {
     if (disposing)

@@ -7,6 +7,12 @@ using ProviderGarleLorGTExt.GarleLorWeb;
 
 public sealed class ItemSearchForm : BaseScanForm
 {
+    public ItemSearchForm()
+    {
+        InitializeComponent();
+        new LayoutHelper().ApplyAutoScale(this);
+    }
+
     /// <summary>
     /// Disposes its own container before the base form cleans up its part.
     /// </summary>

@@ -9,6 +9,12 @@ public sealed class LicenceForm : BaseScanForm
 
     public DeliveryForm2 ContentPanel;
 
+    public LicenceForm()
+    {
+        InitializeComponent();
+        new LayoutHelper().ApplyAutoScale(this);
+    }
+
     protected override void Dispose( bool disposing )
     {
         if( disposing )

@@ -24,6 +24,12 @@ public sealed class MainForm : BaseScanForm
 
     public bool ProductsChanged;
 
+    public MainForm()
+    {
+        InitializeComponent();
+        new LayoutHelper().ApplyAutoScale(this);
+    }
+
     protected override void Dispose(bool disposing)
     {
         if (disposing && components != null)

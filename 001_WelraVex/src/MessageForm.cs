@@ -46,6 +46,12 @@ internal sealed class MessageForm : System.Windows.Forms.Form
         wn.ApplyFormLayout(this);
     }
 
+    public MessageForm()
+    {
+        InitializeComponent();
+        new LayoutHelper().ApplyAutoScale(this);
+    }
+
     protected override void Dispose(bool disposing)
     {
         if (disposing && (this.components != null)) { this.components.Dispose(); }

@@ -9,6 +9,12 @@ using WelraVex.Others;
 
 public sealed class OrderCompletionForm : BaseScanForm
 {
+    public OrderCompletionForm()
+    {
+        InitializeComponent();
+        new LayoutHelper().ApplyAutoScale(this);
+    }
+
     /// <summary>
     /// Clean up any resources being used.
     /// </summary>

@@ -16,6 +16,12 @@ public sealed class OrderItemsForm : BaseScanForm
     private IContainer components;
     private PozycjeDostawy pozycjeDostawy;
 
+    public OrderItemsForm()
+    {
+        InitializeComponent();
+        new LayoutHelper().ApplyAutoScale(this);
+    }
+
     protected override void Dispose(bool disposing)
     {
         if (disposing && components != null)

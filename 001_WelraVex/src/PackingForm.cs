@@ -19,6 +19,12 @@ public sealed class PackingForm : BaseScanForm
     /// </summary>
     public PackingResult Result;
 
+    public PackingForm()
+    {
+        InitializeComponent();
+        new LayoutHelper().ApplyAutoScale(this);
+    }
+
     protected override void Dispose(bool disposing)
     {
         if (disposing && this.components != null)

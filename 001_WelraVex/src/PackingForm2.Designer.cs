@@ -5,6 +5,12 @@ partial class PackingForm2
   /// </summary>
   private System.ComponentModel.IContainer components = null;
 
+  public PackingForm2()
+  {
+    InitializeComponent();
+    new LayoutHelper().ApplyAutoScale(this);
+  }
+
   /// <summary>
   /// Clean up any resources being used.
   /// </summary>

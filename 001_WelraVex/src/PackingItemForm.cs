@@ -46,6 +46,12 @@ public sealed class PackingItemForm : ScannerBaseControl
 
     private List<DokumentPozycjaRowWS_Pakowanie> skojarzenia;
 
+    public PackingItemForm()
+    {
+        InitializeComponent();
+        new LayoutHelper().ApplyAutoScale(this);
+    }
+
     protected override void Dispose(bool disposing)
     {
         if (disposing && (components != null))

@@ -228,6 +228,12 @@ public sealed class PackingShelfForm : BaseScanForm
 		}
 	}
 
+	public PackingShelfForm()
+	{
+		InitializeComponent();
+		new LayoutHelper().ApplyAutoScale(this);
+	}
+
 	protected override void Dispose(bool disposing)
 	{
 		if (disposing && this.components != null)

@@ -15,6 +15,12 @@ public sealed class PalletItemsForm : BaseScanForm
     private PaintRelay myDataGrid;
     public ProviderGarleLorGTExt.GarleLorWeb.PaletaRowWS currentPallet;
 
+    public PalletItemsForm()
+    {
+        InitializeComponent();
+        new LayoutHelper().ApplyAutoScale(this);
+    }
+
     protected override void Dispose(bool disposing)
     {
         if (disposing && components != null)

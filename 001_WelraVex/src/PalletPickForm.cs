@@ -24,6 +24,12 @@ public sealed class PalletPickForm : BaseScanForm
     public ProviderGarleLorGTExt.GarleLorWeb.DokumentPozycjaRowWS documentLine;
     public ProviderGarleLorGTExt.GarleLorWeb.DokumentPozycjaRowWS_Paletowanie[] pallets;
 
+    public PalletPickForm()
+    {
+        InitializeComponent();
+        new LayoutHelper().ApplyAutoScale(this);
+    }
+
     protected override void Dispose(bool disposing)
     {
         if (disposing && (components != null))

@@ -200,6 +200,12 @@ public sealed class PhotoDialog : BaseScanForm
         }
     }
 
+    public PhotoDialog()
+    {
+        InitializeComponent();
+        new LayoutHelper().ApplyAutoScale(this);
+    }
+
     protected override void Dispose(bool disposing)
     {
         if (disposing && this.components != null)

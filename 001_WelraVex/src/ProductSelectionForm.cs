@@ -110,6 +110,12 @@ public sealed class ProductSelectionForm : BaseScanForm
         Close();
     }
 
+    public ProductSelectionForm()
+    {
+        InitializeComponent();
+        new LayoutHelper().ApplyAutoScale(this);
+    }
+
     protected override void Dispose(bool disposing)
     {
         if (disposing && components != null)

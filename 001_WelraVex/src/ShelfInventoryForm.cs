@@ -24,6 +24,12 @@ public sealed class ShelfInventoryForm : BaseScanForm
 
         #region Formularz
 
+    public ShelfInventoryForm()
+    {
+        InitializeComponent();
+        new LayoutHelper().ApplyAutoScale(this);
+    }
+
     /// <summary>
     /// Zwolnienie zasobow
     /// </summary>

@@ -172,6 +172,12 @@ public sealed class ShippingTypeForm : BaseScanForm
         MessageDeduplicator.ShowMessageOnce(StringDecoder.GetString(-1180388705));
     }
 
+    public ShippingTypeForm()
+    {
+        InitializeComponent();
+        new LayoutHelper().ApplyAutoScale(this);
+    }
+
     protected override void Dispose(bool disposing)
     {
         if (disposing)

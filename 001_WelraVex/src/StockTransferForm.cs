@@ -39,6 +39,12 @@ public sealed class StockTransferForm : BaseScanForm
 
 	private decimal quantity;
 
+	public StockTransferForm()
+	{
+		InitializeComponent();
+		new LayoutHelper().ApplyAutoScale(this);
+	}
+
 	protected override void Dispose(bool disposing)
 	{
 		if (disposing && this.components != null)

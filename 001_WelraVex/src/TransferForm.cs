@@ -31,6 +31,12 @@ public sealed class TransferForm : BaseScanForm
     private bool przedmiotSkanowany;
     private bool miejsceSkanowane;
 
+    public TransferForm()
+    {
+        InitializeComponent();
+        new LayoutHelper().ApplyAutoScale(this);
+    }
+
     protected override void Dispose(bool disposing)
     {
         if (disposing && (this.components != null))

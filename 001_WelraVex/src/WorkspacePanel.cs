@@ -111,6 +111,12 @@ public sealed class WorkspacePanel : ScannerBaseControl
 		}
 	}
 
+	public WorkspacePanel()
+	{
+		InitializeComponent();
+		new LayoutHelper().ApplyAutoScale(this);
+	}
+
 	protected override void Dispose(bool disposing)
 	{
 		if (disposing && components != null)

@@ -110,6 +110,12 @@ namespace WelraVex
             new LayoutHelper().ApplyFormLayout(this);
         }
 
+        public BarcodeEntryForm()
+        {
+            InitializeComponent();
+            new LayoutHelper().ApplyAutoScale(this);
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))

@@ -60,6 +60,8 @@ namespace WarehouseServer
 
         public static WarehouseData Current;
 
+        /// <summary>The tokens a client may call with (the token part of the service address).</summary>
+        public List<string> Tokeny = new List<string>();
         public List<MagazynRowWS> Magazyny = new List<MagazynRowWS>();
         public List<OperatorRowWS> Operatorzy = new List<OperatorRowWS>();
         public List<WylogowanieRowWS> KodyWylogowania = new List<WylogowanieRowWS>();

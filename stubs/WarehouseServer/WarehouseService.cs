@@ -30,6 +30,9 @@ public class WarehouseService : WebService
         {
             try
             {
+                string token = System.Web.HttpContext.Current.Request.QueryString["token"];
+                if (!Data.Tokeny.Contains(token))
+                    throw new InvalidOperationException("Nieprawidłowy token: " + token);
                 T answer = WarehouseData.Specified(body());
                 error = string.Empty;
                 return answer;
@@ -199,7 +202,7 @@ public class WarehouseService : WebService
     {
         int id = WarehouseData.NextId(Data.Palety, p => p.IdPalety);
         string kod = "PAL" + id.ToString("000000");
-        PaletaRowWS paleta = new PaletaRowWS { IdPalety = id, KodKreskowy = kod, NrKuwety = kod, TypPalety = wzor == null ? 0 : wzor.TypPalety, TypKodu = wzor == null ? null : wzor.TypKodu };
+        PaletaRowWS paleta = new PaletaRowWS { IdPalety = id, KodKreskowy = kod, NrKuwety = wzor == null || string.IsNullOrEmpty(wzor.NrKuwety) ? kod : wzor.NrKuwety, TypPalety = wzor == null ? 0 : wzor.TypPalety, TypKodu = wzor == null ? null : wzor.TypKodu };
         Data.Palety.Add(paleta);
         Drukuj("IdPalety", kod, 1);
         return paleta;
@@ -823,7 +826,9 @@ public class WarehouseService : WebService
     public string PobierzSzczegolLicencyjny([XmlElement(IsNullable=true)] out string ErrorMsg)
     {
         // The licence check stays in force: this stand-in never grants a licence.
-        ErrorMsg = "Brak licencji: serwer zastępczy nie wydaje licencji.";
+        Call(out ErrorMsg, () => 0);
+        if (ErrorMsg == string.Empty)
+            ErrorMsg = "Brak licencji: serwer zastępczy nie wydaje licencji.";
         return null;
     }
 

@@ -1,0 +1,61 @@
+using System.Reflection;
+using System.Windows.Forms;
+using ProviderGarleLorGTExt.GarleLorWeb;
+using WelraVex.Others;
+
+namespace WelraVex.Tests
+{
+    /// <summary>
+    /// Brings the program to where it stands after the server login and a passed licence check:
+    /// the login as LoginForm stores it, and an operator set as FormMain's setter sets it once the
+    /// check has passed. It passes no check itself.
+    /// </summary>
+    internal static class BehindTheGate
+    {
+        private const BindingFlags Private = BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic;
+
+        public static void StoreServerLogin(WarehouseServerFixture server)
+        {
+            Program.MyDevice = new TerminalDevice();
+            SettingsAccessor login = new SettingsAccessor();
+            login.SetPrimaryValue(server.Host);
+            login.SetSecondaryValue("test");
+            login.Save();
+            Settings.Default = new Settings();
+            Settings.Default.IDMagazynu = 1;
+            FormMain.CacheAplikacji = new MyCache(Settings.Default);
+        }
+
+        public static MainForm4 Main(FormMain form)
+        {
+            return (MainForm4)typeof(FormMain).GetField("main", Private).GetValue(form);
+        }
+
+        /// <summary>What FormMain.ZalogowanyUzytkownik does after its licence check has passed.</summary>
+        public static void LogIn(FormMain form, OperatorRowWS operatorRow)
+        {
+            typeof(FormMain).GetField("_Ochrona", Private).SetValue(null, new Ochroniarz(operatorRow));
+            typeof(FormMain).GetField("_ZalogowanyUzytkownik", Private).SetValue(form, operatorRow);
+            FormMain.ZalogowanyUzytkownik_ImieiNazwisko = operatorRow.Imię_i_nazwisko;
+            MainForm4 main = Main(form);
+            main.titleButton.Text = operatorRow.Imię_i_nazwisko;
+            main.mainMenu.SendToBack();
+            main.ShowPanel(main.mainMenu);
+        }
+
+        public static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, Private | BindingFlags.Public).GetValue(owner);
+        }
+
+        public static void Invoke(object owner, string method, params object[] arguments)
+        {
+            owner.GetType().GetMethod(method, Private | BindingFlags.Public).Invoke(owner, arguments);
+        }
+
+        public static void Click(object owner, string method)
+        {
+            Invoke(owner, method, owner, System.EventArgs.Empty);
+        }
+    }
+}

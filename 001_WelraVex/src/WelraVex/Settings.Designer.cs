@@ -275,7 +275,7 @@ namespace WelraVex {
             get {
                 string text = GetValue("KompletSortowanieZK");
                 if (text == null) {
-                    text = "Lokalizacja";
+                    text = "Id";
                 }
                 return text;
             }

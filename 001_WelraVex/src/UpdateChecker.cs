@@ -140,7 +140,7 @@ sealed class UpdateChecker
                 //pobiera ratę o zadanym numerze części i zwraca liczbę wszystkich części
                 //zwracane są tablice bajtów z wcześniej spakowanej paczki aktualizacji            
                 ratad = bss.AktualizacjePobierzPart(nazwaUzytkownika, haslo, ap, nra, out nraty, out theErrorMessage, out runnerID);
-                if (!string.IsNullOrEmpty(theErrorMessage) && (ratad != null && ratad.Length > 0))
+                if (string.IsNullOrEmpty(theErrorMessage) && (ratad != null && ratad.Length > 0))
                 {
                     _obAktPobrani.UstawPostep(nra, nraty);
                     //jeżeli pierwsza część spowoduje usunięcie wcześniejszego pliku i zapis

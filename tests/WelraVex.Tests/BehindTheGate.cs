@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using ProviderGarleLorGTExt.GarleLorWeb;
@@ -50,7 +51,10 @@ namespace WelraVex.Tests
 
         public static void Invoke(object owner, string method, params object[] arguments)
         {
-            owner.GetType().GetMethod(method, Private | BindingFlags.Public).Invoke(owner, arguments);
+            owner.GetType().GetMethods(Private | BindingFlags.Public)
+                .Single(m => m.Name == method && m.GetParameters().Length == arguments.Length
+                    && m.GetParameters().Select((p, i) => arguments[i] == null || p.ParameterType.IsInstanceOfType(arguments[i])).All(ok => ok))
+                .Invoke(owner, arguments);
         }
 
         public static void Click(object owner, string method)

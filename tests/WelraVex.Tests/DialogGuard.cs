@@ -12,8 +12,15 @@ namespace WelraVex.Tests
     public sealed class DialogGuard : IDisposable
     {
         private readonly Timer timer = new Timer { Interval = 300 };
+        private readonly Dictionary<Type, Action<Form>> scripts = new Dictionary<Type, Action<Form>>();
+        private readonly HashSet<Form> handled = new HashSet<Form>();
 
         public List<string> Closed { get; } = new List<string>();
+
+        /// <summary>The answer given to message boxes; with Cancel they count as unexpected.</summary>
+        public DialogResult MessageAnswer { get; set; } = DialogResult.Cancel;
+
+        public List<string> Answered { get; } = new List<string>();
 
         public DialogGuard()
         {
@@ -21,13 +28,28 @@ namespace WelraVex.Tests
             {
                 foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
                 {
+                    if (scripts.ContainsKey(form.GetType()))
+                    {
+                        // Run outside the tick, so that a dialog the script opens is handled too.
+                        if (handled.Add(form))
+                            form.BeginInvoke(scripts[form.GetType()], form);
+                        continue;
+                    }
                     System.Reflection.FieldInfo message = form.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
-                    Closed.Add(form.GetType().Name + ": " + form.Text + " " + (message != null ? message.GetValue(form) : string.Join(" ", form.Controls.Cast<Control>().Select(c => c.Text))));
-                    form.DialogResult = DialogResult.Cancel;
+                    string text = form.GetType().Name + ": " + form.Text + " " + (message != null ? message.GetValue(form) : string.Join(" ", form.Controls.Cast<Control>().Select(c => c.Text)));
+                    bool answer = message != null && MessageAnswer != DialogResult.Cancel;
+                    (answer ? Answered : Closed).Add(text);
+                    form.DialogResult = answer ? MessageAnswer : DialogResult.Cancel;
                     form.Close();
                 }
             };
             timer.Start();
+        }
+
+        /// <summary>Drives a dialog of this type, once, instead of closing it.</summary>
+        public void When<T>(Action<T> script) where T : Form
+        {
+            scripts[typeof(T)] = form => script((T)form);
         }
 
         public void Dispose()

@@ -1,0 +1,47 @@
+using System.Linq;
+using System.Windows.Forms;
+using ProviderGarleLorGTExt.GarleLorWeb;
+using Xunit;
+
+namespace WelraVex.Tests
+{
+    [Collection("server")]
+    public class ReplenishmentTests
+    {
+        private readonly WarehouseServerFixture server;
+
+        public ReplenishmentTests(WarehouseServerFixture server)
+        {
+            this.server = server;
+        }
+
+        [Fact]
+        public void AChosenLine_IsMovedWithItsNewQuantity()
+        {
+            BehindTheGate.StoreServerLogin(server);
+            using (DialogGuard guard = new DialogGuard())
+            using (FormMain form = new FormMain())
+            {
+                string error;
+                BehindTheGate.LogIn(form, (OperatorRowWS)new OrderPickingDataGateway().GetBarcodeItem(false, "OP0001", "CODE128", 1, true, string.Empty, out error));
+                MainForm4 main = BehindTheGate.Main(form);
+                BehindTheGate.Click(main, "OnReplenishmentClicked");
+                WelraVex.Uzupelnianie.Uzupelnianie panel = main.replenishmentPanel;
+                BehindTheGate.Field<PaintRelay>(panel, "ListBoxUzupelnianie").SetSelectedIndex(0);
+                guard.When<TransferForm>(transfer =>
+                {
+                    BehindTheGate.Field<TextBox>(transfer, "txtIlosc").Text = "5";
+                    BehindTheGate.Click(transfer, "PrzyjmijUzupelnij");
+                });
+                BehindTheGate.Click(panel, "PoinformujOWyborzePrzenoszenia");
+
+                Assert.True(guard.Closed.Count == 0, string.Join(" | ", guard.Closed));
+                TowarRowWSSWS target = server.Provider.PobierzDeklaracjeDlaPolki("A-01-02", 2, true, 1, true, out error).Single();
+                Assert.Equal(7m, target.MapaStanIlosc);
+                TowarRowWSPrzeniesienie line = server.Provider.Uzupelnianie_PobierzDoUzupelnienia(1, true, out error).Single(l => l.TowarId == 2);
+                Assert.Equal(7m, line.CelMapaStanIlosc);
+                Assert.Equal(5m, line.ZrodloStanIlosc);
+            }
+        }
+    }
+}

@@ -43,5 +43,24 @@ namespace WelraVex.Tests
                 Assert.Equal(5m, line.ZrodloStanIlosc);
             }
         }
+
+        [Fact]
+        public void AQuantityOverTheTargetMaximum_OrNotANumber_IsRefused()
+        {
+            BehindTheGate.StoreServerLogin(server);
+            using (DialogGuard guard = new DialogGuard())
+            using (TransferForm transfer = new TransferForm())
+            {
+                transfer.ShowItem(new TowarRowWSPrzeniesienie { TowarId = 2, CelMapaLokalizacjaStanMax = 20, IloscDoPrzeniesieniaMax = 10 });
+                TextBox quantity = BehindTheGate.Field<TextBox>(transfer, "txtIlosc");
+                Assert.Equal(10m, decimal.Parse(quantity.Text, System.Globalization.CultureInfo.CurrentCulture));
+                quantity.Text = "21";
+                Assert.False(transfer.ValidateQuantity());
+                quantity.Text = "abc";
+                Assert.False(transfer.ValidateQuantity());
+                quantity.Text = "20";
+                Assert.True(transfer.ValidateQuantity());
+            }
+        }
     }
 }

@@ -84,10 +84,20 @@ namespace WarehouseServer
         public List<WejscieDostawyPozycjaRowWS> PozycjeWejsc = new List<WejscieDostawyPozycjaRowWS>();
         public List<Wydruk> Wydruki = new List<Wydruk>();
 
+        private static string file;
+
         public static void Load(string path)
         {
+            file = path;
             using (FileStream stream = File.OpenRead(path))
                 Current = (WarehouseData)new XmlSerializer(typeof(WarehouseData)).Deserialize(stream);
+        }
+
+        /// <summary>Writes the data back to its file, so that what the calls changed can be seen.</summary>
+        public static void Save()
+        {
+            using (FileStream stream = File.Create(file))
+                new XmlSerializer(typeof(WarehouseData)).Serialize(stream, Current);
         }
 
         public static int NextId<T>(IEnumerable<T> items, Func<T, int> id)

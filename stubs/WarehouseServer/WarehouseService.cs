@@ -34,6 +34,7 @@ public class WarehouseService : WebService
                 if (!Data.Tokeny.Contains(token))
                     throw new InvalidOperationException("Nieprawidłowy token: " + token);
                 T answer = WarehouseData.Specified(body());
+                WarehouseData.Save();
                 error = string.Empty;
                 return answer;
             }
@@ -118,7 +119,7 @@ public class WarehouseService : WebService
             ?? Data.Kuwety.FirstOrDefault(k => k.KodKreskowy == kod)
             ?? (wiele && towary.Count > 1 ? new TowarRowsWS { Towary = towary.ToArray() } : (ObiektZKodemKreskowym)towary.FirstOrDefault());
         if (obiekt == null)
-            throw new InvalidOperationException("Nieznany kod kreskowy: " + kod);
+            return null;
         if (obiekt.TypKodu == null)
             obiekt.TypKodu = typKodu;
         return obiekt;

@@ -19,6 +19,9 @@ namespace WelraVex.Tests
 
         public string Host { get; }
 
+        /// <summary>The server's data file, which it writes back after every call.</summary>
+        public string DataFile { get; }
+
         public GarleLorGTProvider Provider { get; }
 
         public WarehouseServerFixture()
@@ -28,7 +31,7 @@ namespace WelraVex.Tests
             int port = ((IPEndPoint)probe.LocalEndpoint).Port;
             probe.Stop();
             string dir = AppDomain.CurrentDomain.BaseDirectory;
-            string data = Path.Combine(Path.GetTempPath(), "warehouse-" + port + ".xml");
+            string data = DataFile = Path.Combine(Path.GetTempPath(), "warehouse-" + port + ".xml");
             File.Copy(Path.Combine(dir, "warehouse.xml"), data, true);
             server = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(dir, "WarehouseServer.exe") + "\" " + port + " \"" + data + "\"") { UseShellExecute = false });
             for (int i = 0; i < 300 && !Accepts(port); i++)

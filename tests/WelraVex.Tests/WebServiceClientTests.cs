@@ -33,14 +33,13 @@ namespace WelraVex.Tests
         [Fact]
         public void ServerError_ComesBackAsTheErrorText()
         {
-            ObiektZKodemKreskowym found = server.Provider.PobierzObiektKoduKreskowego("NO-SUCH-CODE", "CODE128", 1, true, "Jan Kowalski", out string error);
-            Assert.Null(found);
-            Assert.Contains("NO-SUCH-CODE", error);
-
-            server.Provider.PrzelaczKontekstOperacji(40, true, "Nobody", 1, true, out bool switched, out bool switchedSpecified, out error);
+            server.Provider.PrzelaczKontekstOperacji(40, true, "Nobody", 1, true, out bool switched, out bool switchedSpecified, out string error);
             Assert.False(switched);
             Assert.True(switchedSpecified);
-            Assert.NotEmpty(error);
+            Assert.Contains("Nobody", error);
+
+            Assert.Null(server.Provider.PobierzObiektKoduKreskowego("NO-SUCH-CODE", "CODE128", 1, true, "Jan Kowalski", out error));
+            Assert.Equal(string.Empty, error);
         }
 
         [Fact]

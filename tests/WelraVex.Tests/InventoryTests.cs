@@ -1,0 +1,73 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using ProviderGarleLorGTExt.GarleLorWeb;
+using WelraVex.Inwentaryzacja;
+using Xunit;
+
+namespace WelraVex.Tests
+{
+    [Collection("server")]
+    public class InventoryTests
+    {
+        private static readonly XNamespace Ns = "http://schemas.datacontract.org/2004/07/WelraVexServer.WebInterfaces";
+        private readonly WarehouseServerFixture server;
+
+        public InventoryTests(WarehouseServerFixture server)
+        {
+            this.server = server;
+        }
+
+        private XElement[] PrintJobs()
+        {
+            return XDocument.Load(server.DataFile).Root.Element(Ns + "Wydruki").Elements().ToArray();
+        }
+
+        private FormMain LogInAndOpenInventory(DialogGuard guard, out InwentaryzacjaMagazynowa panel)
+        {
+            BehindTheGate.StoreServerLogin(server);
+            FormMain form = new FormMain();
+            string error;
+            BehindTheGate.LogIn(form, (OperatorRowWS)new OrderPickingDataGateway().GetBarcodeItem(false, "OP0001", "CODE128", 1, true, string.Empty, out error));
+            MainForm4 main = BehindTheGate.Main(form);
+            BehindTheGate.Click(main, "OnInventoryClicked");
+            panel = main.inventoryPanel;
+            return form;
+        }
+
+        [Fact]
+        public void AScannedShelf_ShowsItsProducts_AndItsLabelIsPrinted()
+        {
+            using (DialogGuard guard = new DialogGuard())
+            {
+                InwentaryzacjaMagazynowa panel;
+                using (LogInAndOpenInventory(guard, out panel))
+                {
+                    int printsBefore = PrintJobs().Length;
+                    TowarRowWS[] shown = null;
+                    guard.When<InputDialog>(dialog =>
+                    {
+                        dialog.InputBox.Text = "3";
+                        BehindTheGate.Click(dialog, "ButtonOk_Click");
+                    });
+                    guard.When<ShelfInventoryForm>(shelf =>
+                    {
+                        Polka polka = BehindTheGate.Field<Polka>(shelf, "polka1");
+                        shown = BehindTheGate.Field<PaintRelay>(polka, "listBox1").Items.Cast<TowarRowWS>().ToArray();
+                        BehindTheGate.Click(polka, "buttonBarCode_Click");
+                        shelf.Close();
+                    });
+                    panel.OdczytanoKodKreskowy("POLKA-A-01-01", "CODE128");
+
+                    Assert.True(guard.Closed.Count == 0, string.Join(" | ", guard.Closed));
+                    Assert.Equal(new[] { "KUB-01" }, shown.Select(t => t.tw_Symbol).ToArray());
+                    XElement print = PrintJobs().Skip(printsBefore).Single();
+                    Assert.Equal("KodKreskowy", (string)print.Attribute("Rodzaj"));
+                    Assert.Equal("3", (string)print.Attribute("Ilosc"));
+                    Assert.StartsWith("POLKA-A-01-01", (string)print.Attribute("Opis"));
+                }
+            }
+        }
+    }
+}

@@ -69,5 +69,39 @@ namespace WelraVex.Tests
                 }
             }
         }
+
+        [Fact]
+        public void AScannedProduct_EditedAttributesAreSaved_AndItsLabelIsPrinted()
+        {
+            using (DialogGuard guard = new DialogGuard())
+            {
+                InwentaryzacjaMagazynowa panel;
+                using (LogInAndOpenInventory(guard, out panel))
+                {
+                    int printsBefore = PrintJobs().Length;
+                    guard.When<InputDialog>(dialog =>
+                    {
+                        dialog.InputBox.Text = "2";
+                        BehindTheGate.Click(dialog, "ButtonOk_Click");
+                    });
+                    guard.When<ProductScanForm>(scan =>
+                    {
+                        TowarEdycja edit = BehindTheGate.Field<TowarEdycja>(scan, "towarEdycja");
+                        BehindTheGate.Click(edit, "buttonDrukujEtykiete_Click");
+                        BehindTheGate.Field<TextBox>(edit, "textBox_Masa").Text = "2";
+                        BehindTheGate.Field<TextBox>(edit, "textBox_Polka").Text = "A-01-02";
+                        BehindTheGate.Click(edit, "EditTowarButtonZapisz_Click");
+                    });
+                    panel.OdczytanoKodKreskowy("5901234123457", "EAN13");
+
+                    Assert.True(guard.Closed.Count == 0, string.Join(" | ", guard.Closed));
+                    string error;
+                    TowarRowWS saved = server.Provider.WyszukajTowary("KUB-01", 1, true, out error).Single();
+                    Assert.Equal(2m, saved.tw_Masa);
+                    Assert.Equal("A-01-02", saved.Lokalizacja);
+                    Assert.Equal("2", (string)PrintJobs().Skip(printsBefore).Single().Attribute("Ilosc"));
+                }
+            }
+        }
     }
 }

@@ -203,6 +203,7 @@ public sealed class BarcodeLookupForm : BaseScanForm
         base.Name = "dgScan";
         AddScanListener(new BarcodeScannedHandler(this.OnBarcodeScanned));
         base.Resize += new System.EventHandler(Form_Resize);
+        base.Load += new System.EventHandler(FocusCodeInput);
         this.buttonPanel.ResumeLayout(false);
         ResumeLayout(false);
     }

@@ -14,6 +14,7 @@ namespace WelraVex.Tests
         private readonly Timer timer = new Timer { Interval = 300 };
         private readonly Dictionary<Type, Action<Form>> scripts = new Dictionary<Type, Action<Form>>();
         private readonly HashSet<Form> handled = new HashSet<Form>();
+        private readonly HashSet<Form> finished = new HashSet<Form>();
 
         public List<string> Closed { get; } = new List<string>();
 
@@ -28,11 +29,15 @@ namespace WelraVex.Tests
             {
                 foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
                 {
-                    if (scripts.ContainsKey(form.GetType()))
+                    if (scripts.ContainsKey(form.GetType()) && !finished.Contains(form))
                     {
                         // Run outside the tick, so that a dialog the script opens is handled too.
                         if (handled.Add(form))
-                            form.BeginInvoke(scripts[form.GetType()], form);
+                            form.BeginInvoke(new Action(() =>
+                            {
+                                try { scripts[form.GetType()](form); }
+                                finally { finished.Add(form); }
+                            }));
                         continue;
                     }
                     System.Reflection.FieldInfo message = form.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);

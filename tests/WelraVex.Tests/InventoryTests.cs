@@ -58,14 +58,14 @@ namespace WelraVex.Tests
                         BehindTheGate.Click(polka, "buttonBarCode_Click");
                         shelf.Close();
                     });
-                    panel.OdczytanoKodKreskowy("POLKA-A-01-01", "CODE128");
+                    panel.OdczytanoKodKreskowy("B-02-01", "CODE128");
 
                     Assert.True(guard.Closed.Count == 0, string.Join(" | ", guard.Closed));
-                    Assert.Equal(new[] { "KUB-01" }, shown.Select(t => t.tw_Symbol).ToArray());
+                    Assert.Equal(new[] { "SOK-03" }, shown.Select(t => t.tw_Symbol).ToArray());
                     XElement print = PrintJobs().Skip(printsBefore).Single();
                     Assert.Equal("KodKreskowy", (string)print.Attribute("Rodzaj"));
                     Assert.Equal("3", (string)print.Attribute("Ilosc"));
-                    Assert.StartsWith("POLKA-A-01-01", (string)print.Attribute("Opis"));
+                    Assert.Equal("B-02-01 B-02-01", (string)print.Attribute("Opis"));
                 }
             }
         }
@@ -100,6 +100,71 @@ namespace WelraVex.Tests
                     Assert.Equal(2m, saved.tw_Masa);
                     Assert.Equal("A-01-02", saved.Lokalizacja);
                     Assert.Equal("2", (string)PrintJobs().Skip(printsBefore).Single().Attribute("Ilosc"));
+                }
+            }
+        }
+
+        private decimal Stock(string location, int productId)
+        {
+            string error;
+            return server.Provider.PobierzDeklaracjeDlaPolki(location, productId, true, 1, true, out error).Sum(d => d.MapaStanIlosc);
+        }
+
+        [Fact]
+        public void ANewProductCard_IsAddedToTheServer()
+        {
+            using (DialogGuard guard = new DialogGuard())
+            {
+                InwentaryzacjaMagazynowa panel;
+                using (LogInAndOpenInventory(guard, out panel))
+                {
+                    guard.When<BarcodeLookupForm>(card =>
+                    {
+                        RecordEntryPanel entry = BehindTheGate.Field<RecordEntryPanel>(card, "recordEntryPanel");
+                        entry.SetTitle("5909990000017");
+                        entry.SetCode("MIS-05");
+                        entry.SetDescription("Miska 15 cm");
+                        BehindTheGate.Field<TextBox>(entry, "keywordTextBox").Text = "B-02-02";
+                        BehindTheGate.Field<TextBox>(entry, "weightTextBox").Text = "1";
+                        BehindTheGate.Field<TextBox>(entry, "countTextBox").Text = "0";
+                        BehindTheGate.Field<TextBox>(entry, "minValueTextBox").Text = "0";
+                        BehindTheGate.Field<TextBox>(entry, "maxValueTextBox").Text = "0";
+                        BehindTheGate.Click(card, "SaveButton_Click");
+                    });
+                    BehindTheGate.Click(panel, "buttonObsluga_Click");
+
+                    Assert.True(guard.Closed.Count == 0, string.Join(" | ", guard.Closed));
+                    string error;
+                    TowarRowWS added = Assert.IsAssignableFrom<TowarRowWS>(new OrderPickingDataGateway().GetBarcodeItem(false, "5909990000017", "EAN13", 1, true, "Jan Kowalski", out error));
+                    Assert.Equal("MIS-05", added.tw_Symbol);
+                    Assert.Equal("B-02-02", added.Lokalizacja);
+                }
+            }
+        }
+
+        [Fact]
+        public void StockTransfer_MovesTheQuantityBetweenShelves()
+        {
+            using (DialogGuard guard = new DialogGuard())
+            {
+                InwentaryzacjaMagazynowa panel;
+                using (LogInAndOpenInventory(guard, out panel))
+                {
+                    decimal sourceBefore = Stock("A-01-01", 1), targetBefore = Stock("R-00-01", 1);
+                    guard.When<ShelfEditorForm>(shelf => BehindTheGate.Click(shelf, "lokalizacje_btnAccept_Click"));
+                    guard.When<StockTransferForm>(transfer =>
+                    {
+                        BehindTheGate.Invoke(transfer, "OnBarcodeScanned", "A-01-01", "CODE128");
+                        BehindTheGate.Invoke(transfer, "OnBarcodeScanned", "5901234123457", "EAN13");
+                        BehindTheGate.Field<TextBox>(transfer, "quantityTextBox").Text = "5";
+                        BehindTheGate.Invoke(transfer, "OnBarcodeScanned", "R-00-01", "CODE128");
+                        BehindTheGate.Click(transfer, "AcceptButton_Click");
+                    });
+                    BehindTheGate.Click(panel, "buttonNazad_Click");
+
+                    Assert.True(guard.Closed.Count == 0, string.Join(" | ", guard.Closed));
+                    Assert.Equal(sourceBefore - 5, Stock("A-01-01", 1));
+                    Assert.Equal(targetBefore + 5, Stock("R-00-01", 1));
                 }
             }
         }

@@ -81,7 +81,7 @@ namespace WelraVex.Inwentaryzacja
             this.buttonNazad.Size = new System.Drawing.Size(320, 100);
             this.buttonNazad.TabIndex = 6;
             this.buttonNazad.Text = "Wyjście";
-            this.buttonNazad.Click += new System.EventHandler(this.buttonSzukaj_Click);
+            this.buttonNazad.Click += new System.EventHandler(this.buttonNazad_Click);
             // 
             // buttonObsluga
             // 
@@ -129,7 +129,7 @@ namespace WelraVex.Inwentaryzacja
             this.button1.Size = new System.Drawing.Size(90, 100);
             this.button1.TabIndex = 8;
             this.button1.Text = "Szukaj";
-            this.button1.Click += new System.EventHandler(this.buttonNazad_Click);
+            this.button1.Click += new System.EventHandler(this.buttonSzukaj_Click);
             // 
             // Naglowek
             // 
@@ -334,8 +334,8 @@ namespace WelraVex.Inwentaryzacja
         #endregion
 
         /// <summary>
-        /// Wired to buttonNazad. It opens the product picker and passes the chosen product to the
-        /// product dialog.
+        /// Wired to button1 ("Szukaj"). It opens the product picker and passes the chosen product to
+        /// the product dialog.
         /// </summary>
         private void buttonSzukaj_Click(object sender, EventArgs e)
         {
@@ -380,7 +380,7 @@ namespace WelraVex.Inwentaryzacja
         }
 
         /// <summary>
-        /// Wired to button1. It opens the stock transfer dialog behind the transfer permission.
+        /// Wired to buttonNazad. It opens the stock transfer dialog behind the transfer permission.
         /// </summary>
         private void buttonNazad_Click(object sender, EventArgs e)
         {

@@ -92,7 +92,7 @@ public sealed class ReturnItemsDialog : BaseScanForm
 
     /// <summary>
     /// Adds the returned quantity to the product's declaration on the chosen shelf, the one with the
-    /// same expiry date and attribute, or a new one.
+    /// same expiry date and attribute where the return has them, or a new one.
     /// </summary>
     private bool ReturnToStock(string location, TowarRowWSZwrot line)
     {
@@ -100,7 +100,7 @@ public sealed class ReturnItemsDialog : BaseScanForm
         TowarRowWSSWS[] declarations = CreateGarlelorProvider().PobierzDeklaracjeDlaPolki(location, line.TowarId, true, Settings.Default.IDMagazynu, true, out error);
         if (error == string.Empty)
         {
-            TowarRowWSSWS declaration = (declarations ?? new TowarRowWSSWS[0]).FirstOrDefault(d => d.MapaStanDataWaznosci == line.ZwrotDataWazn && (d.MapaStanAtrybut ?? string.Empty) == (line.ZwrotAtrybut ?? string.Empty))
+            TowarRowWSSWS declaration = (declarations ?? new TowarRowWSSWS[0]).FirstOrDefault(d => (!line.ZwrotDataWaznSpecified || d.MapaStanDataWaznosci == line.ZwrotDataWazn) && (line.ZwrotAtrybut == null || d.MapaStanAtrybut == line.ZwrotAtrybut))
                 ?? new TowarRowWSSWS { tw_Id = line.TowarId, tw_IdSpecified = true, tw_Symbol = line.TowarNazwaSymbol, tw_Nazwa = line.TowarNazwaPelna, MapaLokalizacjaKod = location, MapaStanDataWaznosci = line.ZwrotDataWazn, MapaStanDataWaznosciSpecified = line.ZwrotDataWaznSpecified, MapaStanAtrybut = line.ZwrotAtrybut };
             declaration.MapaStanIlosc += line.ZwrotIlosc;
             declaration.MapaStanIloscSpecified = true;

@@ -168,5 +168,33 @@ namespace WelraVex.Tests
                 }
             }
         }
+
+        [Fact]
+        public void AReturnedProduct_IsBookedOnItsShelf()
+        {
+            using (DialogGuard guard = new DialogGuard())
+            {
+                InwentaryzacjaMagazynowa panel;
+                using (LogInAndOpenInventory(guard, out panel))
+                {
+                    decimal before = Stock("B-02-01", 3);
+                    guard.When<ShelfEditorForm>(shelf => BehindTheGate.Click(shelf, "lokalizacje_btnAccept_Click"));
+                    guard.When<ReturnItemForm>(item =>
+                    {
+                        BehindTheGate.Field<TextBox>(item, "quantityTextBox").Text = "2";
+                        BehindTheGate.Click(item, "OkButton_Click");
+                    });
+                    guard.When<ReturnItemsDialog>(returns =>
+                    {
+                        BehindTheGate.Invoke(returns, "OnBarcodeScanned", "5901234123471", "EAN13");
+                        BehindTheGate.Click(returns, "CloseButton_Click");
+                    });
+                    BehindTheGate.Click(panel, "buttonZwrotTowaru_Click");
+
+                    Assert.True(guard.Closed.Count == 0, string.Join(" | ", guard.Closed));
+                    Assert.Equal(before + 2, Stock("B-02-01", 3));
+                }
+            }
+        }
     }
 }

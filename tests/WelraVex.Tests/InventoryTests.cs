@@ -196,5 +196,40 @@ namespace WelraVex.Tests
                 }
             }
         }
+
+        [Fact]
+        public void AShelfDeclaration_EditedFromTheProduct_IsSaved()
+        {
+            using (DialogGuard guard = new DialogGuard())
+            {
+                InwentaryzacjaMagazynowa panel;
+                using (LogInAndOpenInventory(guard, out panel))
+                {
+                    Settings.Default.SWS = true;
+                    Settings.Default.LokalizacjaMapa = true;
+                    try
+                    {
+                        guard.When<ShelfEditorForm>(shelf =>
+                        {
+                            BehindTheGate.Field<DateAmountEntry>(shelf, "sterowanie").SetAmount(9);
+                            BehindTheGate.Click(shelf, "btnZaakceptujWGenerowanej_Click");
+                        });
+                        guard.When<ProductScanForm>(scan =>
+                        {
+                            BehindTheGate.Invoke(scan, "OnBarcodeScanned", "A-01-02", "CODE128");
+                            scan.Close();
+                        });
+                        panel.OdczytanoKodKreskowy("5901234123464", "EAN13");
+
+                        Assert.True(guard.Closed.Count == 0, string.Join(" | ", guard.Closed));
+                        Assert.Equal(9m, Stock("A-01-02", 2));
+                    }
+                    finally
+                    {
+                        Settings.Default.SWS = false;
+                    }
+                }
+            }
+        }
     }
 }

@@ -28,6 +28,7 @@ namespace WelraVex.Tests
                 BehindTheGate.Click(main, "OnReplenishmentClicked");
                 WelraVex.Uzupelnianie.Uzupelnianie panel = main.replenishmentPanel;
                 BehindTheGate.Field<PaintRelay>(panel, "ListBoxUzupelnianie").SetSelectedIndex(0);
+                decimal targetBefore = server.Provider.PobierzDeklaracjeDlaPolki("A-01-02", 2, true, 1, true, out error).Sum(d => d.MapaStanIlosc);
                 guard.When<TransferForm>(transfer =>
                 {
                     BehindTheGate.Field<TextBox>(transfer, "txtIlosc").Text = "5";
@@ -36,8 +37,7 @@ namespace WelraVex.Tests
                 BehindTheGate.Click(panel, "PoinformujOWyborzePrzenoszenia");
 
                 Assert.True(guard.Closed.Count == 0, string.Join(" | ", guard.Closed));
-                TowarRowWSSWS target = server.Provider.PobierzDeklaracjeDlaPolki("A-01-02", 2, true, 1, true, out error).Single();
-                Assert.Equal(7m, target.MapaStanIlosc);
+                Assert.Equal(targetBefore + 5, server.Provider.PobierzDeklaracjeDlaPolki("A-01-02", 2, true, 1, true, out error).Sum(d => d.MapaStanIlosc));
                 TowarRowWSPrzeniesienie line = server.Provider.Uzupelnianie_PobierzDoUzupelnienia(1, true, out error).Single(l => l.TowarId == 2);
                 Assert.Equal(7m, line.CelMapaStanIlosc);
                 Assert.Equal(5m, line.ZrodloStanIlosc);

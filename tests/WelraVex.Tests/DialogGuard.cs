@@ -36,6 +36,7 @@ namespace WelraVex.Tests
                             form.BeginInvoke(new Action(() =>
                             {
                                 try { scripts[form.GetType()](form); }
+                                catch (Exception ex) { Closed.Add("script of " + form.GetType().Name + " failed: " + ex); }
                                 finally { finished.Add(form); }
                             }));
                         continue;

@@ -231,5 +231,32 @@ namespace WelraVex.Tests
                 }
             }
         }
+
+        [Fact]
+        public void AnUnknownBarcode_IsBoundToTheProductFoundBySearch()
+        {
+            using (DialogGuard guard = new DialogGuard())
+            {
+                InwentaryzacjaMagazynowa panel;
+                using (LogInAndOpenInventory(guard, out panel))
+                {
+                    guard.When<ProductScanForm>(scan => BehindTheGate.Click(BehindTheGate.Field<TowarEdycja>(scan, "towarEdycja"), "EditTowarButtonZapisz_Click"));
+                    guard.When<ItemSearchForm>(search =>
+                    {
+                        WyszukiwanieTowaru find = BehindTheGate.Field<WyszukiwanieTowaru>(search, "m_wyszukiwanieTowaru");
+                        BehindTheGate.Field<TextBox>(find, "cbSzukany").Text = "talerz";
+                        BehindTheGate.Click(find, "BtnWyszukJakZnomenicia_Click");
+                        BehindTheGate.Field<PaintRelay>(find, "lv").SetSelectedIndex(0);
+                        BehindTheGate.Click(find, "btnPowiaz_Click");
+                    });
+                    panel.OdczytanoKodKreskowy("5909990000999", "EAN13");
+
+                    Assert.True(guard.Closed.Count == 0, string.Join(" | ", guard.Closed));
+                    string error;
+                    TowarRowWS bound = Assert.IsAssignableFrom<TowarRowWS>(new OrderPickingDataGateway().GetBarcodeItem(false, "5909990000999", "EAN13", 1, true, "Jan Kowalski", out error));
+                    Assert.Equal("TAL-02", bound.tw_Symbol);
+                }
+            }
+        }
     }
 }

@@ -1,0 +1,61 @@
+using System.Linq;
+using System.Windows.Forms;
+using ProviderGarleLorGTExt.GarleLorWeb;
+using WelraVex.Dostawy;
+using Xunit;
+
+namespace WelraVex.Tests
+{
+    [Collection("server")]
+    public class ReceivingTests
+    {
+        private readonly WarehouseServerFixture server;
+
+        public ReceivingTests(WarehouseServerFixture server)
+        {
+            this.server = server;
+        }
+
+        private FormMain LogInAndOpenReceiving(out ListaDostaw deliveries)
+        {
+            BehindTheGate.StoreServerLogin(server);
+            FormMain form = new FormMain();
+            string error;
+            BehindTheGate.LogIn(form, (OperatorRowWS)new OrderPickingDataGateway().GetBarcodeItem(false, "OP0001", "CODE128", 1, true, string.Empty, out error));
+            MainForm4 main = BehindTheGate.Main(form);
+            BehindTheGate.Click(main, "OnReceivingClicked");
+            deliveries = BehindTheGate.Field<ListaDostaw>(main.receivingPanel, "listaDostaw");
+            return form;
+        }
+
+        [Fact]
+        public void AReceivingDocument_IsAddedForAChosenSupplier()
+        {
+            using (DialogGuard guard = new DialogGuard())
+            {
+                ListaDostaw deliveries;
+                using (LogInAndOpenReceiving(out deliveries))
+                {
+                    string error;
+                    int before = server.Provider.PZPW_PobierzDoEdycji(1, true, out error).Length;
+                    Assert.Equal(before, deliveries.Dostawy.Length);
+                    guard.When<ChoiceDialog>(choice => BehindTheGate.Click(choice, "btnSaveToFile_Click"));
+                    guard.When<ContractorPickerForm>(picker =>
+                    {
+                        ListaKontrahentow suppliers = BehindTheGate.Field<ListaKontrahentow>(picker, "listaKontrahentow");
+                        BehindTheGate.Field<PaintRelay>(suppliers, "dataTableGrid1").SetSelectedIndex(0);
+                        BehindTheGate.Click(suppliers, "buttonOK_Click");
+                    });
+                    guard.When<OrderItemsForm>(items => items.Close());
+                    BehindTheGate.Click(deliveries, "NoweUstawieniaGenericowe_Click");
+
+                    Assert.True(guard.Closed.Count == 0, string.Join(" | ", guard.Closed));
+                    DokumentRowWS_PZPW[] documents = server.Provider.PZPW_PobierzDoEdycji(1, true, out error);
+                    Assert.Equal(before + 1, documents.Length);
+                    Assert.Equal("Hurtownia Ceramiki Sp. z o.o.", documents.Last().KontrahentNazwaPelna);
+                    Assert.Equal(before + 1, deliveries.Dostawy.Length);
+                }
+            }
+        }
+    }
+}

@@ -57,5 +57,35 @@ namespace WelraVex.Tests
                 }
             }
         }
+
+        [Fact]
+        public void AScannedProduct_IsReceivedOnTheDocumentWithItsQuantity()
+        {
+            using (DialogGuard guard = new DialogGuard())
+            {
+                ListaDostaw deliveries;
+                using (LogInAndOpenReceiving(out deliveries))
+                {
+                    BehindTheGate.Field<PaintRelay>(deliveries, "lbDostawy").SetSelectedIndex(0);
+                    DokumentRowWS_PZPW document = deliveries.WybranaDostawa;
+                    guard.When<FormIlosc>(quantity =>
+                    {
+                        quantity.txtBoxIlosc.Text = "12";
+                        BehindTheGate.Click(quantity, "ButtonAkceptujClick");
+                    });
+                    guard.When<OrderItemsForm>(items =>
+                    {
+                        BehindTheGate.Invoke(items, "OnBarcodeScanned", "5901234123464", "EAN13");
+                        items.Close();
+                    });
+                    BehindTheGate.Click(deliveries, "UstawieniaWyswietlania_Click");
+
+                    Assert.True(guard.Closed.Count == 0, string.Join(" | ", guard.Closed));
+                    string error;
+                    DokumentPozycjaRowWS_PZPW line = server.Provider.PZPW_PobierzPozycje(document, out error).Single(l => l.TowarId == 2);
+                    Assert.Equal(12m, line.IloscMag);
+                }
+            }
+        }
     }
 }

@@ -87,5 +87,71 @@ namespace WelraVex.Tests
                 }
             }
         }
+
+        [Fact]
+        public void ANewDeliveryNotice_GetsAPalletLine()
+        {
+            using (DialogGuard guard = new DialogGuard())
+            {
+                ListaDostaw deliveries;
+                using (LogInAndOpenReceiving(out deliveries))
+                {
+                    string error;
+                    int noticesBefore = server.Provider.WejscieDostawy_PobierzOczekujace(1, true, "Jan Kowalski", out error).Length;
+                    guard.When<ContractorPickerForm>(picker =>
+                    {
+                        ListaKontrahentow suppliers = BehindTheGate.Field<ListaKontrahentow>(picker, "listaKontrahentow");
+                        BehindTheGate.Field<PaintRelay>(suppliers, "dataTableGrid1").SetSelectedIndex(1);
+                        BehindTheGate.Click(suppliers, "buttonOK_Click");
+                    });
+                    guard.When<ConfirmDialog2>(type => BehindTheGate.Click(type, "nie_paczka_Click"));
+                    guard.When<DeliveryLinesForm>(lines =>
+                    {
+                        BehindTheGate.Click(lines, "NewPalletButton_Click");
+                        lines.Close();
+                    });
+                    guard.When<DeliveryForm>(notices =>
+                    {
+                        BehindTheGate.Click(notices, "newButton_Click");
+                        notices.Close();
+                    });
+                    BehindTheGate.Click(deliveries, "OkienkoWyderzaGuard_Click");
+
+                    Assert.True(guard.Closed.Count == 0, string.Join(" | ", guard.Closed));
+                    WejscieDostawyRowWS[] notices = server.Provider.WejscieDostawy_PobierzOczekujace(1, true, "Jan Kowalski", out error);
+                    Assert.Equal(noticesBefore + 1, notices.Length);
+                    WejscieDostawyRowWS added = notices.Last();
+                    Assert.Equal("SOKI", added.KontrahentSymbol);
+                    WejscieDostawyPozycjaRowWS line = server.Provider.WejscieDostawy_PobierzPozycje(added, "Jan Kowalski", 1, true, out error).Single();
+                    Assert.Equal((int)PackageUnit.Paczka, line.PaletaTyp);
+                }
+            }
+        }
+
+        [Fact]
+        public void TheProtocolLines_OfTheChosenDocumentAreShown()
+        {
+            using (DialogGuard guard = new DialogGuard())
+            {
+                ListaDostaw deliveries;
+                using (LogInAndOpenReceiving(out deliveries))
+                {
+                    BehindTheGate.Field<PaintRelay>(deliveries, "lbDostawy").SetSelectedIndex(0);
+                    string[] shown = null;
+                    DialogResult result = DialogResult.None;
+                    guard.When<LicenceForm>(protocol =>
+                    {
+                        shown = BehindTheGate.Field<PaintRelay>(protocol.ContentPanel, "linesList").Items.Cast<DokumentPozycjaRowWS_PZPW>().Select(l => l.TowarNazwaSymbol).ToArray();
+                        BehindTheGate.Click(protocol.ContentPanel, "CloseButton_Click");
+                        result = protocol.DialogResult;
+                    });
+                    BehindTheGate.Click(deliveries, "PozycjeProtokolu_Click");
+
+                    Assert.True(guard.Closed.Count == 0, string.Join(" | ", guard.Closed));
+                    Assert.Contains("KUB-01", shown);
+                    Assert.Equal(DialogResult.OK, result);
+                }
+            }
+        }
     }
 }

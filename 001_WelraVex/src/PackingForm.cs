@@ -55,6 +55,7 @@ public sealed class PackingForm : BaseScanForm
         this.Name = StringDecoder.GetString(-1180432123);
         this.SetPanelVisible(true);
         this.AddScanListener(new BarcodeScannedHandler(this.OnBarcodeScanned));
+        this.UserButton.Click += new EventHandler(this.OnCancel);
         this.Resize += new EventHandler(this.PackingForm_Resize);
         this.ResumeLayout(false);
     }

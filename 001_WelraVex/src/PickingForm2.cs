@@ -1342,7 +1342,7 @@ public sealed class PickingForm2 : ScannerBaseControl
         this.finishButton.Size = new Size(0x68, 0x36);
         this.finishButton.TabIndex = 5;
         this.finishButton.Text = "Zakończ";
-        this.finishButton.Click += new EventHandler(this.ReportProblem_Click);
+        this.finishButton.Click += new EventHandler(this.OpenConfirmation);
         this.nextButton.Dock = DockStyle.Right;
         this.nextButton.Font = new Font("Tahoma", 14f, FontStyle.Bold);
         this.nextButton.Location = new Point(0xd7, 0);
@@ -1374,7 +1374,7 @@ public sealed class PickingForm2 : ScannerBaseControl
         this.finishPickButton.Size = new Size(80, 0x36);
         this.finishPickButton.TabIndex = 6;
         this.finishPickButton.Text = "Zakończ";
-        this.finishPickButton.Click += new EventHandler(this.ReportProblem_Click);
+        this.finishPickButton.Click += new EventHandler(this.OpenConfirmation);
         this.problemButton.Dock = DockStyle.Right;
         this.problemButton.Font = new Font("Tahoma", 12f, FontStyle.Bold);
         this.problemButton.Location = new Point(160, 0);
@@ -1382,7 +1382,7 @@ public sealed class PickingForm2 : ScannerBaseControl
         this.problemButton.Size = new Size(80, 0x36);
         this.problemButton.TabIndex = 6;
         this.problemButton.Text = "Zgłoś prob.";
-        this.problemButton.Click += new EventHandler(this.OpenConfirmation);
+        this.problemButton.Click += new EventHandler(this.ReportProblem_Click);
         this.nextPickButton.Dock = DockStyle.Right;
         this.nextPickButton.Font = new Font("Tahoma", 14f, FontStyle.Bold);
         this.nextPickButton.Location = new Point(240, 0);

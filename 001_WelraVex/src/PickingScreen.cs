@@ -126,7 +126,7 @@ public sealed class PickingScreen : ScannerBaseControl {
         this.buttonOk.Size = new System.Drawing.Size(104, 54);
         this.buttonOk.TabIndex = 5;
         this.buttonOk.Text = "OK";
-        this.buttonOk.Click += new System.EventHandler(this.OnProblemClicked);
+        this.buttonOk.Click += new System.EventHandler(this.ShowConfirmation);
         // 
         // buttonNext
         // 
@@ -170,7 +170,7 @@ public sealed class PickingScreen : ScannerBaseControl {
         this.buttonOkExtended.Size = new System.Drawing.Size(80, 54);
         this.buttonOkExtended.TabIndex = 6;
         this.buttonOkExtended.Text = "OK";
-        this.buttonOkExtended.Click += new System.EventHandler(this.OnProblemClicked);
+        this.buttonOkExtended.Click += new System.EventHandler(this.ShowConfirmation);
         // 
         // buttonProblem
         // 
@@ -181,7 +181,7 @@ public sealed class PickingScreen : ScannerBaseControl {
         this.buttonProblem.Size = new System.Drawing.Size(80, 54);
         this.buttonProblem.TabIndex = 6;
         this.buttonProblem.Text = "Problem";
-        this.buttonProblem.Click += new System.EventHandler(this.ShowConfirmation);
+        this.buttonProblem.Click += new System.EventHandler(this.OnProblemClicked);
         // 
         // buttonNextExtended
         // 
@@ -342,6 +342,7 @@ public sealed class PickingScreen : ScannerBaseControl {
         this.confirmation.MapaDeklaracjaStanuLokalizacjiEvt += new System.EventHandler(this.OnLocationStockDeclared);
         this.confirmation.PotwierdzeniePozycjiEvt += new NotifyRequested(this.OnItemConfirmed);
         this.confirmation.AnulujPotwierdzenieEvt += new System.EventHandler(this.OnConfirmationCancelled);
+        this.confirmation.CofanieOstatniegoPobraniaEvt += new System.EventHandler(this.ReportMissingItem);
         this.confirmation.ProblemPozycjiEvt += new FinishRequested(this.OnItemProblem);
         // 
         // PickingScreen

@@ -57,8 +57,8 @@ public delegate void ExitClickHandler();
 public delegate void ProductRowAction(TowarRowWS product);
 public enum SoundEffect { Success, Information, Asterisk, Warning, WindowsExclamation, Error, Buzz, beep, Debug };
 public enum PackingOperationType { Kompletne, Problem, WymagaPaletyUkladanej, ByloNacisniecieBuAuNaPaletowanie, ByloNacisniecieBuAuNaPrawidlowaWage, ByloNacisniecieBuAuNaKomisjonuj };
-public enum PackingResult { Cancelled, Kompletacja, Odswiezenie, OrderTaken, PickingStarted, PrintRequested, ReturnedToPicking, SynchronizacjaStanow, SynchronizacjaZamowienia };
-public enum EditResult { Anuluj, Zatwierdz, Cofnij, UpdateOrder, DoPolaOdstawczego, OneTimeId, PalletId, NadajIDrukujIdentPalety };
+public enum PackingResult { Cancelled, OrderTaken, PrintRequested, ReturnedToPicking, PickingStarted, SynchronizacjaZamowienia = OrderTaken, Odswiezenie = PrintRequested, SynchronizacjaStanow = ReturnedToPicking, Kompletacja = PickingStarted };
+public enum EditResult { Anuluj, Zatwierdz, Cofnij, NadajIDrukujIdentPalety, OneTimeId = Anuluj, PalletId = NadajIDrukujIdentPalety, UpdateOrder = Zatwierdz, DoPolaOdstawczego = Zatwierdz };
 public enum DialogKind { None, Cleared, Packing, Shipping, UpdateOrder, UpdateStock, Zatwierdz };
 /// <summary>
 /// The choice of ChoiceDialog's two buttons; the receiving list reads the first as a delivery from

@@ -496,10 +496,8 @@ public class WarehouseService : WebService
     {
         return Call(out ErrorMsg, () =>
         {
-            Zamowienie zamowienie = Data.Zamowienia.FirstOrDefault(z => z.Dokument.NrKuwPolaOdstawczego == kuweta.NrKuwety);
-            if (zamowienie == null)
-                throw new InvalidOperationException("Brak zamówienia na polu " + kuweta.NrKuwety);
-            return zamowienie.Dokument;
+            Zamowienie zamowienie = Data.Zamowienia.FirstOrDefault(z => (z.Dokument.NrKuwPolaOdstawczego ?? string.Empty).Split(';').Contains(kuweta.NrKuwety));
+            return zamowienie == null ? null : zamowienie.Dokument;
         });
     }
 

@@ -189,6 +189,15 @@ public class WarehouseService : WebService
             zamowienie.Dokument.OsobaRealizujaca = osobaOperatora;
     }
 
+    /// <summary>An order handed to an operator goes into picking; one taken back from its operator returns to the list.</summary>
+    private static void Przydziel(Zamowienie zamowienie, string osobaOperatora)
+    {
+        if (zamowienie.Dokument.StanRealizacji == (int)Stan.Zamowienie && !string.IsNullOrEmpty(osobaOperatora))
+            UstawStan(zamowienie, (int)Stan.Kompletacja, osobaOperatora);
+        else if (zamowienie.Dokument.StanRealizacji == (int)Stan.Kompletacja && string.IsNullOrEmpty(osobaOperatora))
+            zamowienie.Dokument.StanRealizacji = (int)Stan.Zamowienie;
+    }
+
     private static void ZapiszPozycje(Zamowienie zamowienie, DokumentPozycjaRowWS_Kompletacja pozycja)
     {
         int indeks = zamowienie.Pozycje.FindIndex(p => p.Id == pozycja.Id);
@@ -421,6 +430,7 @@ public class WarehouseService : WebService
             zapisany.TypWysylki = zamowienie.TypWysylki;
             zapisany.RozmiarText = zamowienie.RozmiarText;
             zapisany.Waga = zamowienie.Waga;
+            Przydziel(Zamowienie(zamowienie.Id), zamowienie.OsobaRealizujaca);
             return SynchZamowien(dokumenty, osobaOperatora, filtr);
         });
     }
@@ -519,6 +529,7 @@ public class WarehouseService : WebService
         {
             Zamowienie zapisane = Zamowienie(zamowienie.Id);
             NadajIdJednorazowy(zapisane, zapisane.Dokument.NumerPelny);
+            Przydziel(zapisane, zamowienie.OsobaRealizujaca);
             return SynchZamowien(dokumenty, zapisane.Dokument.OsobaRealizujaca, filtr);
         });
     }

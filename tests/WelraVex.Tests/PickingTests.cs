@@ -15,6 +15,7 @@ namespace WelraVex.Tests
         public PickingTests(WarehouseServerFixture server)
         {
             this.server = server;
+            server.Restart();
         }
 
         [Fact]
@@ -129,6 +130,98 @@ namespace WelraVex.Tests
                     Assert.True(guard.Closed.Count == 0, string.Join(" | ", guard.Closed));
                     Assert.Equal("JED000103", StoredTrays(103));
                 }
+            }
+        }
+            private int StoredState(int orderId)
+        {
+            return (int)XDocument.Load(server.DataFile).Descendants(Ns + "Dokument").Single(d => (int)d.Element(Ns + "Id") == orderId).Element(Ns + "StanRealizacji");
+        }
+
+        /// <summary>Takes the order into picking with a tray, then runs batch picking from the list with the given work on its screen.</summary>
+        private void PickBatch(DialogGuard guard, string order, string tray, System.Action<PickingForm2> work)
+        {
+            MainForm4 main;
+            ListaZamowien list;
+            using (OpenPicking(out main, out list))
+            {
+                Select(list, order);
+                main.pickingPanel.OdczytanoKodKreskowy(tray, "CODE128");
+                guard.When<ScanPackingDialog>(dialog => BehindTheGate.Click(dialog, "otworz_button_Click"));
+                guard.When<MainForm>(form =>
+                {
+                    PickingForm2 picking = BehindTheGate.Field<PickingForm2>(form, "pickingForm");
+                    work(picking);
+                    for (int i = 0; i < 10 && Lines(picking).Any(p => !p.Spakowano && !p.Problem); i++)
+                    {
+                        BehindTheGate.Invoke(picking, "SelectCurrentItem");
+                        BehindTheGate.Click(BehindTheGate.Field<PotwierdzenieKompletacjiPozycji>(picking, "confirmationControl"), "btnPobrano_Click");
+                    }
+                    for (int i = 0; i <= Lines(picking).Count && !form.IsDisposed; i++)
+                        picking.MoveNext(null, null);
+                });
+                BehindTheGate.Click(list, "buttonKomp_Click");
+            }
+        }
+
+        private static System.Collections.Generic.List<DokumentPozycjaRowWS_Kompletacja> Lines(PickingForm2 picking)
+        {
+            return BehindTheGate.Field<System.Collections.Generic.List<DokumentPozycjaRowWS_Kompletacja>>(picking, "items");
+        }
+
+        private XElement StoredLine(int lineId)
+        {
+            return XDocument.Load(server.DataFile).Descendants(Ns + "DokumentPozycjaRowWS_Kompletacja").Single(p => (int)p.Element(Ns + "Id") == lineId);
+        }
+
+        [Fact]
+        public void TheOperatorsLines_ArePicked_AndTheCompletedOrderIsApproved()
+        {
+            using (DialogGuard guard = new DialogGuard())
+            {
+                PickBatch(guard, "ZK 101/2026", "KUW-01", picking => Assert.Equal(new[] { 1001, 1002 }, Lines(picking).Select(p => p.Id).OrderBy(i => i).ToArray()));
+
+                Assert.True(guard.Closed.Count == 0, string.Join(" | ", guard.Closed));
+                Assert.Equal(6, StoredState(101));
+                Assert.Equal(2m, (decimal)StoredLine(1001).Element(Ns + "IloscWKompletacji"));
+            }
+        }
+
+        [Fact]
+        public void ALineNeedingSerialNumbers_IsPickedWithTheScannedNumber()
+        {
+            using (DialogGuard guard = new DialogGuard())
+            {
+                guard.When<ScanCodesForm>(codes => BehindTheGate.Invoke(codes, "SkanujHasla", "SN-0001", "CODE128"));
+                PickBatch(guard, "ZK 102/2026", "KUW-02", picking => { });
+
+                Assert.True(guard.Closed.Count == 0, string.Join(" | ", guard.Closed));
+                Assert.Equal(";SN-0001;", (string)StoredLine(1003).Element(Ns + "KodSerTxt"));
+                Assert.Equal(6, StoredState(102));
+            }
+        }
+
+        [Fact]
+        public void AProblemReportedOnALine_IsSaved_AndTheOrderIsApprovedAsAProblem()
+        {
+            using (DialogGuard guard = new DialogGuard())
+            {
+                guard.When<ProblemDescriptionForm>(description =>
+                {
+                    BehindTheGate.Field<System.Windows.Forms.TextBox>(description, "textBox1").Text = "Brak na półce";
+                    BehindTheGate.Click(description, "buttonOK_Click");
+                });
+                guard.When<ProblemQuestionForm>(question => BehindTheGate.Click(question, "buttonInny2_Click"));
+                PickBatch(guard, "ZK 101/2026", "KUW-01", picking =>
+                {
+                    BehindTheGate.Invoke(picking, "SelectCurrentItem");
+                    BehindTheGate.Click(BehindTheGate.Field<PotwierdzenieKompletacjiPozycji>(picking, "confirmationControl"), "btnProblem_Click");
+                });
+
+                Assert.True(guard.Closed.Count == 0, string.Join(" | ", guard.Closed));
+                Assert.Equal(5, StoredState(101));
+                XElement line = XDocument.Load(server.DataFile).Descendants(Ns + "DokumentPozycjaRowWS_Kompletacja").Single(p => (string)p.Element(Ns + "Problem") == "true");
+                Assert.Equal("Brak na półce", (string)line.Element(Ns + "ProblemTxt"));
+                Assert.Equal("4", (string)line.Element(Ns + "ProblemTyp"));
             }
         }
     }

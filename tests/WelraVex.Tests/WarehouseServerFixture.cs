@@ -15,7 +15,8 @@ namespace WelraVex.Tests
     /// </summary>
     public sealed class WarehouseServerFixture : IDisposable
     {
-        private readonly Process server;
+        private Process server;
+        private readonly int port;
 
         public string Host { get; }
 
@@ -28,16 +29,29 @@ namespace WelraVex.Tests
         {
             TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            port = ((IPEndPoint)probe.LocalEndpoint).Port;
             probe.Stop();
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            string data = DataFile = Path.Combine(Path.GetTempPath(), "warehouse-" + port + ".xml");
-            File.Copy(Path.Combine(dir, "warehouse.xml"), data, true);
-            server = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(dir, "WarehouseServer.exe") + "\" " + port + " \"" + data + "\"") { UseShellExecute = false });
-            for (int i = 0; i < 300 && !Accepts(port); i++)
-                Thread.Sleep(100);
+            DataFile = Path.Combine(Path.GetTempPath(), "warehouse-" + port + ".xml");
+            Start();
             Host = "127.0.0.1:" + port;
             Provider = new LicenceServiceClient(Host, "test").CreateProvider();
+        }
+
+        private void Start()
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            File.Copy(Path.Combine(dir, "warehouse.xml"), DataFile, true);
+            server = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(dir, "WarehouseServer.exe") + "\" " + port + " \"" + DataFile + "\"") { UseShellExecute = false });
+            for (int i = 0; i < 300 && !Accepts(port); i++)
+                Thread.Sleep(100);
+        }
+
+        /// <summary>Starts the server again on its first data, for tests whose jobs change the same orders.</summary>
+        public void Restart()
+        {
+            Dispose();
+            server.WaitForExit();
+            Start();
         }
 
         private static bool Accepts(int port)

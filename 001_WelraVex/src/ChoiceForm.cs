@@ -5,5 +5,6 @@ public sealed partial class ChoiceForm : BaseScanForm
     /// </summary>
     public ChoiceForm.ChoiceKind choice;
 
-    public enum ChoiceKind { BrakTrybu, Detal, ColtHeavy, G1260, DowolnaSelekcja, Cancel }
+    /// <summary>The first button (G1260) picks single-item orders, the second (ColtHeavy) a free selection.</summary>
+    public enum ChoiceKind { BrakTrybu, Detal, DowolnaSelekcja, Cancel, G1260 = Detal, ColtHeavy = DowolnaSelekcja }
 }

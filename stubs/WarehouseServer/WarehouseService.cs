@@ -517,7 +517,10 @@ public class WarehouseService : WebService
         Kompletacja_ZamowienieNadajIDrukujIdJednorazoweResult = Done(out Kompletacja_ZamowienieNadajIDrukujIdJednorazoweResultSpecified, out ErrorMsg, () =>
         {
             foreach (string id in (idsString ?? string.Empty).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+            {
                 NadajIdJednorazowy(Zamowienie(int.Parse(id)), towarNazwaSymbol);
+                Przydziel(Zamowienie(int.Parse(id)), osobaOperatora);
+            }
         });
     }
 

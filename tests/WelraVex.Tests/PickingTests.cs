@@ -224,5 +224,67 @@ namespace WelraVex.Tests
                 Assert.Equal("4", (string)line.Element(Ns + "ProblemTyp"));
             }
         }
+            private string StoredOperator(int orderId)
+        {
+            return (string)XDocument.Load(server.DataFile).Descendants(Ns + "Dokument").Single(d => (int)d.Element(Ns + "Id") == orderId).Element(Ns + "OsobaRealizujaca");
+        }
+
+        /// <summary>Chooses a filter mode on the list and returns the lines that batch picking then shows.</summary>
+        private int[] ChooseAndPick(DialogGuard guard, string button)
+        {
+            MainForm4 main;
+            ListaZamowien list;
+            using (OpenPicking(out main, out list))
+            {
+                int[] picked = null;
+                guard.When<ChoiceForm>(choice => BehindTheGate.Click(choice, button));
+                guard.When<MainForm>(form =>
+                {
+                    picked = Lines(BehindTheGate.Field<PickingForm2>(form, "pickingForm")).Select(p => p.Id).OrderBy(i => i).ToArray();
+                    form.UserButton.PerformClick();
+                });
+                BehindTheGate.Click(list, "buttonFilter_Click");
+                return picked;
+            }
+        }
+
+        [Fact]
+        public void SingleItemOrders_AreTakenAsAGroup_AndPicked()
+        {
+            using (DialogGuard guard = new DialogGuard())
+            {
+                guard.When<MainForm3>(group =>
+                {
+                    BehindTheGate.Field<PaintRelay>(group, "PrintListControl1").SelectedIndex = 0;
+                    BehindTheGate.Click(group, "btKompletuj");
+                    BehindTheGate.Click(group, "btWstecz");
+                });
+                int[] picked = ChooseAndPick(guard, "firstOptionButton_Click");
+
+                Assert.True(guard.Closed.Count == 0, string.Join(" | ", guard.Closed));
+                Assert.Equal(new[] { 1003, 1004 }, picked);
+                Assert.Equal(new[] { "JED000102", "JED000103" }, new[] { StoredTrays(102), StoredTrays(103) });
+            }
+        }
+
+        [Fact]
+        public void AFreeSelection_TakesTheChosenNumberOfOrders_AndPicksThem()
+        {
+            using (DialogGuard guard = new DialogGuard())
+            {
+                guard.When<DocumentSelectionForm>(selection =>
+                {
+                    BehindTheGate.Field<System.Windows.Forms.RadioButton>(selection, "allRadioButton").Checked = true;
+                    selection.quantityTextBox.Text = "1";
+                    BehindTheGate.Click(selection, "OkButton_Click");
+                });
+                int[] picked = ChooseAndPick(guard, "secondOptionButton_Click");
+
+                Assert.True(guard.Closed.Count == 0, string.Join(" | ", guard.Closed));
+                Assert.Equal(new[] { 1001, 1002 }, picked);
+                Assert.Equal(new[] { 4, 0, 0 }, new[] { StoredState(101), StoredState(102), StoredState(103) });
+                Assert.Equal("Jan Kowalski", StoredOperator(101));
+            }
+        }
     }
 }

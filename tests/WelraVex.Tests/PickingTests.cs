@@ -286,5 +286,22 @@ namespace WelraVex.Tests
                 Assert.Equal("Jan Kowalski", StoredOperator(101));
             }
         }
+            [Fact]
+        public void TheProductPhoto_IsShownFromAPickedLine()
+        {
+            using (DialogGuard guard = new DialogGuard())
+            {
+                System.Drawing.Size shown = System.Drawing.Size.Empty;
+                guard.When<PhotoDialog>(photo =>
+                {
+                    shown = BehindTheGate.Field<ImageViewer>(photo, "pbox").GetImage().Size;
+                    BehindTheGate.Click(photo, "CloseBtn_Click");
+                });
+                PickBatch(guard, "ZK 101/2026", "KUW-01", picking => BehindTheGate.Click(BehindTheGate.Field<WelraVex.PozycjaAsortymentu>(picking, "currentItemControl"), "sKWZ_Click"));
+
+                Assert.True(guard.Closed.Count == 0, string.Join(" | ", guard.Closed));
+                Assert.Equal(new System.Drawing.Size(2, 2), shown);
+            }
+        }
     }
 }

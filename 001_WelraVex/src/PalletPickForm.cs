@@ -123,6 +123,7 @@ public sealed class PalletPickForm : BaseScanForm
         this.MinimizeBox = false;
         this.Name = "PalletListDeliveries";
         this.AddScanListener(new BarcodeScannedHandler(this.NumerKodKreskowyControlKod_ValueAccepted));
+        this.Load += new EventHandler(this.PalletPickForm_Load);
         this.panelButtons.ResumeLayout(false);
         this.ResumeLayout(false);
 

@@ -695,6 +695,8 @@ public class WarehouseService : WebService
             zapisane.Dokument.RozmiarText = zamowienie.RozmiarText;
             zapisane.Dokument.Waga = zamowienie.Waga;
             zapisane.Dokument.Uwagi = zamowienie.Uwagi;
+            if (zamowienie.StanRealizacji == (int)Stan.Pakowanie)
+                UstawStan(zapisane, zamowienie.StanRealizacji, zamowienie.OsobaRealizujaca);
             return PozycjePakowania(zapisane).ToArray();
         });
     }
@@ -732,8 +734,12 @@ public class WarehouseService : WebService
         Pakowanie_ZatwierdzSpakowaneZamowienieIExportujDrukujResult = Done(out Pakowanie_ZatwierdzSpakowaneZamowienieIExportujDrukujResultSpecified, out ErrorMsg, () =>
         {
             Zamowienie zapisane = Zamowienie(zamowienie.Id);
-            if (PozycjePakowania(zapisane).Any(p => !p.Spakowano))
+            if (PozycjePakowania(zapisane).Any(p => !p.Zweryfikowano))
                 throw new InvalidOperationException("Zamówienie " + zapisane.Dokument.NumerPelny + " nie jest spakowane");
+            zapisane.Dokument.TypWysylki = zamowienie.TypWysylki;
+            zapisane.Dokument.RozmiarText = zamowienie.RozmiarText;
+            zapisane.Dokument.IloscPaczek = zamowienie.IloscPaczek;
+            zapisane.Dokument.Waga = zamowienie.Waga;
             UstawStan(zapisane, (int)Stan.Spakowana, osobaOperatora);
             if (exportujIDrukuj)
                 Drukuj("Eksport", zapisane.Dokument.NumerPelny, 1);

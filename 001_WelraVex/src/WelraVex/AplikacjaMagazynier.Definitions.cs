@@ -59,7 +59,7 @@ public enum SoundEffect { Success, Information, Asterisk, Warning, WindowsExclam
 public enum PackingOperationType { Kompletne, Problem, WymagaPaletyUkladanej, ByloNacisniecieBuAuNaPaletowanie, ByloNacisniecieBuAuNaPrawidlowaWage, ByloNacisniecieBuAuNaKomisjonuj };
 public enum PackingResult { Cancelled, OrderTaken, PrintRequested, ReturnedToPicking, PickingStarted, SynchronizacjaZamowienia = OrderTaken, Odswiezenie = PrintRequested, SynchronizacjaStanow = ReturnedToPicking, Kompletacja = PickingStarted };
 public enum EditResult { Anuluj, Zatwierdz, Cofnij, NadajIDrukujIdentPalety, OneTimeId = Anuluj, PalletId = NadajIDrukujIdentPalety, UpdateOrder = Zatwierdz, DoPolaOdstawczego = Zatwierdz };
-public enum DialogKind { None, Cleared, Packing, Shipping, UpdateOrder, UpdateStock, Zatwierdz };
+public enum DialogKind { None, Cleared, Packing, Shipping, UpdateOrder = Packing, UpdateStock = Shipping, Zatwierdz = Cleared };
 /// <summary>
 /// The choice of ChoiceDialog's two buttons; the receiving list reads the first as a delivery from
 /// a contractor and the second as an external one.

@@ -1,0 +1,69 @@
+using System.Linq;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using ProviderGarleLorGTExt.GarleLorWeb;
+using WelraVex.Others;
+using Xunit;
+
+namespace WelraVex.Tests
+{
+    [Collection("server")]
+    public class PackingTests
+    {
+        private static readonly XNamespace Ns = "http://schemas.datacontract.org/2004/07/WelraVexServer.WebInterfaces";
+        private readonly WarehouseServerFixture server;
+
+        public PackingTests(WarehouseServerFixture server)
+        {
+            this.server = server;
+            server.Restart();
+        }
+
+        private XElement StoredOrder(int orderId)
+        {
+            return XDocument.Load(server.DataFile).Descendants(Ns + "Dokument").Single(d => (int)d.Element(Ns + "Id") == orderId);
+        }
+
+        /// <summary>Scans a picked order's tray on the packing panel, takes the order over and packs it with the given work.</summary>
+        private void Pack(DialogGuard guard, string tray, System.Action<PackingForm2> work)
+        {
+            BehindTheGate.StoreServerLogin(server);
+            using (FormMain form = new FormMain())
+            {
+                string error;
+                BehindTheGate.LogIn(form, (OperatorRowWS)new OrderPickingDataGateway().GetBarcodeItem(false, "OP0001", "CODE128", 1, true, string.Empty, out error));
+                MainForm4 main = BehindTheGate.Main(form);
+                BehindTheGate.Click(main, "OnPackingClicked");
+                guard.When<ScanPackingDialog>(dialog => BehindTheGate.Click(dialog, "otworz_button_Click"));
+                guard.When<ProductSelectionForm>(selection => BehindTheGate.Click(BehindTheGate.Field<OrderPickingPanel>(selection, "orderPickingPanel"), "TakeOverButton_Click"));
+                guard.When<PackingForm2>(work);
+                main.packingPanel.OdczytanoKodKreskowy(tray, "CODE128");
+            }
+        }
+
+        [Fact]
+        public void APickedOrder_IsPackedAndApproved_WithItsSizeAndPackageCount()
+        {
+            using (DialogGuard guard = new DialogGuard())
+            {
+                guard.When<RozmiarPaczkiForm>(size => BehindTheGate.Invoke(size, "WybierzRozmiar_Click", BehindTheGate.Field<Button>(size, "buttonPaczkomatTrzeci"), System.EventArgs.Empty));
+                guard.When<PackageDetailsForm>(details =>
+                {
+                    BehindTheGate.Field<TextBox>(details, "tbIloscPaczek").Text = "2";
+                    BehindTheGate.Click(details, "buttonZapisz_Click");
+                });
+                Pack(guard, "KUW-03", packing =>
+                {
+                    BehindTheGate.Invoke(packing, "KeyDownHandler", "5901234123457", "EAN13");
+                    BehindTheGate.Invoke(packing, "KeyDownHandler", "5901234123464", "EAN13");
+                });
+
+                Assert.True(guard.Closed.Count == 0, string.Join(" | ", guard.Closed));
+                XElement order = StoredOrder(104);
+                Assert.Equal("9", (string)order.Element(Ns + "StanRealizacji"));
+                Assert.Equal("Duza", (string)order.Element(Ns + "RozmiarText"));
+                Assert.Equal("2", (string)order.Element(Ns + "IloscPaczek"));
+            }
+        }
+    }
+}

@@ -65,5 +65,32 @@ namespace WelraVex.Tests
                 Assert.Equal("2", (string)order.Element(Ns + "IloscPaczek"));
             }
         }
+            [Fact]
+        public void ALineBeingPacked_IsPutOnAScannedPallet()
+        {
+            using (DialogGuard guard = new DialogGuard())
+            {
+                guard.When<WelraVex.Dostawy.FormIlosc>(quantity =>
+                {
+                    quantity.txtBoxIlosc.Text = "1";
+                    BehindTheGate.Click(quantity, "ButtonAkceptujClick");
+                });
+                guard.When<PalletPickForm>(pallets =>
+                {
+                    BehindTheGate.Invoke(pallets, "NumerKodKreskowyControlKod_ValueAccepted", "PAL000001", "CODE128");
+                    BehindTheGate.Click(pallets, "cancelButton_Click");
+                });
+                Pack(guard, "KUW-03", packing =>
+                {
+                    BehindTheGate.Invoke(packing, "KeyDownHandler", "PAL000001", "CODE128");
+                    BehindTheGate.Field<Button>(BehindTheGate.Field<PackingItemForm>(packing, "Pakowanie_PakowanieControl1"), "button3").PerformClick();
+                    packing.Close();
+                });
+
+                Assert.True(guard.Closed.Count == 0, string.Join(" | ", guard.Closed));
+                XElement onPallet = XDocument.Load(server.DataFile).Descendants(Ns + "DokumentPozycjaRowWS_Paletowanie").Last();
+                Assert.Equal(new[] { "1005", "1", "1" }, new[] { "Id", "IdPalety", "IlNaPalecie" }.Select(n => (string)onPallet.Element(Ns + n)).ToArray());
+            }
+        }
     }
 }

@@ -92,5 +92,28 @@ namespace WelraVex.Tests
                 Assert.Equal(new[] { "1005", "1", "1" }, new[] { "Id", "IdPalety", "IlNaPalecie" }.Select(n => (string)onPallet.Element(Ns + n)).ToArray());
             }
         }
+            [Fact]
+        public void AnOrderWithAProblemLine_IsApprovedAsProblematic()
+        {
+            using (DialogGuard guard = new DialogGuard())
+            {
+                guard.When<ProblemDescriptionForm>(description =>
+                {
+                    BehindTheGate.Field<TextBox>(description, "textBox1").Text = "Stłuczony";
+                    BehindTheGate.Click(description, "buttonOK_Click");
+                });
+                guard.When<ProblemQuestionForm>(question => BehindTheGate.Click(question, "buttonInny2_Click"));
+                Pack(guard, "KUW-03", packing =>
+                {
+                    PackingItemForm items = BehindTheGate.Field<PackingItemForm>(packing, "Pakowanie_PakowanieControl1");
+                    int focused = BehindTheGate.Field<WelraVex.Pakowanie.PozycjaAsortymentuPakowanie>(items, "przedmiotPakFocus").Zawartosc.TowarId;
+                    BehindTheGate.Click(items, "ZglosProblemPozycji");
+                    BehindTheGate.Invoke(packing, "KeyDownHandler", focused == 1 ? "5901234123464" : "5901234123457", "EAN13");
+                });
+
+                Assert.True(guard.Closed.Count == 0, string.Join(" | ", guard.Closed));
+                Assert.Equal("8", (string)StoredOrder(104).Element(Ns + "StanRealizacji"));
+            }
+        }
     }
 }

@@ -186,7 +186,11 @@ public class WarehouseService : WebService
     {
         zamowienie.Dokument.StanRealizacji = stan;
         if (stan == (int)Stan.Kompletacja || stan == (int)Stan.Pakowanie)
+        {
             zamowienie.Dokument.OsobaRealizujaca = osobaOperatora;
+            if (string.IsNullOrEmpty(zamowienie.Dokument.OsobyRealizujace))
+                zamowienie.Dokument.OsobyRealizujace = osobaOperatora;
+        }
     }
 
     /// <summary>An order handed to an operator goes into picking; one taken back from its operator returns to the list.</summary>

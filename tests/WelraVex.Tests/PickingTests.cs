@@ -87,7 +87,7 @@ namespace WelraVex.Tests
         }
 
         [Fact]
-        public void AScannedTray_IsAssignedToTheSelectedOrder_AndThenShowsThatOrder()
+        public void AScannedTray_IsAssignedToTheSelectedOrder_AndThenItsOrderIsTakenOver()
         {
             using (DialogGuard guard = new DialogGuard())
             {
@@ -103,13 +103,15 @@ namespace WelraVex.Tests
                     guard.When<PackingForm>(packing =>
                     {
                         shown = packing.InfoPanel.CurrentOrder.NumerPelny;
-                        packing.UserButton.PerformClick();
+                        BehindTheGate.Click(packing.InfoPanel, "TakeOverButton_Click");
                     });
+                    guard.When<ScanPackingDialog>(dialog => BehindTheGate.Click(dialog, "otworz_button_Click"));
                     BehindTheGate.Field<OwnDrawnList_ZamowieniaDoKompletacji>(list, "ListaZamowien_DokDoKomp").SetSelectedIndex(-1);
                     main.pickingPanel.OdczytanoKodKreskowy("KUW-02", "CODE128");
 
                     Assert.True(guard.Closed.Count == 0, string.Join(" | ", guard.Closed));
                     Assert.Equal("ZK 102/2026", shown);
+                    Assert.Equal(7, StoredState(102));
                 }
             }
         }

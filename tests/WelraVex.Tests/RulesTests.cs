@@ -78,5 +78,24 @@ namespace WelraVex.Tests
                 Assert.Equal(10m, entry.GetAmount());
             }
         }
+            [Fact]
+        public void APickedQuantity_IsRefusedOverTheOrderedAmount()
+        {
+            using (DialogGuard guard = new DialogGuard())
+            using (Form host = new Form())
+            {
+                PotwierdzenieKompletacjiPozycji confirmation = new PotwierdzenieKompletacjiPozycji();
+                host.Controls.Add(confirmation);
+                host.Show();
+                confirmation.Zawartosc = new ProviderGarleLorGTExt.GarleLorWeb.DokumentPozycjaRowWS_Kompletacja { IloscMag = 2, IloscPoz = 2, TowarNazwaSymbol = "KUB-01", MapaLokalizacjaKod = string.Empty, Lokalizacja = string.Empty };
+                TextBox quantity = BehindTheGate.Field<TextBox>(confirmation, "txtIlosc");
+                quantity.Text = "3";
+                Assert.False(confirmation.Sprawdz());
+                quantity.Text = "-1";
+                Assert.False(confirmation.Sprawdz());
+                quantity.Text = "2";
+                Assert.True(confirmation.Sprawdz());
+            }
+        }
     }
 }

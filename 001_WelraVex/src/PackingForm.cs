@@ -45,7 +45,7 @@ public sealed class PackingForm : BaseScanForm
         this.InfoPanel.TabIndex = 0;
         this.InfoPanel.AddOrderCancelledHandler(new ClearRequested(this.OnPrintRequested));
         this.InfoPanel.AddOrderChangedHandler(new PackingDocumentCallback(this.OnOrderTaken));
-        this.InfoPanel.AddOrderRealizedHandler(new ShippingDocumentCallback(this.OnReturnedToPicking));
+        this.InfoPanel.AddOrderRealizedHandler(new ShippingDocumentCallback(this.OnPickingStarted));
         this.AutoScaleMode = AutoScaleMode.None;
         this.ClientSize = new System.Drawing.Size(320, 300);
         this.ControlBox = false;

@@ -305,5 +305,33 @@ namespace WelraVex.Tests
                 Assert.Equal(new System.Drawing.Size(2, 2), shown);
             }
         }
+            [Fact]
+        public void ATraysOrderAwaitingDispatch_IsClosedAndItsPickingFinished()
+        {
+            using (DialogGuard guard = new DialogGuard())
+            {
+                MainForm4 main;
+                ListaZamowien list;
+                using (OpenPicking(out main, out list))
+                {
+                    guard.MessageAnswer = System.Windows.Forms.DialogResult.Yes;
+                    guard.When<PackingForm>(packing => BehindTheGate.Click(packing.InfoPanel, "MassCloseButton_Click"));
+                    guard.When<ScanPackingDialog>(dialog => BehindTheGate.Click(dialog, "otworz_button_Click"));
+                    guard.When<OrderCompletionForm>(completion =>
+                    {
+                        PickingScreen picking = BehindTheGate.Field<PickingScreen>(completion, "magazynWydawaniaUC1");
+                        BehindTheGate.Invoke(picking, "SelectCurrentItem");
+                        BehindTheGate.Click(BehindTheGate.Field<PotwierdzenieKompletacjiPozycji>(picking, "confirmation"), "btnPobrano_Click");
+                        picking.OnNextClicked(null, null);
+                    });
+                    main.pickingPanel.OdczytanoKodKreskowy("KUW-04", "CODE128");
+
+                    Assert.True(guard.Closed.Count == 0, string.Join(" | ", guard.Closed));
+                    Assert.Single(guard.Answered);
+                    Assert.Equal(1m, (decimal)StoredLine(1007).Element(Ns + "IloscWKompletacji"));
+                    Assert.Equal(6, StoredState(105));
+                }
+            }
+        }
     }
 }

@@ -163,7 +163,7 @@ public class WarehouseService : WebService
         int[] stany = { (int)Stan.Zamowienie, (int)Stan.Kompletacja, (int)Stan.Problem_kompletacji };
         return Data.Zamowienia.Where(z => stany.Contains(z.Dokument.StanRealizacji)
             && (filtr == null || ((string.IsNullOrEmpty(filtr.Sklep) || filtr.Sklep == z.Dokument.Sklep)
-                && (string.IsNullOrEmpty(filtr.typWysylki) || filtr.typWysylki == z.Dokument.TypWysylki)
+                && (string.IsNullOrEmpty(filtr.typWysylki) || filtr.typWysylki.Split(';').Contains(z.Dokument.TypWysylki))
                 && (filtr.hurtDetal == 0 || (filtr.hurtDetal == 1) == z.Dokument.Hurt))));
     }
 

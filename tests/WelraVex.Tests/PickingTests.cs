@@ -2,6 +2,7 @@ using System.Linq;
 using System.Xml.Linq;
 using ProviderGarleLorGTExt.GarleLorWeb;
 using WelraVex.Kompletacja.CustomLists;
+using WelraVex.Others;
 using Xunit;
 
 namespace WelraVex.Tests
@@ -331,6 +332,38 @@ namespace WelraVex.Tests
                     Assert.Equal(1m, (decimal)StoredLine(1007).Element(Ns + "IloscWKompletacji"));
                     Assert.Equal(6, StoredState(105));
                 }
+            }
+        }
+            [Fact]
+        public void TheShippingTypeFilter_ListsOnlyTheChosenCarriersOrders()
+        {
+            string before = Settings.Default.TypPrzesylkiFiltr;
+            try
+            {
+                using (DialogGuard guard = new DialogGuard())
+                {
+                    MainForm4 main;
+                    ListaZamowien list;
+                    using (OpenPicking(out main, out list))
+                    {
+                        guard.When<FiltrTypPrzesylkiForm>(filter =>
+                        {
+                            filter.Wszystko.PerformClick();
+                            filter.UPS.PerformClick();
+                            filter.buttonOK.PerformClick();
+                        });
+                        BehindTheGate.Click(BehindTheGate.Field<WelraVex.Wspolne.ButtonFiltrWysylkiSwitch>(list, "Filtr_BWRP_Wysylki"), "ButtonStatusSwitchClick");
+
+                        Assert.True(guard.Closed.Count == 0, string.Join(" | ", guard.Closed));
+                        Assert.Equal(";1;2;3", Settings.Default.TypPrzesylkiFiltr);
+                        Assert.Equal(new[] { "ZK 101/2026" }, BehindTheGate.Field<DokumentRowWS_Kompletacja[]>(list, "_lWszystkieDokumentyDoKompletacji").Select(o => o.NumerPelny).ToArray());
+                    }
+                }
+            }
+            finally
+            {
+                Settings.Default.TypPrzesylkiFiltr = before;
+                Settings.Default.Save();
             }
         }
     }

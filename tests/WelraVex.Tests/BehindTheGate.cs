@@ -32,6 +32,14 @@ namespace WelraVex.Tests
             return (MainForm4)typeof(FormMain).GetField("main", Private).GetValue(form);
         }
 
+        /// <summary>Logs in the operator card OP0001, read through the program's gateway, and gives the main window.</summary>
+        public static MainForm4 LogInOperator(FormMain form)
+        {
+            string error;
+            LogIn(form, (OperatorRowWS)new OrderPickingDataGateway().GetBarcodeItem(false, "OP0001", "CODE128", 1, true, string.Empty, out error));
+            return Main(form);
+        }
+
         /// <summary>What FormMain.ZalogowanyUzytkownik does after its licence check has passed.</summary>
         public static void LogIn(FormMain form, OperatorRowWS operatorRow)
         {

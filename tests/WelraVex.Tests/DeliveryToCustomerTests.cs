@@ -21,9 +21,8 @@ namespace WelraVex.Tests
             using (DialogGuard guard = new DialogGuard { MessageAnswer = DialogResult.Yes })
             using (FormMain form = new FormMain())
             {
+                MainForm4 main = BehindTheGate.LogInOperator(form);
                 string error;
-                BehindTheGate.LogIn(form, (OperatorRowWS)new OrderPickingDataGateway().GetBarcodeItem(false, "OP0001", "CODE128", 1, true, string.Empty, out error));
-                MainForm4 main = BehindTheGate.Main(form);
                 BehindTheGate.Click(main, "OnDeliveryClicked");
                 guard.When<CourierDeliveryForm>(courier =>
                     BehindTheGate.Click(BehindTheGate.Field<WelraVex.Doreczenie.InfoOPrzesylce>(courier, "infoOPrzesylce"), "buttonAkceptuj_Click"));

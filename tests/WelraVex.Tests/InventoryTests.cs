@@ -11,7 +11,7 @@ namespace WelraVex.Tests
     [Collection("server")]
     public class InventoryTests
     {
-        private static readonly XNamespace Ns = "http://schemas.datacontract.org/2004/07/WelraVexServer.WebInterfaces";
+        private static readonly XNamespace Ns = WarehouseServerFixture.Ns;
         private readonly WarehouseServerFixture server;
 
         public InventoryTests(WarehouseServerFixture server)
@@ -28,9 +28,7 @@ namespace WelraVex.Tests
         {
             BehindTheGate.StoreServerLogin(server);
             FormMain form = new FormMain();
-            string error;
-            BehindTheGate.LogIn(form, (OperatorRowWS)new OrderPickingDataGateway().GetBarcodeItem(false, "OP0001", "CODE128", 1, true, string.Empty, out error));
-            MainForm4 main = BehindTheGate.Main(form);
+            MainForm4 main = BehindTheGate.LogInOperator(form);
             BehindTheGate.Click(main, "OnInventoryClicked");
             panel = main.inventoryPanel;
             return form;

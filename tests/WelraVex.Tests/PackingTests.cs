@@ -10,7 +10,7 @@ namespace WelraVex.Tests
     [Collection("server")]
     public class PackingTests
     {
-        private static readonly XNamespace Ns = "http://schemas.datacontract.org/2004/07/WelraVexServer.WebInterfaces";
+        private static readonly XNamespace Ns = WarehouseServerFixture.Ns;
         private readonly WarehouseServerFixture server;
 
         public PackingTests(WarehouseServerFixture server)
@@ -19,20 +19,13 @@ namespace WelraVex.Tests
             server.Restart();
         }
 
-        private XElement StoredOrder(int orderId)
-        {
-            return XDocument.Load(server.DataFile).Descendants(Ns + "Dokument").Single(d => (int)d.Element(Ns + "Id") == orderId);
-        }
-
         /// <summary>Scans a picked order's tray on the packing panel, takes the order over and packs it with the given work.</summary>
         private void Pack(DialogGuard guard, string tray, System.Action<PackingForm2> work)
         {
             BehindTheGate.StoreServerLogin(server);
             using (FormMain form = new FormMain())
             {
-                string error;
-                BehindTheGate.LogIn(form, (OperatorRowWS)new OrderPickingDataGateway().GetBarcodeItem(false, "OP0001", "CODE128", 1, true, string.Empty, out error));
-                MainForm4 main = BehindTheGate.Main(form);
+                MainForm4 main = BehindTheGate.LogInOperator(form);
                 BehindTheGate.Click(main, "OnPackingClicked");
                 guard.When<ScanPackingDialog>(dialog => BehindTheGate.Click(dialog, "otworz_button_Click"));
                 guard.When<ProductSelectionForm>(selection => BehindTheGate.Click(BehindTheGate.Field<OrderPickingPanel>(selection, "orderPickingPanel"), "TakeOverButton_Click"));
@@ -59,7 +52,7 @@ namespace WelraVex.Tests
                 });
 
                 Assert.True(guard.Closed.Count == 0, string.Join(" | ", guard.Closed));
-                XElement order = StoredOrder(104);
+                XElement order = server.Stored("Dokument", 104);
                 Assert.Equal("9", (string)order.Element(Ns + "StanRealizacji"));
                 Assert.Equal("Duza", (string)order.Element(Ns + "RozmiarText"));
                 Assert.Equal("2", (string)order.Element(Ns + "IloscPaczek"));
@@ -88,7 +81,7 @@ namespace WelraVex.Tests
                 });
 
                 Assert.True(guard.Closed.Count == 0, string.Join(" | ", guard.Closed));
-                XElement onPallet = XDocument.Load(server.DataFile).Descendants(Ns + "DokumentPozycjaRowWS_Paletowanie").Last();
+                XElement onPallet = server.Stored("DokumentPozycjaRowWS_Paletowanie").Last();
                 Assert.Equal(new[] { "1005", "1", "1" }, new[] { "Id", "IdPalety", "IlNaPalecie" }.Select(n => (string)onPallet.Element(Ns + n)).ToArray());
             }
         }
@@ -112,7 +105,7 @@ namespace WelraVex.Tests
                 });
 
                 Assert.True(guard.Closed.Count == 0, string.Join(" | ", guard.Closed));
-                Assert.Equal("8", (string)StoredOrder(104).Element(Ns + "StanRealizacji"));
+                Assert.Equal("8", (string)server.Stored("Dokument", 104).Element(Ns + "StanRealizacji"));
             }
         }
     }

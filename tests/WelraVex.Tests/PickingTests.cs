@@ -10,7 +10,7 @@ namespace WelraVex.Tests
     [Collection("server")]
     public class PickingTests
     {
-        private static readonly XNamespace Ns = "http://schemas.datacontract.org/2004/07/WelraVexServer.WebInterfaces";
+        private static readonly XNamespace Ns = WarehouseServerFixture.Ns;
         private readonly WarehouseServerFixture server;
 
         public PickingTests(WarehouseServerFixture server)
@@ -26,9 +26,7 @@ namespace WelraVex.Tests
             using (DialogGuard guard = new DialogGuard())
             using (FormMain form = new FormMain())
             {
-                string error;
-                BehindTheGate.LogIn(form, (OperatorRowWS)new OrderPickingDataGateway().GetBarcodeItem(false, "OP0001", "CODE128", 1, true, string.Empty, out error));
-                MainForm4 main = BehindTheGate.Main(form);
+                MainForm4 main = BehindTheGate.LogInOperator(form);
                 BehindTheGate.Click(main, "OnPickingClicked");
 
                 Assert.Same(main.pickingPanel, BehindTheGate.Field<System.Windows.Forms.UserControl>(main, "activePanel"));
@@ -38,19 +36,18 @@ namespace WelraVex.Tests
                 Assert.True(guard.Closed.Count == 0, string.Join(" | ", guard.Closed));
             }
         }
-            private string StoredTrays(int orderId)
+
+        /// <summary>A field of an order as the server last wrote it.</summary>
+        private string StoredOrder(int orderId, string field)
         {
-            return XDocument.Load(server.DataFile).Descendants(Ns + "Dokument").Single(d => (int)d.Element(Ns + "Id") == orderId)
-                .Elements(Ns + "NrKuwPolaOdstawczego").Select(e => e.Value).SingleOrDefault();
+            return (string)server.Stored("Dokument", orderId).Element(Ns + field);
         }
 
         private FormMain OpenPicking(out MainForm4 main, out ListaZamowien list)
         {
             BehindTheGate.StoreServerLogin(server);
             FormMain form = new FormMain();
-            string error;
-            BehindTheGate.LogIn(form, (OperatorRowWS)new OrderPickingDataGateway().GetBarcodeItem(false, "OP0001", "CODE128", 1, true, string.Empty, out error));
-            main = BehindTheGate.Main(form);
+            main = BehindTheGate.LogInOperator(form);
             BehindTheGate.Click(main, "OnPickingClicked");
             list = BehindTheGate.Field<ListaZamowien>(main.pickingPanel, "lvKompletacjaZamowien");
             return form;
@@ -98,7 +95,7 @@ namespace WelraVex.Tests
                 {
                     Select(list, "ZK 102/2026");
                     main.pickingPanel.OdczytanoKodKreskowy("KUW-02", "CODE128");
-                    Assert.Equal("K02", StoredTrays(102));
+                    Assert.Equal("K02", StoredOrder(102, "NrKuwPolaOdstawczego"));
 
                     string shown = null;
                     guard.When<PackingForm>(packing =>
@@ -112,7 +109,7 @@ namespace WelraVex.Tests
 
                     Assert.True(guard.Closed.Count == 0, string.Join(" | ", guard.Closed));
                     Assert.Equal("ZK 102/2026", shown);
-                    Assert.Equal(7, StoredState(102));
+                    Assert.Equal("7", StoredOrder(102, "StanRealizacji"));
                 }
             }
         }
@@ -131,13 +128,9 @@ namespace WelraVex.Tests
                     BehindTheGate.Click(list, "buttonPakowanie_Click");
 
                     Assert.True(guard.Closed.Count == 0, string.Join(" | ", guard.Closed));
-                    Assert.Equal("JED000103", StoredTrays(103));
+                    Assert.Equal("JED000103", StoredOrder(103, "NrKuwPolaOdstawczego"));
                 }
             }
-        }
-            private int StoredState(int orderId)
-        {
-            return (int)XDocument.Load(server.DataFile).Descendants(Ns + "Dokument").Single(d => (int)d.Element(Ns + "Id") == orderId).Element(Ns + "StanRealizacji");
         }
 
         /// <summary>Takes the order into picking with a tray, then runs batch picking from the list with the given work on its screen.</summary>
@@ -171,11 +164,6 @@ namespace WelraVex.Tests
             return BehindTheGate.Field<System.Collections.Generic.List<DokumentPozycjaRowWS_Kompletacja>>(picking, "items");
         }
 
-        private XElement StoredLine(int lineId)
-        {
-            return XDocument.Load(server.DataFile).Descendants(Ns + "DokumentPozycjaRowWS_Kompletacja").Single(p => (int)p.Element(Ns + "Id") == lineId);
-        }
-
         [Fact]
         public void TheOperatorsLines_ArePicked_AndTheCompletedOrderIsApproved()
         {
@@ -184,8 +172,8 @@ namespace WelraVex.Tests
                 PickBatch(guard, "ZK 101/2026", "KUW-01", picking => Assert.Equal(new[] { 1001, 1002 }, Lines(picking).Select(p => p.Id).OrderBy(i => i).ToArray()));
 
                 Assert.True(guard.Closed.Count == 0, string.Join(" | ", guard.Closed));
-                Assert.Equal(6, StoredState(101));
-                Assert.Equal(2m, (decimal)StoredLine(1001).Element(Ns + "IloscWKompletacji"));
+                Assert.Equal("6", StoredOrder(101, "StanRealizacji"));
+                Assert.Equal(2m, (decimal)server.Stored("DokumentPozycjaRowWS_Kompletacja", 1001).Element(Ns + "IloscWKompletacji"));
             }
         }
 
@@ -198,8 +186,8 @@ namespace WelraVex.Tests
                 PickBatch(guard, "ZK 102/2026", "KUW-02", picking => { });
 
                 Assert.True(guard.Closed.Count == 0, string.Join(" | ", guard.Closed));
-                Assert.Equal(";SN-0001;", (string)StoredLine(1003).Element(Ns + "KodSerTxt"));
-                Assert.Equal(6, StoredState(102));
+                Assert.Equal(";SN-0001;", (string)server.Stored("DokumentPozycjaRowWS_Kompletacja", 1003).Element(Ns + "KodSerTxt"));
+                Assert.Equal("6", StoredOrder(102, "StanRealizacji"));
             }
         }
 
@@ -221,15 +209,11 @@ namespace WelraVex.Tests
                 });
 
                 Assert.True(guard.Closed.Count == 0, string.Join(" | ", guard.Closed));
-                Assert.Equal(5, StoredState(101));
-                XElement line = XDocument.Load(server.DataFile).Descendants(Ns + "DokumentPozycjaRowWS_Kompletacja").Single(p => (string)p.Element(Ns + "Problem") == "true");
+                Assert.Equal("5", StoredOrder(101, "StanRealizacji"));
+                XElement line = server.Stored("DokumentPozycjaRowWS_Kompletacja").Single(p => (string)p.Element(Ns + "Problem") == "true");
                 Assert.Equal("Brak na półce", (string)line.Element(Ns + "ProblemTxt"));
                 Assert.Equal("4", (string)line.Element(Ns + "ProblemTyp"));
             }
-        }
-            private string StoredOperator(int orderId)
-        {
-            return (string)XDocument.Load(server.DataFile).Descendants(Ns + "Dokument").Single(d => (int)d.Element(Ns + "Id") == orderId).Element(Ns + "OsobaRealizujaca");
         }
 
         /// <summary>Chooses a filter mode on the list and returns the lines that batch picking then shows.</summary>
@@ -266,7 +250,7 @@ namespace WelraVex.Tests
 
                 Assert.True(guard.Closed.Count == 0, string.Join(" | ", guard.Closed));
                 Assert.Equal(new[] { 1003, 1004 }, picked);
-                Assert.Equal(new[] { "JED000102", "JED000103" }, new[] { StoredTrays(102), StoredTrays(103) });
+                Assert.Equal(new[] { "JED000102", "JED000103" }, new[] { StoredOrder(102, "NrKuwPolaOdstawczego"), StoredOrder(103, "NrKuwPolaOdstawczego") });
             }
         }
 
@@ -285,8 +269,8 @@ namespace WelraVex.Tests
 
                 Assert.True(guard.Closed.Count == 0, string.Join(" | ", guard.Closed));
                 Assert.Equal(new[] { 1001, 1002 }, picked);
-                Assert.Equal(new[] { 4, 0, 0 }, new[] { StoredState(101), StoredState(102), StoredState(103) });
-                Assert.Equal("Jan Kowalski", StoredOperator(101));
+                Assert.Equal(new[] { "4", "0", "0" }, new[] { 101, 102, 103 }.Select(id => StoredOrder(id, "StanRealizacji")).ToArray());
+                Assert.Equal("Jan Kowalski", StoredOrder(101, "OsobaRealizujaca"));
             }
         }
             [Fact]
@@ -329,8 +313,8 @@ namespace WelraVex.Tests
 
                     Assert.True(guard.Closed.Count == 0, string.Join(" | ", guard.Closed));
                     Assert.Single(guard.Answered);
-                    Assert.Equal(1m, (decimal)StoredLine(1007).Element(Ns + "IloscWKompletacji"));
-                    Assert.Equal(6, StoredState(105));
+                    Assert.Equal(1m, (decimal)server.Stored("DokumentPozycjaRowWS_Kompletacja", 1007).Element(Ns + "IloscWKompletacji"));
+                    Assert.Equal("6", StoredOrder(105, "StanRealizacji"));
                 }
             }
         }

@@ -20,9 +20,7 @@ namespace WelraVex.Tests
         {
             BehindTheGate.StoreServerLogin(server);
             FormMain form = new FormMain();
-            string error;
-            BehindTheGate.LogIn(form, (OperatorRowWS)new OrderPickingDataGateway().GetBarcodeItem(false, "OP0001", "CODE128", 1, true, string.Empty, out error));
-            MainForm4 main = BehindTheGate.Main(form);
+            MainForm4 main = BehindTheGate.LogInOperator(form);
             BehindTheGate.Click(main, "OnReceivingClicked");
             deliveries = BehindTheGate.Field<ListaDostaw>(main.receivingPanel, "listaDostaw");
             return form;

@@ -22,9 +22,8 @@ namespace WelraVex.Tests
             using (DialogGuard guard = new DialogGuard())
             using (FormMain form = new FormMain())
             {
+                MainForm4 main = BehindTheGate.LogInOperator(form);
                 string error;
-                BehindTheGate.LogIn(form, (OperatorRowWS)new OrderPickingDataGateway().GetBarcodeItem(false, "OP0001", "CODE128", 1, true, string.Empty, out error));
-                MainForm4 main = BehindTheGate.Main(form);
                 BehindTheGate.Click(main, "OnReplenishmentClicked");
                 WelraVex.Uzupelnianie.Uzupelnianie panel = main.replenishmentPanel;
                 BehindTheGate.Field<PaintRelay>(panel, "ListBoxUzupelnianie").SetSelectedIndex(0);

@@ -1,9 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
+using System.Xml.Linq;
 using ProviderGarleLorGTExt.GarleLorWeb;
 using Xunit;
 
@@ -22,6 +25,19 @@ namespace WelraVex.Tests
 
         /// <summary>The server's data file, which it writes back after every call.</summary>
         public string DataFile { get; }
+
+        public static readonly XNamespace Ns = "http://schemas.datacontract.org/2004/07/WelraVexServer.WebInterfaces";
+
+        /// <summary>The records of one type in the data file as the server last wrote it.</summary>
+        public IEnumerable<XElement> Stored(string type)
+        {
+            return XDocument.Load(DataFile).Descendants(Ns + type);
+        }
+
+        public XElement Stored(string type, int id)
+        {
+            return Stored(type).Single(e => (int)e.Element(Ns + "Id") == id);
+        }
 
         public GarleLorGTProvider Provider { get; }
 

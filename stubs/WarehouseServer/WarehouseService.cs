@@ -222,10 +222,12 @@ public class WarehouseService : WebService
         return paleta;
     }
 
-    private static void NadajIdJednorazowy(Zamowienie zamowienie, string opis)
+    /// <summary>Gives the order a one-time tray ID, prints it and hands the order to the operator.</summary>
+    private static void NadajIdJednorazowy(Zamowienie zamowienie, string opis, string osobaOperatora)
     {
         zamowienie.Dokument.NrKuwPolaOdstawczego = "JED" + zamowienie.Dokument.Id.ToString("000000");
         Drukuj("IdJednorazowy", zamowienie.Dokument.NrKuwPolaOdstawczego + " " + opis, 1);
+        Przydziel(zamowienie, osobaOperatora);
     }
 
     private static List<DokumentPozycjaRowWS_Pakowanie> PozycjePakowania(Zamowienie zamowienie)
@@ -425,7 +427,8 @@ public class WarehouseService : WebService
     {
         return Call(out ErrorMsg, () =>
         {
-            DokumentRowWS_Kompletacja zapisany = Zamowienie(zamowienie.Id).Dokument;
+            Zamowienie zapisane = Zamowienie(zamowienie.Id);
+            DokumentRowWS_Kompletacja zapisany = zapisane.Dokument;
             zapisany.StanRealizacji = zamowienie.StanRealizacji;
             zapisany.OsobaRealizujaca = zamowienie.OsobaRealizujaca;
             zapisany.NrKuwPolaOdstawczego = zamowienie.NrKuwPolaOdstawczego;
@@ -434,7 +437,7 @@ public class WarehouseService : WebService
             zapisany.TypWysylki = zamowienie.TypWysylki;
             zapisany.RozmiarText = zamowienie.RozmiarText;
             zapisany.Waga = zamowienie.Waga;
-            Przydziel(Zamowienie(zamowienie.Id), zamowienie.OsobaRealizujaca);
+            Przydziel(zapisane, zamowienie.OsobaRealizujaca);
             return SynchZamowien(dokumenty, osobaOperatora, filtr);
         });
     }
@@ -521,10 +524,7 @@ public class WarehouseService : WebService
         Kompletacja_ZamowienieNadajIDrukujIdJednorazoweResult = Done(out Kompletacja_ZamowienieNadajIDrukujIdJednorazoweResultSpecified, out ErrorMsg, () =>
         {
             foreach (string id in (idsString ?? string.Empty).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
-            {
-                NadajIdJednorazowy(Zamowienie(int.Parse(id)), towarNazwaSymbol);
-                Przydziel(Zamowienie(int.Parse(id)), osobaOperatora);
-            }
+                NadajIdJednorazowy(Zamowienie(int.Parse(id)), towarNazwaSymbol, osobaOperatora);
         });
     }
 
@@ -535,8 +535,7 @@ public class WarehouseService : WebService
         return Call(out ErrorMsg, () =>
         {
             Zamowienie zapisane = Zamowienie(zamowienie.Id);
-            NadajIdJednorazowy(zapisane, zapisane.Dokument.NumerPelny);
-            Przydziel(zapisane, zamowienie.OsobaRealizujaca);
+            NadajIdJednorazowy(zapisane, zapisane.Dokument.NumerPelny, zamowienie.OsobaRealizujaca);
             return SynchZamowien(dokumenty, zapisane.Dokument.OsobaRealizujaca, filtr);
         });
     }

@@ -75,7 +75,7 @@ public sealed class ConfirmDialog2 : System.Windows.Forms.Form
         this.butanuluj.Name = "butanuluj";
         this.butanuluj.Size = new System.Drawing.Size(318, 62);
         this.butanuluj.TabIndex = 1;
-        this.butanuluj.Text = "Paczka";
+        this.butanuluj.Text = "Paleta";
         this.butanuluj.Click += new System.EventHandler(this.butpaczka_Click);
         //
         // butak
@@ -88,7 +88,7 @@ public sealed class ConfirmDialog2 : System.Windows.Forms.Form
         this.butak.Name = "butak";
         this.butak.Size = new System.Drawing.Size(318, 142);
         this.butak.TabIndex = 2;
-        this.butak.Text = "Paleta";
+        this.butak.Text = "Anuluj";
         this.butak.Click += new System.EventHandler(this.butak_Click);
         //
         // butnie

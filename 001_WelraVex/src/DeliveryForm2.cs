@@ -81,7 +81,7 @@ public sealed class DeliveryForm2 : UserControl
     private void DrawLine(object item, ItemPaintEventArgs e, Brush brush, Rectangle bounds)
     {
         DokumentPozycjaRowWS_PZPW line = (DokumentPozycjaRowWS_PZPW)item;
-        string text = line.TowarNazwaSymbol + " " + line.IloscPoz.FormatDecimal() + " " + line.PozycjaJm + Environment.NewLine;
+        string text = line.TowarNazwaSymbol + " " + line.IloscMag.FormatDecimal() + " " + line.PozycjaJm + Environment.NewLine;
         DokumentPozycjaRowWS_PZPWRozwoz putAway = line as DokumentPozycjaRowWS_PZPWRozwoz;
         if (putAway != null)
             text += putAway.RozwozLokalizacjaKod + " " + putAway.RozwozIlosc.FormatDecimal() + " " + (putAway.RozwozDataWaznosci.HasValue ? putAway.RozwozDataWaznosci.Value.ToString("dd.MM.yy") + " " : string.Empty) + putAway.RozwozAtrybut;

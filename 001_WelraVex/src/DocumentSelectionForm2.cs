@@ -297,7 +297,7 @@ public sealed class DocumentSelectionForm2 : BaseScanForm
             {
                 using (PositionPickerForm formPozycje = new PositionPickerForm())
                 {
-                    formPozycje.LoadPositions(this.GetSelectedDocument().NumerPelny, 0, this.GetSelectedDocument().Id);
+                    formPozycje.LoadPositions(this.GetSelectedDocument().NumerPelny, this.GetSelectedDocument().Id, WelraVex.Settings.Default.IDMagazynu);
                     formPozycje.ShowDialog();
                 }
             }

@@ -211,7 +211,7 @@ sealed class LoginForm : Form
         this.btnAnuluj.Size = new System.Drawing.Size(100, 118);
         this.btnAnuluj.TabIndex = 0;
         this.btnAnuluj.Text = "F2-Anuluj";
-        this.btnAnuluj.Click += new System.EventHandler(this.btnDalej_Click);
+        this.btnAnuluj.Click += new System.EventHandler(this.btnAnuluj_Click);
         // 
         // btnDalej
         // 
@@ -224,7 +224,7 @@ sealed class LoginForm : Form
         this.btnDalej.Size = new System.Drawing.Size(100, 24);
         this.btnDalej.TabIndex = 3;
         this.btnDalej.Text = "F1-Dalej";
-        this.btnDalej.Click += new System.EventHandler(this.btnAnuluj_Click);
+        this.btnDalej.Click += new System.EventHandler(this.btnDalej_Click);
         // 
         // pnlKomunikaty
         // 
@@ -362,7 +362,7 @@ sealed class LoginForm : Form
             else if (!(e == null) && e.KeyCode == Keys.Enter && this.txbKlucz.Focused)
             {
                 // Jak enter wciśnięty w polu Klucz to focus na przycisk
-                this.btnAnuluj.Focus();
+                this.btnDalej.Focus();
             }
         }
         catch (System.Exception ex)

@@ -1103,8 +1103,8 @@ public sealed class PackingItemForm : ScannerBaseControl
                 using (OperacjaPakowaniaQuestionForm form = new OperacjaPakowaniaQuestionForm(document, przedmiotPakFocus.Zawartosc))
                 {
                     form.ShowDialog();
-                    // The result is read after the dialog closes. A null or other operation does
-                    // nothing.
+                    // The result is read after the dialog closes: the button that closed it, or
+                    // null (Anuluj), which does nothing.
                     PackingOperationType? operacja = form.OperacjaPakowaniaTyp;
                     if (operacja == PackingOperationType.Problem)
                     {

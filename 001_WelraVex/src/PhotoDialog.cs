@@ -82,6 +82,7 @@ public sealed class PhotoDialog : BaseScanForm
                 if (this.pbox.GetImage() != null)
                 {
                     this.pbox.GetImage().Dispose();
+                    this.pbox.SetImage(null);
                 }
                 if (this.lblUle != null)
                 {

@@ -20,6 +20,12 @@ public sealed class PositionPickerForm : BaseScanForm
     /// </summary>
     public DokumentPozycjaRowWS[] positions;
 
+    public PositionPickerForm()
+    {
+        IniObjects();
+        new LayoutHelper().ApplyAutoScale(this);
+    }
+
     protected override void Dispose(bool disposing)
     {
         if (disposing)

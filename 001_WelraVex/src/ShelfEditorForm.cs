@@ -527,16 +527,19 @@ public sealed class ShelfEditorForm : BaseScanForm
                 if (!FormMain.Ochrona.UprawnionyKomunikat(Ochroniarz.Permission.UP_LOKALIZACJE_ETYKIETA))
                     return;
 
+                // The label is for the shown record; selectedItem is set only by Accept, which
+                // closes the form.
+                TowarRowWSSWS wybrany = lokalizacje[index];
                 using (FormOklejanieTowaru oklejanie = new FormOklejanieTowaru())
                 {
                     DateTime? dataWaznosci = null;
                     // A date is passed only when expiry dates are enabled and the record actually
                     // carries one. Otherwise the label gets null.
-                    if (Settings.Default.SWSPrzyjmujIWydawajDatamiWaznosci && selectedItem.MapaStanDataWaznosciSpecified)
-                        dataWaznosci = selectedItem.MapaStanDataWaznosci;
+                    if (Settings.Default.SWSPrzyjmujIWydawajDatamiWaznosci && wybrany.MapaStanDataWaznosciSpecified)
+                        dataWaznosci = wybrany.MapaStanDataWaznosci;
 
                     // The int cast drops any fraction of the quantity; for example, 2.7 becomes 2.
-                    oklejanie.SetValue(selectedItem.tw_Id, StringDecoder.GetString(-1180415574) + selectedItem.tw_Symbol + StringDecoder.GetString(-1180415434) + selectedItem.tw_Nazwa, dataWaznosci, (int)selectedItem.MapaStanIlosc);
+                    oklejanie.SetValue(wybrany.tw_Id, StringDecoder.GetString(-1180415574) + wybrany.tw_Symbol + StringDecoder.GetString(-1180415434) + wybrany.tw_Nazwa, dataWaznosci, (int)wybrany.MapaStanIlosc);
                     oklejanie.ShowDialog();
                 }
             }

@@ -28,7 +28,9 @@ public sealed class TerminalDevice : DeviceProfile
       case VendorId.Honeywell:
         return new DecoderService();
       default:
-        return MainForm2.GetInstance();
+        // FormMain's reader is the shared simulator window; a scanner asked for once FormMain has
+        // it (a dialog's own, BaseScanForm.StartScanner) is a window of its own, closed with it.
+        return WelraVex.FormMain.Instance != null && WelraVex.FormMain.Instance.Reader != null ? new MainForm2() : MainForm2.GetInstance();
     }
   }
 
@@ -44,6 +46,6 @@ public sealed class TerminalDevice : DeviceProfile
 
   public override IBarcodeScannerService GetDeviceInfo()
   {
-    return pchNgeb();
+    return GetVendor() == VendorId.Pecet ? MainForm2.GetInstance() : pchNgeb();
   }
 }

@@ -91,6 +91,9 @@ namespace WarehouseServer
             file = path;
             using (FileStream stream = File.OpenRead(path))
                 Current = (WarehouseData)new XmlSerializer(typeof(WarehouseData)).Deserialize(stream);
+            // The client reads an order's picker without a check: an order nobody picks has an empty one.
+            foreach (Zamowienie zamowienie in Current.Zamowienia)
+                zamowienie.Dokument.OsobaRealizujaca = zamowienie.Dokument.OsobaRealizujaca ?? string.Empty;
         }
 
         /// <summary>Writes the data back to its file, so that what the calls changed can be seen.</summary>

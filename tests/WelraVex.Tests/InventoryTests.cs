@@ -149,7 +149,14 @@ namespace WelraVex.Tests
                 using (LogInAndOpenInventory(guard, out panel))
                 {
                     decimal sourceBefore = Stock("A-01-01", 1), targetBefore = Stock("R-00-01", 1);
-                    guard.When<ShelfEditorForm>(shelf => BehindTheGate.Click(shelf, "lokalizacje_btnAccept_Click"));
+                    int printsBefore = PrintJobs().Length;
+                    guard.When<ShelfEditorForm>(shelf =>
+                    {
+                        // A label of the shown stock, asked from the read-only view, before it is chosen.
+                        BehindTheGate.Field<Button>(shelf, "btnEtykieta").PerformClick();
+                        BehindTheGate.Click(shelf, "lokalizacje_btnAccept_Click");
+                    });
+                    guard.When<WelraVex.Others.FormOklejanieTowaru>(label => BehindTheGate.Field<Button>(label, "buttonSeriaTowaruOSztuk").PerformClick());
                     guard.When<StockTransferForm>(transfer =>
                     {
                         BehindTheGate.Invoke(transfer, "OnBarcodeScanned", "A-01-01", "CODE128");
@@ -163,6 +170,7 @@ namespace WelraVex.Tests
                     Assert.True(guard.Closed.Count == 0, string.Join(" | ", guard.Closed));
                     Assert.Equal(sourceBefore - 5, Stock("A-01-01", 1));
                     Assert.Equal(targetBefore + 5, Stock("R-00-01", 1));
+                    Assert.StartsWith("SERIA|1|I|" + (int)sourceBefore + " KUB-01", (string)PrintJobs().Skip(printsBefore).Single().Attribute("Opis"));
                 }
             }
         }

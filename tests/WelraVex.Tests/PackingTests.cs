@@ -85,6 +85,28 @@ namespace WelraVex.Tests
                 Assert.Equal(new[] { "1005", "1", "1" }, new[] { "Id", "IdPalety", "IlNaPalecie" }.Select(n => (string)onPallet.Element(Ns + n)).ToArray());
             }
         }
+        [Fact]
+        public void ANewPalletFromThePackingOperations_IsShownAsTheScreensPallet()
+        {
+            using (DialogGuard guard = new DialogGuard())
+            {
+                Button palletButton = null;
+                guard.When<OperacjaPakowaniaQuestionForm>(operations => BehindTheGate.Field<Button>(operations, "buttonPalety").PerformClick());
+                Pack(guard, "KUW-03", packing =>
+                {
+                    PackingItemForm items = BehindTheGate.Field<PackingItemForm>(packing, "Pakowanie_PakowanieControl1");
+                    BehindTheGate.Field<Button>(items, "operacje_button").PerformClick();
+                    palletButton = BehindTheGate.Field<Button>(items, "button3");
+                    Assert.True(palletButton.Visible);
+                    packing.Close();
+                });
+
+                Assert.True(guard.Closed.Count == 0, string.Join(" | ", guard.Closed));
+                XElement created = server.Stored("PaletaRowWS").Last();
+                Assert.EndsWith("ZK 104/2026", (string)created.Element(Ns + "NrKuwety"));
+                Assert.Equal((string)created.Element(Ns + "NrKuwety"), palletButton.Text);
+            }
+        }
             [Fact]
         public void AnOrderWithAProblemLine_IsApprovedAsProblematic()
         {

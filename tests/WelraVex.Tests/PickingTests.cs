@@ -1,4 +1,6 @@
+using System.Drawing;
 using System.Linq;
+using System.Windows.Forms;
 using System.Xml.Linq;
 using ProviderGarleLorGTExt.GarleLorWeb;
 using WelraVex.Kompletacja.CustomLists;
@@ -34,6 +36,18 @@ namespace WelraVex.Tests
                 DokumentRowWS_Kompletacja[] orders = BehindTheGate.Field<DokumentRowWS_Kompletacja[]>(list, "_lWszystkieDokumentyDoKompletacji");
                 Assert.Equal(new[] { "ZK 101/2026", "ZK 102/2026", "ZK 103/2026" }, orders.Select(o => o.NumerPelny).ToArray());
                 Assert.True(guard.Closed.Count == 0, string.Join(" | ", guard.Closed));
+
+                // Each row is painted as the list paints itself: something drawn over its background.
+                OwnDrawnList_ZamowieniaDoKompletacji rows = BehindTheGate.Field<OwnDrawnList_ZamowieniaDoKompletacji>(list, "ListaZamowien_DokDoKomp");
+                rows.SetSelectedIndex(-1);
+                int height = rows.GetItemHeight();
+                using (Bitmap painted = new Bitmap(rows.Width, height * orders.Length))
+                {
+                    using (Graphics graphics = Graphics.FromImage(painted))
+                        BehindTheGate.Invoke(rows, "OnPaint", new PaintEventArgs(graphics, new Rectangle(Point.Empty, painted.Size)));
+                    for (int row = 0; row < orders.Length; row++)
+                        Assert.True(Enumerable.Range(row * height, height - 1).Any(y => Enumerable.Range(0, painted.Width).Any(x => painted.GetPixel(x, y).ToArgb() != rows.BackColor.ToArgb())), orders[row].NumerPelny + " not drawn");
+                }
             }
         }
 
@@ -278,16 +292,33 @@ namespace WelraVex.Tests
         {
             using (DialogGuard guard = new DialogGuard())
             {
-                System.Drawing.Size shown = System.Drawing.Size.Empty;
+                Size shown = Size.Empty;
+                bool stillOpen = false;
+                System.Exception unhandled = null;
+                System.Threading.ThreadExceptionEventHandler record = (sender, e) => unhandled = e.Exception;
+                Application.ThreadException += record;
                 guard.When<PhotoDialog>(photo =>
                 {
                     shown = BehindTheGate.Field<ImageViewer>(photo, "pbox").GetImage().Size;
+                    // A product without a photo, scanned on the open dialog: the error, and the dialog goes on.
+                    FormMain.Instance.BusinessFormOdczytanoKodEvt("5901234123464", "EAN13");
+                    Application.DoEvents();
+                    stillOpen = photo.Visible;
                     BehindTheGate.Click(photo, "CloseBtn_Click");
                 });
-                PickBatch(guard, "ZK 101/2026", "KUW-01", picking => BehindTheGate.Click(BehindTheGate.Field<WelraVex.PozycjaAsortymentu>(picking, "currentItemControl"), "sKWZ_Click"));
+                try
+                {
+                    PickBatch(guard, "ZK 101/2026", "KUW-01", picking => BehindTheGate.Click(BehindTheGate.Field<WelraVex.PozycjaAsortymentu>(picking, "currentItemControl"), "sKWZ_Click"));
+                }
+                finally
+                {
+                    Application.ThreadException -= record;
+                }
 
-                Assert.True(guard.Closed.Count == 0, string.Join(" | ", guard.Closed));
-                Assert.Equal(new System.Drawing.Size(2, 2), shown);
+                Assert.Null(unhandled);
+                Assert.Contains("Brak zdjęcia towaru 2", Assert.Single(guard.Closed));
+                Assert.Equal(new Size(2, 2), shown);
+                Assert.True(stillOpen);
             }
         }
             [Fact]

@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using ProviderGarleLorGTExt.GarleLorWeb;
@@ -102,10 +103,20 @@ namespace WelraVex.Tests
                         BehindTheGate.Field<PaintRelay>(suppliers, "dataTableGrid1").SetSelectedIndex(1);
                         BehindTheGate.Click(suppliers, "buttonOK_Click");
                     });
-                    guard.When<ConfirmDialog2>(type => BehindTheGate.Click(type, "nie_paczka_Click"));
+                    // The new pallet is chosen as "Paleta", then its type changed to "Paczkę", each by its button.
+                    string[] captions = { "Paleta", "Paczkę" };
+                    int chosen = 0, firstType = 0;
+                    guard.When<ConfirmDialog2>(type =>
+                    {
+                        string caption = captions[chosen++];
+                        BehindTheGate.Field<Panel>(type, "panelButtony").Controls.OfType<Button>().Single(b => b.Text == caption).PerformClick();
+                    });
                     guard.When<DeliveryLinesForm>(lines =>
                     {
-                        BehindTheGate.Click(lines, "NewPalletButton_Click");
+                        BehindTheGate.Field<Button>(lines, "newPalletButton").PerformClick();
+                        BehindTheGate.Field<PaintRelay>(lines, "linesList").SetSelectedIndex(0);
+                        firstType = lines.SelectedLine().PaletaTyp;
+                        BehindTheGate.Field<Button>(lines, "changeTypeButton").PerformClick();
                         lines.Close();
                     });
                     guard.When<DeliveryForm>(notices =>
@@ -121,8 +132,54 @@ namespace WelraVex.Tests
                     WejscieDostawyRowWS added = notices.Last();
                     Assert.Equal("SOKI", added.KontrahentSymbol);
                     WejscieDostawyPozycjaRowWS line = server.Provider.WejscieDostawy_PobierzPozycje(added, "Jan Kowalski", 1, true, out error).Single();
+                    Assert.Equal((int)PackageUnit.Paleta, firstType);
                     Assert.Equal((int)PackageUnit.Paczka, line.PaletaTyp);
                 }
+            }
+        }
+
+        [Fact]
+        public void ASupplierOrdersLines_ArePreviewedFromTheOrderList()
+        {
+            using (DialogGuard guard = new DialogGuard())
+            {
+                ListaDostaw deliveries;
+                using (LogInAndOpenReceiving(out deliveries))
+                {
+                    string[] shown = null;
+                    guard.When<ChoiceDialog>(choice => BehindTheGate.Field<Button>(choice, "AlternateButton").PerformClick());
+                    guard.When<DocumentSelectionForm2>(orders =>
+                    {
+                        BehindTheGate.Field<PaintRelay>(orders, "lbxZamowienia").SetSelectedIndex(0);
+                        BehindTheGate.Field<Button>(orders, "btnAllREFRESH").PerformClick();
+                        orders.Close();
+                    });
+                    guard.When<PositionPickerForm>(lines =>
+                    {
+                        shown = BehindTheGate.Field<PaintRelay>(lines, "listView_LinieDokumentu").Items.Cast<DokumentPozycjaRowWS>().Select(l => l.TowarNazwaSymbol).ToArray();
+                        BehindTheGate.Field<Button>(lines, "button_Back").PerformClick();
+                    });
+                    BehindTheGate.Click(deliveries, "NoweUstawieniaGenericowe_Click");
+
+                    Assert.True(guard.Closed.Count == 0, string.Join(" | ", guard.Closed));
+                    Assert.Equal(new[] { "SOK-03" }, shown);
+                }
+            }
+        }
+
+        /// <summary>Whether the protocol draws the line's first text line as the given text.</summary>
+        private static bool DrawnFirstLine(DeliveryForm2 protocol, DokumentPozycjaRowWS_PZPW line, string text)
+        {
+            Font font = protocol.Font;
+            Rectangle bounds = new Rectangle(0, 0, 300, 2 * font.Height);
+            using (Bitmap drawn = new Bitmap(bounds.Width, bounds.Height))
+            using (Bitmap expected = new Bitmap(bounds.Width, bounds.Height))
+            {
+                using (Graphics graphics = Graphics.FromImage(drawn))
+                    BehindTheGate.Invoke(protocol, "DrawLine", line, new ItemPaintEventArgs(graphics, font, bounds, 0, DrawItemState.None), Brushes.Black, bounds);
+                using (Graphics graphics = Graphics.FromImage(expected))
+                    graphics.DrawString(text + System.Environment.NewLine, font, Brushes.Black, bounds);
+                return Enumerable.Range(0, font.Height).All(y => Enumerable.Range(0, bounds.Width).All(x => drawn.GetPixel(x, y) == expected.GetPixel(x, y)));
             }
         }
 
@@ -136,10 +193,14 @@ namespace WelraVex.Tests
                 {
                     BehindTheGate.Field<PaintRelay>(deliveries, "lbDostawy").SetSelectedIndex(0);
                     string[] shown = null;
+                    bool receivedQuantityDrawn = false;
                     DialogResult result = DialogResult.None;
                     guard.When<LicenceForm>(protocol =>
                     {
-                        shown = BehindTheGate.Field<PaintRelay>(protocol.ContentPanel, "linesList").Items.Cast<DokumentPozycjaRowWS_PZPW>().Select(l => l.TowarNazwaSymbol).ToArray();
+                        DokumentPozycjaRowWS_PZPW[] lines = BehindTheGate.Field<PaintRelay>(protocol.ContentPanel, "linesList").Items.Cast<DokumentPozycjaRowWS_PZPW>().ToArray();
+                        shown = lines.Select(l => l.TowarNazwaSymbol).ToArray();
+                        // KUB-01: 24 ordered, 22 received.
+                        receivedQuantityDrawn = DrawnFirstLine(protocol.ContentPanel, lines.First(l => l.TowarNazwaSymbol == "KUB-01"), "KUB-01 " + 22m.FormatDecimal() + " szt.");
                         BehindTheGate.Click(protocol.ContentPanel, "CloseButton_Click");
                         result = protocol.DialogResult;
                     });
@@ -147,6 +208,7 @@ namespace WelraVex.Tests
 
                     Assert.True(guard.Closed.Count == 0, string.Join(" | ", guard.Closed));
                     Assert.Contains("KUB-01", shown);
+                    Assert.True(receivedQuantityDrawn);
                     Assert.Equal(DialogResult.OK, result);
                 }
             }

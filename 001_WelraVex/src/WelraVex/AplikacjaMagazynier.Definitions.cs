@@ -56,7 +56,11 @@ public delegate void BarcodeScannedHandler(string code, string symbology);
 public delegate void ExitClickHandler();
 public delegate void ProductRowAction(TowarRowWS product);
 public enum SoundEffect { Success, Information, Asterisk, Warning, WindowsExclamation, Error, Buzz, beep, Debug };
-public enum PackingOperationType { Kompletne, Problem, WymagaPaletyUkladanej, ByloNacisniecieBuAuNaPaletowanie, ByloNacisniecieBuAuNaPrawidlowaWage, ByloNacisniecieBuAuNaKomisjonuj };
+/// <summary>
+/// The choice of the packing operations dialog, read by the packing screen: a new pallet (Wstaw na
+/// paletę), the line confirmed by hand (Prawidłowa waga pozycji) or a problem (Komisjonuj).
+/// </summary>
+public enum PackingOperationType { Kompletne, Problem, WymagaPaletyUkladanej, ByloNacisniecieBuAuNaPaletowanie = WymagaPaletyUkladanej, ByloNacisniecieBuAuNaPrawidlowaWage = Kompletne, ByloNacisniecieBuAuNaKomisjonuj = Problem };
 public enum PackingResult { Cancelled, OrderTaken, PrintRequested, ReturnedToPicking, PickingStarted, SynchronizacjaZamowienia = OrderTaken, Odswiezenie = PrintRequested, SynchronizacjaStanow = ReturnedToPicking, Kompletacja = PickingStarted };
 public enum EditResult { Anuluj, Zatwierdz, Cofnij, NadajIDrukujIdentPalety, OneTimeId = Anuluj, PalletId = NadajIDrukujIdentPalety, UpdateOrder = Zatwierdz, DoPolaOdstawczego = Zatwierdz };
 public enum DialogKind { None, Cleared, Packing, Shipping, UpdateOrder = Packing, UpdateStock = Shipping, Zatwierdz = Cleared };

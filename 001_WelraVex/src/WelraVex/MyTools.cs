@@ -268,9 +268,10 @@ namespace WelraVex
         public void WyslijRaport()
         {
             string codeBase = Assembly.GetExecutingAssembly().GetName().CodeBase;
-            string path = Path.GetDirectoryName(codeBase);
+            // The log that log.config writes, beside the program: the CodeBase is a URI, so its
+            // local path is the plain file path on CE and on a PC.
+            string path = Path.GetDirectoryName(new Uri(codeBase).LocalPath);
             path = Path.Combine(path, "Debug.txt");
-            path = path.Replace("file:\\", "");
 
             // A null device identifier is treated as empty, so the report text is still built.
             string str = Program.MyDevice.GetDeviceInfo().GetDeviceId() ?? string.Empty;

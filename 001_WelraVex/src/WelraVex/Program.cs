@@ -104,11 +104,9 @@ namespace WelraVex
                     }
                 }
 
-                // log.config is read from the executable's folder. On CE the CodeBase keeps a
-                // file:\ prefix, which is stripped so FileInfo gets a plain path.
-                string MyConfigFile = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase), @"log.config");
-                if (Environment.OSVersion.Platform == PlatformID.WinCE)
-                    MyConfigFile = MyConfigFile.Replace("file:\\", string.Empty);
+                // log.config is read from the executable's folder. The CodeBase is a URI (file:\ on
+                // CE, file:/ on a PC), so its local path gives FileInfo a plain path.
+                string MyConfigFile = Path.Combine(Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath), @"log.config");
                 XmlConfigurator.Configure(new FileInfo(MyConfigFile));
                 // This runs after XmlConfigurator, so it is the first message that can actually be
                 // written to the log.

@@ -111,41 +111,42 @@ namespace WelraVex.Tests
         {
             BehindTheGate.StoreServerLogin(server);
             ScalingDefaults.SetScalingEnabled(true);
-            using (DialogGuard guard = new DialogGuard())
-            using (FormMain form = new FormMain())
+            try
             {
-                IntPtr handle = form.Handle;
-                // What FormMain_Load does with its reader before the licence check.
-                form.Reader.BarcodeScanned += form.m_reader_OdczytanoKodKreskowyEvt;
-                MainForm4 main = BehindTheGate.LogInOperator(form);
-                BehindTheGate.Click(main, "OnInventoryClicked");
-                MainForm2 dialogReader = null;
-                string[] shown = null;
-                guard.When<ShelfInventoryForm>(shelf =>
+                using (DialogGuard guard = new DialogGuard())
+                using (FormMain form = new FormMain())
                 {
-                    ((Button)typeof(BaseScanForm).GetField("button_skaner", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(shelf)).PerformClick();
-                    dialogReader = Application.OpenForms.OfType<MainForm2>().Single(reader => reader != form.Reader && reader.Visible);
-                    Send(dialogReader, "A-01-01");
-                    shown = BehindTheGate.Field<PaintRelay>(BehindTheGate.Field<Polka>(shelf, "polka1"), "listBox1").Items.Cast<TowarRowWS>().Select(t => t.tw_Symbol).ToArray();
-                    shelf.Close();
-                });
-                main.inventoryPanel.OdczytanoKodKreskowy("B-02-01", "CODE128");
+                    IntPtr handle = form.Handle;
+                    // What FormMain_Load does with its reader before the licence check.
+                    form.Reader.BarcodeScanned += form.m_reader_OdczytanoKodKreskowyEvt;
+                    MainForm4 main = BehindTheGate.LogInOperator(form);
+                    BehindTheGate.Click(main, "OnInventoryClicked");
+                    MainForm2 dialogReader = null;
+                    string[] shown = null;
+                    guard.When<ShelfInventoryForm>(shelf =>
+                    {
+                        ((Button)typeof(BaseScanForm).GetField("button_skaner", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(shelf)).PerformClick();
+                        dialogReader = Application.OpenForms.OfType<MainForm2>().Single(reader => reader != form.Reader && reader.Visible);
+                        Send(dialogReader, "A-01-01");
+                        shown = BehindTheGate.Field<PaintRelay>(BehindTheGate.Field<Polka>(shelf, "polka1"), "listBox1").Items.Cast<TowarRowWS>().Select(t => t.tw_Symbol).ToArray();
+                        shelf.Close();
+                    });
+                    main.inventoryPanel.OdczytanoKodKreskowy("B-02-01", "CODE128");
 
-                Assert.True(guard.Closed.Count == 0, string.Join(" | ", guard.Closed));
-                Assert.Equal(new[] { "KUB-01" }, shown);
-                Assert.True(dialogReader.IsDisposed);
-                Assert.True(((Form)form.Reader).Visible);
-                Program.APPWORKS = true;
-                try
-                {
+                    Assert.True(guard.Closed.Count == 0, string.Join(" | ", guard.Closed));
+                    Assert.Equal(new[] { "KUB-01" }, shown);
+                    Assert.True(dialogReader.IsDisposed);
+                    Assert.True(((Form)form.Reader).Visible);
+                    // Set by the start once its licence check has passed.
+                    Program.APPWORKS = true;
                     Send((MainForm2)form.Reader, "WYLOGUJ");
+                    Assert.Null(form.ZalogowanyUzytkownik);
                 }
-                finally
-                {
-                    Program.APPWORKS = false;
-                    ScalingDefaults.SetScalingEnabled(false);
-                }
-                Assert.Null(form.ZalogowanyUzytkownik);
+            }
+            finally
+            {
+                Program.APPWORKS = false;
+                ScalingDefaults.SetScalingEnabled(false);
             }
         }
     }

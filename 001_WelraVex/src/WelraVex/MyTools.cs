@@ -34,13 +34,9 @@ namespace WelraVex
             SettingsStore sC = new SettingsStore();
             Settings settings = new Settings();
             string codeBase = Assembly.GetExecutingAssembly().GetName().CodeBase;
-            string path = Path.GetDirectoryName(codeBase);
+            // CodeBase is a URI, so its local path is the plain file path on CE and on a PC.
+            string path = Path.GetDirectoryName(new Uri(codeBase).LocalPath);
             path = Path.Combine(path, @"WelraVex.LicenceReadme.txt");
-            // CodeBase is a URI, so after GetDirectoryName the path still begins with "file:\".
-            // Stripping that prefix gives a plain file path, e.g. "file:\Program
-            // Files\App\WelraVex.LicenceReadme.txt" becomes "\Program
-            // Files\App\WelraVex.LicenceReadme.txt".
-            path = path.Replace("file:\\", "");
             string lo = Assembly.GetExecutingAssembly().GetName().Version.ToString();
             UpdateDialog metaData = new UpdateDialog();
             // When CheckForUpdate returns false, startup ends here. Nothing is saved and

@@ -65,6 +65,14 @@ namespace WelraVex.Tests
                 .Invoke(owner, arguments);
         }
 
+        /// <summary>A code typed in the scanner simulator's window and sent, as a user does on a PC.</summary>
+        public static void Send(MainForm2 simulator, string code)
+        {
+            Field<TextBox>(simulator, "codeTextBox").Text = code;
+            Field<Button>(simulator, "sendTextButton").PerformClick();
+            Application.DoEvents();
+        }
+
         public static void Click(object owner, string method)
         {
             Invoke(owner, method, owner, System.EventArgs.Empty);

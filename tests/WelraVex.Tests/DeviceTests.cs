@@ -1,4 +1,3 @@
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -18,11 +17,7 @@ namespace WelraVex.Tests
             reader.Start(true);
             string code = null;
             reader.BarcodeScanned += (scanned, symbology) => code = scanned;
-
-            FieldInfo box = typeof(MainForm2).GetField("codeTextBox", BindingFlags.Instance | BindingFlags.NonPublic);
-            FieldInfo send = typeof(MainForm2).GetField("sendTextButton", BindingFlags.Instance | BindingFlags.NonPublic);
-            ((TextBox)box.GetValue(reader)).Text = "5901234123457";
-            ((Button)send.GetValue(reader)).PerformClick();
+            BehindTheGate.Send((MainForm2)reader, "5901234123457");
 
             Assert.Equal("5901234123457", code);
             ((Form)reader).Close();

@@ -85,6 +85,7 @@ namespace WelraVex.Tests
                 Assert.Equal(new[] { "1005", "1", "1" }, new[] { "Id", "IdPalety", "IlNaPalecie" }.Select(n => (string)onPallet.Element(Ns + n)).ToArray());
             }
         }
+
         [Fact]
         public void ANewPalletFromThePackingOperations_IsShownAsTheScreensPallet()
         {

@@ -62,7 +62,6 @@ namespace WelraVex.Tests
                 Assert.Null(BehindTheGate.Field<UserControl>(main, "activePanel"));
             }
         }
-    
 
         [Fact]
         public void TheDebugReport_SendsTheProgramsLog_ToTheSupportService()
@@ -99,13 +98,6 @@ namespace WelraVex.Tests
             Assert.Contains("wysłanie pliku" + Path.Combine(folder, "Debug.txt"), sent);
         }
 
-        private static void Send(MainForm2 reader, string code)
-        {
-            BehindTheGate.Field<TextBox>(reader, "codeTextBox").Text = code;
-            BehindTheGate.Field<Button>(reader, "sendTextButton").PerformClick();
-            Application.DoEvents();
-        }
-
         [Fact]
         public void OnAPc_ADialogsOwnScanner_IsASimulatorWindowOfItsOwn_AndFormMainKeepsTheShared()
         {
@@ -116,6 +108,7 @@ namespace WelraVex.Tests
                 using (DialogGuard guard = new DialogGuard())
                 using (FormMain form = new FormMain())
                 {
+                    // FormMain hands each scan on by BeginInvoke, which needs its window handle.
                     IntPtr handle = form.Handle;
                     // What FormMain_Load does with its reader before the licence check.
                     form.Reader.BarcodeScanned += form.m_reader_OdczytanoKodKreskowyEvt;
@@ -127,7 +120,7 @@ namespace WelraVex.Tests
                     {
                         ((Button)typeof(BaseScanForm).GetField("button_skaner", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(shelf)).PerformClick();
                         dialogReader = Application.OpenForms.OfType<MainForm2>().Single(reader => reader != form.Reader && reader.Visible);
-                        Send(dialogReader, "A-01-01");
+                        BehindTheGate.Send(dialogReader, "A-01-01");
                         shown = BehindTheGate.Field<PaintRelay>(BehindTheGate.Field<Polka>(shelf, "polka1"), "listBox1").Items.Cast<TowarRowWS>().Select(t => t.tw_Symbol).ToArray();
                         shelf.Close();
                     });
@@ -139,7 +132,7 @@ namespace WelraVex.Tests
                     Assert.True(((Form)form.Reader).Visible);
                     // Set by the start once its licence check has passed.
                     Program.APPWORKS = true;
-                    Send((MainForm2)form.Reader, "WYLOGUJ");
+                    BehindTheGate.Send((MainForm2)form.Reader, "WYLOGUJ");
                     Assert.Null(form.ZalogowanyUzytkownik);
                 }
             }

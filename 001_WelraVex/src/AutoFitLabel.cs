@@ -108,13 +108,20 @@ internal sealed class AutoFitLabel : System.Windows.Forms.Label
                 Font usingFont = this.Font;
                 SizeF metric = e.Graphics.MeasureString(this.Text, usingFont);
             
-                while((metric.Width > this.Width || e.Graphics.MeasureString(this.Text, usingFont).Height < this.Height) && usingFont.Size > this.customFont.Size)
+                while((metric.Width > this.Width || e.Graphics.MeasureString(this.Text, usingFont).Height > this.Height) && usingFont.Size > this.customFont.Size)
                 {
-                    usingFont = new System.Drawing.Font(this.customFont.Name, usingFont.Size - 1f, this.customFont.Style);
+                    Font nextFont = new System.Drawing.Font(this.customFont.Name, usingFont.Size - 1f, this.customFont.Style);
+                    if(!object.ReferenceEquals(usingFont, this.Font))
+                        usingFont.Dispose();
+                    usingFont = nextFont;
                     metric = e.Graphics.MeasureString(this.Text, usingFont);
                 }
-                Brush brs = new SolidBrush(this.ForeColor);
-                e.Graphics.DrawString(this.Text, usingFont, brs, e.ClipRectangle);
+                using(Brush brs = new SolidBrush(this.ForeColor))
+                {
+                    e.Graphics.DrawString(this.Text, usingFont, brs, e.ClipRectangle);
+                }
+                if(!object.ReferenceEquals(usingFont, this.Font))
+                    usingFont.Dispose();
             }
             base.OnPaint(e);
         }

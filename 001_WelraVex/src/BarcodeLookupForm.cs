@@ -111,6 +111,7 @@ public sealed class BarcodeLookupForm : BaseScanForm
                 {
                     logger.Error(ex);
                     MessageBox.Show("Błąd w obsłudze zakładki żądań: " + ex.Message, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                    return;
                 }
 
                 base.DialogResult = DialogResult.OK;

@@ -331,6 +331,10 @@ internal sealed class DatabaseSelector : UserControl
             this.statusLabel.Update();
             this.log.Error(StringDecoder.GetString(-1180405049) + logConnectionString + StringDecoder.GetString(-1180405723) + sqlEx.Number + StringDecoder.GetString(-1180405692) + sqlEx.Message, sqlEx);
             MessageBox.Show(StringDecoder.GetString(-1180404950) + sqlEx.Number + StringDecoder.GetString(-1180405692) + sqlEx.Message);
+            if (this.changed != null)
+            {
+                this.changed(this.databaseComboBox.Items.Count > 0);
+            }
         }
         catch (Exception ex)
         {
@@ -338,6 +342,10 @@ internal sealed class DatabaseSelector : UserControl
             this.statusLabel.Update();
             this.log.Error(StringDecoder.GetString(-1180404827) + logConnectionString, ex);
             MessageBox.Show(StringDecoder.GetString(-1180402670) + ex.Message);
+            if (this.changed != null)
+            {
+                this.changed(this.databaseComboBox.Items.Count > 0);
+            }
         }
     }
     /// <summary>

@@ -54,7 +54,7 @@ internal sealed class ImageViewer : Control
 			if (imgAspect < (float)this.ClientSize.Width / this.ClientSize.Height)
 			{
 				int usedHeight = this.ClientSize.Height;
-				usedHeight = _stretch ? Math.Min(usedHeight, _image.Height) : usedHeight;
+				usedHeight = !_stretch ? Math.Min(usedHeight, _image.Height) : usedHeight;
 				int usedY = (this.ClientSize.Height - usedHeight) / 2;
 				float usedWidth = usedHeight * _image.Width / _image.Height;
 				int usedX = (int)((this.ClientSize.Width - usedWidth) / 2f);
@@ -62,7 +62,7 @@ internal sealed class ImageViewer : Control
 			}
 			else
 			{
-				int usedWidth = _stretch ? Math.Min(this.ClientSize.Width, _image.Width) : this.ClientSize.Width;
+				int usedWidth = !_stretch ? Math.Min(this.ClientSize.Width, _image.Width) : this.ClientSize.Width;
 				int usedX = (this.ClientSize.Width - usedWidth) / 2;
 				float usedHeight = usedWidth * _image.Height / _image.Width;
 				int usedY = (int)((this.ClientSize.Height - usedHeight) / 2f);

@@ -50,11 +50,12 @@ internal sealed class ItemListControl : UserControl
 			// before loading.
 			current.Height = this.GetItemHeight();
 			current.Width = this.GetItemWidth();
-			// Docking to Top stacks the panels, but each new one goes above the earlier ones, so
-			// the first item in the list ends up at the bottom.
+			// Docking to Top stacks the panels; each new one is brought to the front so it docks
+			// below the earlier ones and the first item in the list ends up at the top.
 			current.Dock = DockStyle.Top;
 			this.items.Add(current);
 			this.itemsPanel.Controls.Add(current);
+			current.BringToFront();
 			current.AddSelectedHandler(new ItemHandler(this.OnItemSelected));
 		}
 		// On an empty list the previous selection stays in place; only a non-empty load resets it

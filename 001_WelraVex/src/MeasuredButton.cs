@@ -60,11 +60,13 @@ internal sealed class MeasuredButton : Button
     {
         try
         {
+            // Standard painting runs first so the custom drawing below stays visible.
+            base.OnPaint(e);
             if (this.Text != null && this.Text != string.Empty)
             {
-                // Requires Font to have been set; otherwise assignedFont is null and the exception
-                // is swallowed below, leaving the button unpainted.
-                Font font = new Font(assignedFont.Name, assignedFont.Size, assignedFont.Style);
+                // Falls back to the current font when Font has not been set.
+                Font startFont = assignedFont ?? base.Font;
+                Font font = new Font(startFont.Name, startFont.Size, startFont.Style);
                 SizeF size = e.Graphics.MeasureString(this.Text, font);
                 // E.g. assigned 12pt, measure font 9pt: tries 11, 10, 9 and then stops even if the
                 // text still overflows.
@@ -80,9 +82,8 @@ internal sealed class MeasuredButton : Button
                 e.Graphics.DrawString(base.Text, font, new SolidBrush(this.ForeColor), e.ClipRectangle, format);
                 e.Graphics.DrawRectangle(new Pen(Color.Gray, 2f), e.ClipRectangle);
             }
-            // Runs after the custom drawing; any exception during painting is silently dropped so
-            // a failed paint cannot crash the form.
-            base.OnPaint(e);
+            // Any exception during painting is silently dropped so a failed paint cannot crash the
+            // form.
         }
         catch (Exception)
         {

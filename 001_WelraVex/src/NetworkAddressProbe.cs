@@ -58,7 +58,7 @@ internal sealed class NetworkAddressProbe
             if (ipEntry.AddressList.Length > 0)
             {
                 locIp = ipEntry.AddressList[0].ToString();
-                return locIp != System.Net.IPAddress.Parse("127.0.0.1").ToString();
+                return !System.Net.IPAddress.IsLoopback(ipEntry.AddressList[0]);
             }
             else
                 return false;

@@ -47,7 +47,7 @@ internal abstract class OwnerDrawItemBase<T0> : DrawnListBase<T0> {
 		DrawItemContent(item, e, brush, rectangle);
 		// The separator is drawn after the content, along the row's bottom edge, so that content
 		// cannot paint over it.
-		e.GetGraphics().DrawLine(this.separatorPen, 0, e.GetBounds().Bottom, e.GetBounds().Width, e.GetBounds().Bottom);
+		e.GetGraphics().DrawLine(this.separatorPen, 0, e.GetBounds().Bottom - 1, e.GetBounds().Width, e.GetBounds().Bottom - 1);
 		base.OnDrawItem(sender, e);
 	}
 }

@@ -448,7 +448,7 @@ public sealed class PackingItemForm : ScannerBaseControl
                 // Stepping past the last line keeps index on the last line and, where a handler is
                 // registered, may report completion.
                 index = index + 1;
-                if (index == skojarzenia.Count)
+                if (index >= skojarzenia.Count)
                 {
                     index = skojarzenia.Count - 1;
                     przejdzNaneOstastniaPozycje();
@@ -542,7 +542,7 @@ public sealed class PackingItemForm : ScannerBaseControl
                         // After a problem is reported, moves to the next line, clamped to the last
                         // one.
                         index = index + 1;
-                        if (index == skojarzenia.Count) index = skojarzenia.Count - 1;
+                        if (index >= skojarzenia.Count) index = skojarzenia.Count - 1;
 
                         przejdzNaneOstastniaPozycje();
                     }

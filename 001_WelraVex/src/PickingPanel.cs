@@ -88,7 +88,7 @@ public sealed class PickingPanel : System.Windows.Forms.UserControl
         this.buttonUp.Size = new System.Drawing.Size(104, 54);
         this.buttonUp.TabIndex = 5;
         this.buttonUp.Text = "UP";
-        this.buttonUp.Click += new System.EventHandler(this.ObslugaPrzyciskuButtonUp);
+        this.buttonUp.Click += new System.EventHandler(this.ObslugaPrzyciskuButtonLeft);
         // 
         // buttonDown
         // 
@@ -152,7 +152,7 @@ public sealed class PickingPanel : System.Windows.Forms.UserControl
         this.buttonLeft.Size = new System.Drawing.Size(111, 54);
         this.buttonLeft.TabIndex = 3;
         this.buttonLeft.Text = "PRINT";
-        this.buttonLeft.Click += new System.EventHandler(this.ObslugaPrzyciskuButtonLeft);
+        this.buttonLeft.Click += new System.EventHandler(this.ObslugaPrzyciskuButtonUp);
         // 
         // pozycjaAsortymentuAktywna
         // 
@@ -212,7 +212,7 @@ public sealed class PickingPanel : System.Windows.Forms.UserControl
     #endregion
 
     /// <summary>
-    /// Subscribers are called from the buttonUp click handler with that button as the sender.
+    /// Subscribers are called from the PRINT button (buttonLeft) click handler with that button as the sender.
     /// </summary>
     public void AddObslugaPrzyciskuPanelTrybPakowaniaDrukuj(EventHandler value)
     {

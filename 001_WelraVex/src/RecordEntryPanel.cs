@@ -383,7 +383,7 @@ public sealed class RecordEntryPanel : ScannerBaseControl
         textBox = this.weightTextBox;
       else if (e != null && e.KeyCode == Keys.Return && this.weightTextBox.Focused && this.IsCountVisible())
         textBox = this.countTextBox;
-      else if (e != null && e.KeyCode == Keys.Return && this.countTextBox.Focused && this.IsCountVisible() || this.weightTextBox.Focused && !this.IsCountVisible())
+      else if (e != null && e.KeyCode == Keys.Return && this.IsLimitVisible() && (this.countTextBox.Focused && this.IsCountVisible() || this.weightTextBox.Focused && !this.IsCountVisible()))
         textBox = this.minValueTextBox;
       else if (e != null && e.KeyCode == Keys.Return && this.minValueTextBox.Focused)
         textBox = this.maxValueTextBox;

@@ -449,9 +449,9 @@ public sealed class StockTransferForm : BaseScanForm
 				{
 					logger.Error((object)StringDecoder.GetString(-1180358029), ex);
 					MessageBox.Show(StringDecoder.GetString(-1180414018) + ex.Message, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+					return;
 				}
-				// Reached also after an exception in the transfer call, so the form closes with OK
-				// after the error message.
+				// Reached only after the transfer call succeeded, so the form closes with OK.
 				base.DialogResult = DialogResult.OK;
 				base.Close();
 			}

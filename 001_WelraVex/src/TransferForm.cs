@@ -376,6 +376,7 @@ public sealed class TransferForm : BaseScanForm
                     exception = exception1;
                     logger.Error(exception);
                     MessageBox.Show("Błąd bazy danych: " + exception.Message, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                    return;
                 }
                 base.DialogResult = DialogResult.OK;
                 base.Close();

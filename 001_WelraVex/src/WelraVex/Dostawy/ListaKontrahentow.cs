@@ -58,9 +58,8 @@ namespace WelraVex.Dostawy
             try
             {
                 textBox1.Focus();
-                // Selection starts at 1, so the first character stays unselected while the rest is
-                // highlighted for overtyping.
-                textBox1.SelectionStart = 1;
+                // Selection starts at 0, so the whole filter text is highlighted for overtyping.
+                textBox1.SelectionStart = 0;
                 textBox1.SelectionLength = textBox1.Text.Length;
 
                 m_table = kontrahenci;

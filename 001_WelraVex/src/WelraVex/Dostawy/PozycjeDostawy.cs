@@ -190,15 +190,13 @@ namespace WelraVex.Dostawy
 
         public void WyswietlZawartosc(DokumentRowWS_PZPW dostawa, List<DokumentPozycjaRowWS_PZPW> pozycjeDostawy)
         {
-            // Type 9 documents switch off editing buttons permanently for this control. Nothing
-            // shown here enables them again when another document is displayed.
-            if (dostawa.DokTyp == 9)
-            {
-                buttonZmniejsz.Enabled = false;
-                buttonPowieksz.Enabled = false;
-                buttonZmienKolejnosc.Enabled = false;
-                buttonDodaj.Enabled = false;
-            }
+            // Type 9 documents switch off editing buttons for this control. Any other document
+            // enables them again when it is displayed.
+            bool edycja = dostawa.DokTyp != 9;
+            buttonZmniejsz.Enabled = edycja;
+            buttonPowieksz.Enabled = edycja;
+            buttonZmienKolejnosc.Enabled = edycja;
+            buttonDodaj.Enabled = edycja;
             try
             {
                 // The header is rebuilt only when a different document object is passed. Passing
@@ -381,8 +379,8 @@ namespace WelraVex.Dostawy
                     if (wartoscnumeric.HasValue)
                     {
                         // The local line is changed before the call. If the server reports an
-                        // error, this new quantity stays in memory and is shown anyway, because
-                        // the redraw below still runs.
+                        // error, the previous quantity is put back before the redraw below.
+                        var poprzedniaIlosc = dostawaPozycja.IloscMag;
                         dostawaPozycja.IloscMag = wartoscnumeric.Value;
                         try
                         {
@@ -402,6 +400,7 @@ namespace WelraVex.Dostawy
                             // Sprawdzanie błędu
                             if (error != String.Empty)
                             {
+                                dostawaPozycja.IloscMag = poprzedniaIlosc;
                                 _Log.Error("Błąd aktulizacji pozycji zamówienia : " + error);
                                 MessageBox.Show("Wystąpił błąd " + error);
                             }
@@ -410,6 +409,7 @@ namespace WelraVex.Dostawy
                         }
                         catch (Exception ex)
                         {
+                            dostawaPozycja.IloscMag = poprzedniaIlosc;
                             _Log.Error(ex);
                             MessageBox.Show("Wystąpił błąd: " + ex.Message, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                         }
@@ -601,7 +601,8 @@ namespace WelraVex.Dostawy
                     if (f.ShowDialog() == DialogResult.OK)
                     {
                         // As in the scan path, the quantity is changed locally first. An error
-                        // return leaves it changed in memory without a redraw.
+                        // return puts the previous quantity back.
+                        var poprzedniaIlosc = this.WybranaPozycjaDostawy.IloscMag;
                         this.WybranaPozycjaDostawy.IloscMag = f.Quantity;
 
                         string error = String.Empty;
@@ -620,6 +621,7 @@ namespace WelraVex.Dostawy
                         // Sprawdzanie błędu
                         if (error != String.Empty)
                         {
+                            this.WybranaPozycjaDostawy.IloscMag = poprzedniaIlosc;
                             _Log.Error("Błąd aktulizacji pozycji dostawy : " + error);
                             MessageBox.Show("Wystąpił błąd " + error);
                             return;

@@ -69,8 +69,8 @@ namespace WelraVex
         /// Opens one connection on first use and keeps it for the life of this object. Every
         /// adapter and transaction here shares it until Dispose. Connection failures are logged
         /// with the password masked, then rethrown as ArgumentException carrying only the SQL error
-        /// number and message. A failed open leaves the field holding an unopened connection
-        /// object, and later calls return it as is.
+        /// number and message. A failed open leaves the field empty, so the next call tries to
+        /// open a connection again.
         /// </summary>
         private SqlConnection GetConnection()
         {
@@ -80,8 +80,9 @@ namespace WelraVex
                 try
                 {
                     connectionString = Settings.Default.DBDirectMethodsSQLConnectionString;
-                    this.connection = new SqlConnection(connectionString);
-                    this.connection.Open();
+                    SqlConnection newConnection = new SqlConnection(connectionString);
+                    newConnection.Open();
+                    this.connection = newConnection;
                 }
                 catch (SqlException ex)
                 {
@@ -729,7 +730,7 @@ namespace WelraVex
                                                  IloscMagSpecified = true,
                                                  IloscPoz = row.Isob_IloscNull() ? 0M : row.ob_Ilosc,
                                                  IloscPozSpecified = true,
-                                                 M3 = row.Istw_ObjetoscNull() ? 0M : row.tw_Objetosc * row.ob_IloscMag,
+                                                 M3 = row.Istw_ObjetoscNull() ? 0M : row.tw_Objetosc * (row.Isob_IloscMagNull() ? 0M : row.ob_IloscMag),
                                                  M3Specified = true,
                                                  NrKuwety = row.NrKuwety,
                                                  OpisPozycji = row.Isob_OpisNull() ? string.Empty : row.ob_Opis,
@@ -904,7 +905,7 @@ namespace WelraVex
                                                  IloscMagSpecified = true,
                                                  IloscPoz = row.Isob_IloscNull() ? 0M : row.ob_Ilosc,
                                                  IloscPozSpecified = true,
-                                                 M3 = row.Istw_ObjetoscNull() ? 0M : row.tw_Objetosc * row.ob_IloscMag,
+                                                 M3 = row.Istw_ObjetoscNull() ? 0M : row.tw_Objetosc * (row.Isob_IloscMagNull() ? 0M : row.ob_IloscMag),
                                                  M3Specified = true,
                                                  NrKuwety = row.TrayNumber,
                                                  OpisPozycji = row.Isob_OpisNull() ? string.Empty : row.ob_Opis,

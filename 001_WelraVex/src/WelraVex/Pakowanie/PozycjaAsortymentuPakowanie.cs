@@ -336,8 +336,9 @@ namespace WelraVex.Pakowanie
 	                    }
 	                    else if (this.zawartosc.WKoszyku)
 	                    {
-		                    // The in-basket branch leaves labelStatus.Text unchanged, so it keeps
-		                    // whatever text the previous content set ("O", "P!" or blanks).
+		                    // The in-basket branch blanks labelStatus.Text and marks the line by
+		                    // colour only.
+		                    this.labelStatus.Text = "  ";
 		                    this.labelIlosc.BackColor = Color.Orange;
 		                    this.labelIlosc.ForeColor = Color.White;
 		                    this.labelStatus.BackColor = Color.Orange;

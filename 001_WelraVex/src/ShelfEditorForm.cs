@@ -265,6 +265,7 @@ public sealed class ShelfEditorForm : BaseScanForm
                 catch (Exception xExc)
                 {
                     logger.Error(xExc); MessageBox.Show(StringDecoder.GetString(-1180414018) + xExc.Message, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                    return;
                 }
 
                 this.DialogResult = DialogResult.OK;

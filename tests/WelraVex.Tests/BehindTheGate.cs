@@ -73,6 +73,31 @@ namespace WelraVex.Tests
             Application.DoEvents();
         }
 
+        /// <summary>
+        /// Presses a dialog's button while the stored server is out of reach, as when the network
+        /// fails, and says whether the dialog is left open with no result; the server is stored again after.
+        /// </summary>
+        public static bool StaysOpenWhenTheServerFails(DialogGuard guard, Form dialog, Button button)
+        {
+            SettingsAccessor login = new SettingsAccessor();
+            string host = login.GetPrimaryValue();
+            login.SetPrimaryValue("127.0.0.1:1");
+            login.Save();
+            guard.MessageAnswer = DialogResult.OK;
+            int answered = guard.Answered.Count;
+            try
+            {
+                button.PerformClick();
+                return dialog.DialogResult == DialogResult.None && guard.Answered.Count == answered + 1;
+            }
+            finally
+            {
+                guard.MessageAnswer = DialogResult.Cancel;
+                login.SetPrimaryValue(host);
+                login.Save();
+            }
+        }
+
         public static void Click(object owner, string method)
         {
             Invoke(owner, method, owner, System.EventArgs.Empty);

@@ -157,17 +157,21 @@ namespace WelraVex.Tests
                         BehindTheGate.Click(shelf, "lokalizacje_btnAccept_Click");
                     });
                     guard.When<WelraVex.Others.FormOklejanieTowaru>(label => BehindTheGate.Field<Button>(label, "buttonSeriaTowaruOSztuk").PerformClick());
+                    bool staysOpen = false;
                     guard.When<StockTransferForm>(transfer =>
                     {
                         BehindTheGate.Invoke(transfer, "OnBarcodeScanned", "A-01-01", "CODE128");
                         BehindTheGate.Invoke(transfer, "OnBarcodeScanned", "5901234123457", "EAN13");
                         BehindTheGate.Field<TextBox>(transfer, "quantityTextBox").Text = "5";
                         BehindTheGate.Invoke(transfer, "OnBarcodeScanned", "R-00-01", "CODE128");
-                        BehindTheGate.Click(transfer, "AcceptButton_Click");
+                        Button accept = BehindTheGate.Field<Button>(transfer, "acceptButton");
+                        staysOpen = BehindTheGate.StaysOpenWhenTheServerFails(guard, transfer, accept);
+                        accept.PerformClick();
                     });
                     BehindTheGate.Click(panel, "buttonNazad_Click");
 
                     Assert.True(guard.Closed.Count == 0, string.Join(" | ", guard.Closed));
+                    Assert.True(staysOpen);
                     Assert.Equal(sourceBefore - 5, Stock("A-01-01", 1));
                     Assert.Equal(targetBefore + 5, Stock("R-00-01", 1));
                     Assert.StartsWith("SERIA|1|I|" + (int)sourceBefore + " KUB-01", (string)PrintJobs().Skip(printsBefore).Single().Attribute("Opis"));
@@ -215,10 +219,13 @@ namespace WelraVex.Tests
                     Settings.Default.LokalizacjaMapa = true;
                     try
                     {
+                        bool staysOpen = false;
                         guard.When<ShelfEditorForm>(shelf =>
                         {
                             BehindTheGate.Field<DateAmountEntry>(shelf, "sterowanie").SetAmount(9);
-                            BehindTheGate.Click(shelf, "btnZaakceptujWGenerowanej_Click");
+                            Button save = BehindTheGate.Field<Button>(shelf, "btnSave");
+                            staysOpen = BehindTheGate.StaysOpenWhenTheServerFails(guard, shelf, save);
+                            save.PerformClick();
                         });
                         guard.When<ProductScanForm>(scan =>
                         {
@@ -228,6 +235,7 @@ namespace WelraVex.Tests
                         panel.OdczytanoKodKreskowy("5901234123464", "EAN13");
 
                         Assert.True(guard.Closed.Count == 0, string.Join(" | ", guard.Closed));
+                        Assert.True(staysOpen);
                         Assert.Equal(9m, Stock("A-01-02", 2));
                     }
                     finally

@@ -83,17 +83,23 @@ namespace WelraVex.Tests
                 using (OpenPicking(out main, out list))
                 {
                     string[] shown = null;
+                    string steppedBack = null;
                     guard.When<DocumentItemsForm>(items =>
                     {
                         PickingPanel panel = BehindTheGate.Field<PickingPanel>(items, "pickingPanel");
                         shown = BehindTheGate.Field<DokumentPozycjaRowWS_Kompletacja[]>(panel, "Asortyment").Select(p => p.TowarNazwaSymbol).ToArray();
-                        items.Close();
+                        // DOWN and UP step through the lines; PRINT hands on to the form, which closes.
+                        BehindTheGate.Field<Button>(panel, "buttonDown").PerformClick();
+                        BehindTheGate.Field<Button>(panel, "buttonUp").PerformClick();
+                        steppedBack = BehindTheGate.Field<Label>(panel, "labelIndex").Text;
+                        BehindTheGate.Field<Button>(panel, "buttonLeft").PerformClick();
                     });
                     Select(list, "ZK 101/2026");
                     BehindTheGate.Click(list, "buttonOK_Click");
 
                     Assert.True(guard.Closed.Count == 0, string.Join(" | ", guard.Closed));
                     Assert.Equal(new[] { "KUB-01", "TAL-02" }, shown);
+                    Assert.Equal("1/2", steppedBack);
                 }
             }
         }

@@ -28,14 +28,18 @@ namespace WelraVex.Tests
                 WelraVex.Uzupelnianie.Uzupelnianie panel = main.replenishmentPanel;
                 BehindTheGate.Field<PaintRelay>(panel, "ListBoxUzupelnianie").SetSelectedIndex(0);
                 decimal targetBefore = server.Provider.PobierzDeklaracjeDlaPolki("A-01-02", 2, true, 1, true, out error).Sum(d => d.MapaStanIlosc);
+                bool staysOpen = false;
                 guard.When<TransferForm>(transfer =>
                 {
                     BehindTheGate.Field<TextBox>(transfer, "txtIlosc").Text = "5";
-                    BehindTheGate.Click(transfer, "PrzyjmijUzupelnij");
+                    Button ok = BehindTheGate.Field<Button>(transfer, "Pobierz");
+                    staysOpen = BehindTheGate.StaysOpenWhenTheServerFails(guard, transfer, ok);
+                    ok.PerformClick();
                 });
                 BehindTheGate.Click(panel, "PoinformujOWyborzePrzenoszenia");
 
                 Assert.True(guard.Closed.Count == 0, string.Join(" | ", guard.Closed));
+                Assert.True(staysOpen);
                 Assert.Equal(targetBefore + 5, server.Provider.PobierzDeklaracjeDlaPolki("A-01-02", 2, true, 1, true, out error).Sum(d => d.MapaStanIlosc));
                 TowarRowWSPrzeniesienie line = server.Provider.Uzupelnianie_PobierzDoUzupelnienia(1, true, out error).Single(l => l.TowarId == 2);
                 Assert.Equal(7m, line.CelMapaStanIlosc);

@@ -224,15 +224,16 @@ public sealed class ScanCodesForm : BaseScanForm
                     throw new ArgumentException("Nie udało się przetworzyć zdefioniownaego formatu " + format);
                 }
 
-                bool Drukarka__Jest__Podpieta = false;
-                bool Drukarka__Jest_Wlaczona = false;
+                bool wydrukowano = false;
+                bool wydrukowanoSpecified = false;
                 string Drukarka__InformacjaOpoblemach = string.Empty;
 
-                CreateGarlelorProvider().DrukujKodKreskowy(kod, BarcodeFormat.CODE128.ToString(), txt, 1, true, out Drukarka__Jest__Podpieta, out Drukarka__Jest_Wlaczona, out Drukarka__InformacjaOpoblemach);
+                CreateGarlelorProvider().DrukujKodKreskowy(kod, BarcodeFormat.CODE128.ToString(), txt, 1, true, out wydrukowano, out wydrukowanoSpecified, out Drukarka__InformacjaOpoblemach);
 
-                // A code is added only when no printer problem is reported. Otherwise the user is
-                // asked to print the label by hand and the code is skipped.
-                if ((Drukarka__Jest_Wlaczona && !Drukarka__Jest__Podpieta) || (Drukarka__InformacjaOpoblemach != String.Empty))
+                // A code is added unless the answer says the label was not printed or a printer
+                // problem is reported. Otherwise the user is asked to print the label by hand and
+                // the code is skipped.
+                if ((wydrukowanoSpecified && !wydrukowano) || (Drukarka__InformacjaOpoblemach != String.Empty))
                 {
                     MessageDeduplicator.ShowMessageOnce("Etykieta System Pracy Rewolucji - UWAGA! Wydrukuj etykietę!: \r\n" + Drukarka__InformacjaOpoblemach,
                         string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);

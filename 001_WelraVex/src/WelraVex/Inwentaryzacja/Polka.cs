@@ -132,11 +132,11 @@ namespace WelraVex.Inwentaryzacja
                         GarleLorGTProvider ups = new LicenceServiceClient().CreateProvider();
 
                         // A null shelf number is sent as an empty string.
-                        ups.DrukujKodKreskowy(PolkaRow.KodKreskowy, scanDialog.GetCurrentValue(), PolkaRow.NrPolki ?? string.Empty, scanDialog.SelectedValue, true, out bool odebrano, out bool wyslano, out error);
+                        ups.DrukujKodKreskowy(PolkaRow.KodKreskowy, scanDialog.GetCurrentValue(), PolkaRow.NrPolki ?? string.Empty, scanDialog.SelectedValue, true, out bool wydrukowano, out bool wydrukowanoSpecified, out error);
 
-                        // A warning is shown when the request was sent but not received, or when
-                        // any error text came back, even if it was received.
-                        if ((!odebrano && wyslano) || error != string.Empty)
+                        // A warning is shown when the answer says the label was not printed, or
+                        // when any error text came back, even if it was printed.
+                        if ((!wydrukowano && wydrukowanoSpecified) || error != string.Empty)
                             MessageBox.Show("UPS\r\n\r\nBłąd AWS: " + error, "", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                     }
                 }

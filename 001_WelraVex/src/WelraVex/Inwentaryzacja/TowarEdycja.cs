@@ -406,13 +406,13 @@ namespace WelraVex.Inwentaryzacja
                     {
                         string opis = "Towar: " + Towar.tw_Symbol + " - " + Towar.tw_Nazwa;
                         string blad = string.Empty;
-                        bool drukowano, bladPolaczenia;
+                        bool wydrukowano, wydrukowanoSpecified;
 
-                        new LicenceServiceClient().CreateProvider().DrukujKodKreskowy(typkodukreskowego, etykietaForm.GetCurrentValue(), opis, etykietaForm.SelectedValue, true, out drukowano, out bladPolaczenia, out blad);
+                        new LicenceServiceClient().CreateProvider().DrukujKodKreskowy(typkodukreskowego, etykietaForm.GetCurrentValue(), opis, etykietaForm.SelectedValue, true, out wydrukowano, out wydrukowanoSpecified, out blad);
 
-                        // An error is reported when the connection failed without printing, or
-                        // when the service returned any non-empty message, even if it printed.
-                        if ((bladPolaczenia && !drukowano) || blad != string.Empty)
+                        // An error is reported when the answer says the label was not printed,
+                        // or when the service returned any non-empty message, even if it printed.
+                        if ((wydrukowanoSpecified && !wydrukowano) || blad != string.Empty)
                             MessageBox.Show("Wystąpił błąd podczas wykonywania operacji: " + blad, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Warning,
                                 MessageBoxDefaultButton.Button1);
                     }
@@ -440,13 +440,13 @@ namespace WelraVex.Inwentaryzacja
                     if (etykietaForm.ShowDialog() == DialogResult.OK)
                     {
                         string blad = string.Empty;
-                        bool drukowano, bladPolaczenia;
+                        bool wydrukowano, wydrukowanoSpecified;
 
-                        new LicenceServiceClient().CreateProvider().DrukuEtykieteGraficzna(Towar.tw_Id, true, Towar.tw_Symbol, Settings.Default.IDMagazynu, true, etykietaForm.ResultValue, true, out drukowano, out bladPolaczenia, out blad);
+                        new LicenceServiceClient().CreateProvider().DrukuEtykieteGraficzna(Towar.tw_Id, true, Towar.tw_Symbol, Settings.Default.IDMagazynu, true, etykietaForm.ResultValue, true, out wydrukowano, out wydrukowanoSpecified, out blad);
 
                         // The same error rule applies as for the barcode label. This call
                         // additionally sends the warehouse id from Settings.IDMagazynu.
-                        if ((bladPolaczenia && !drukowano) || blad != string.Empty)
+                        if ((wydrukowanoSpecified && !wydrukowano) || blad != string.Empty)
                             MessageBox.Show("Wystąpił błąd podczas wykonywania operacji: " + blad, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Warning,
                                 MessageBoxDefaultButton.Button1);
                     }

@@ -400,13 +400,13 @@ namespace WelraVex.Inwentaryzacja
                     if (f.ShowDialog() == DialogResult.OK)
                     {
                         string ErrMsg = string.Empty;
-                        bool genKod, drukKod;
+                        bool wydrukowano, wydrukowanoSpecified;
                         var sa1 = new LicenceServiceClient().CreateProvider();
-                        sa1.DrukujKodKreskowy(currentBarcode, f.GetCurrentValue(), string.Empty, f.SelectedValue, true, out genKod, out drukKod, out ErrMsg);
+                        sa1.DrukujKodKreskowy(currentBarcode, f.GetCurrentValue(), string.Empty, f.SelectedValue, true, out wydrukowano, out wydrukowanoSpecified, out ErrMsg);
                                                 
-                        // An error is shown when any error text comes back, or when printing was
-                        // reported without the code having been generated.
-                        if ((drukKod && !genKod) || ErrMsg != string.Empty)
+                        // An error is shown when any error text comes back, or when the answer
+                        // says the label was not printed.
+                        if ((wydrukowanoSpecified && !wydrukowano) || ErrMsg != string.Empty)
                         {
                             MessageBox.Show("B³¹d podczas drukowania etykiety kodu kreskowego:" + ErrMsg, "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);                    
                         }                        

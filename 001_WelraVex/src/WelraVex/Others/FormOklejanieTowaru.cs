@@ -256,7 +256,7 @@ namespace WelraVex.Others
                 if (this.Liczba <= 0)
                     return;
                 string resp = string.Empty;
-                bool flag1;
+                bool wydrukowanoSpecified;
                 // Barcode is two-digit year since 2000, then month, day and product id. For
                 // example, 7 March 2024 with towarId 15 gives "24030715". Years before 2000 would
                 // give a negative prefix.
@@ -267,11 +267,12 @@ namespace WelraVex.Others
           this.dataSerii.Value.Day.ToString("00"),
           this.towarId
                 };
-                bool flag2;
-                new LicenceServiceClient().CreateProvider().DrukujKodKreskowy(string.Concat(strArray), SettingsStore.Create().ReadValue(), this.labelNazwaTowaru.Text, this.Liczba, true, out flag2, out flag1, out resp);
-                // Because && binds before ||, this fails when flag1 is set without flag2, or on
-                // any non-empty response text. Only then does the form stay open with a warning.
-                if (flag1 && !flag2 || resp != string.Empty)
+                bool wydrukowano;
+                new LicenceServiceClient().CreateProvider().DrukujKodKreskowy(string.Concat(strArray), SettingsStore.Create().ReadValue(), this.labelNazwaTowaru.Text, this.Liczba, true, out wydrukowano, out wydrukowanoSpecified, out resp);
+                // Because && binds before ||, this fails when the answer says the label was not
+                // printed, or on any non-empty response text. Only then does the form stay open
+                // with a warning.
+                if (wydrukowanoSpecified && !wydrukowano || resp != string.Empty)
                 {
                     int num = (int)MessageBox.Show("Nie udało się wydrukować naklejki.\r\nBłąd: " + resp, "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                 }
@@ -295,13 +296,13 @@ namespace WelraVex.Others
                 if (this.Liczba <= 0)
                     return;
                 string resp = string.Empty;
-                bool flag1;
-                bool flag2;
+                bool wydrukowanoSpecified;
+                bool wydrukowano;
                 // One request printing Liczba copies of the same series code. With towarId 15 and
                 // Liczba 4, that is four "SERIA|15|D||||" stickers. This handler is attached to
                 // the "{0}x1" button.
-                new LicenceServiceClient().CreateProvider().DrukujKodKreskowy("SERIA|" + (object)this.towarId + "|D||||", SettingsStore.Create().ReadValue(), this.labelNazwaTowaru.Text, this.Liczba, true, out flag2, out flag1, out resp);
-                if (flag1 && !flag2 || resp != string.Empty)
+                new LicenceServiceClient().CreateProvider().DrukujKodKreskowy("SERIA|" + (object)this.towarId + "|D||||", SettingsStore.Create().ReadValue(), this.labelNazwaTowaru.Text, this.Liczba, true, out wydrukowano, out wydrukowanoSpecified, out resp);
+                if (wydrukowanoSpecified && !wydrukowano || resp != string.Empty)
                 {
                     int num = (int)MessageBox.Show("Nie udało się wydrukować naklejki.\r\nBłąd: " + resp, "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                 }
@@ -325,14 +326,14 @@ namespace WelraVex.Others
                 if (this.Liczba <= 0)
                     return;
                 string resp = string.Empty;
-                bool flag1;
-                bool flag2;
+                bool wydrukowanoSpecified;
+                bool wydrukowano;
                 // A single sticker whose code carries the whole count, so quantity is fixed at 1.
                 // With towarId 15 and Liczba 4, that is one "SERIA|15|I|4" sticker. This handler
                 // is attached to the "o 1 sztuce" button.
-                new LicenceServiceClient().CreateProvider().DrukujKodKreskowy("SERIA|" + (object)this.towarId + "|I|" + (object)this.Liczba, SettingsStore.Create().ReadValue(), this.labelNazwaTowaru.Text, 1, true, out flag2, out flag1, out resp);
+                new LicenceServiceClient().CreateProvider().DrukujKodKreskowy("SERIA|" + (object)this.towarId + "|I|" + (object)this.Liczba, SettingsStore.Create().ReadValue(), this.labelNazwaTowaru.Text, 1, true, out wydrukowano, out wydrukowanoSpecified, out resp);
                 // Same success rule as the other print paths.
-                if (flag1 && !flag2 || resp != string.Empty)
+                if (wydrukowanoSpecified && !wydrukowano || resp != string.Empty)
                 {
                     int num = (int)MessageBox.Show("Nie udało się wydrukować naklejki.\r\nBłąd: " + resp, "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                 }

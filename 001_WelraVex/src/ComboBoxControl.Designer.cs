@@ -10,7 +10,7 @@ internal sealed class ComboBoxControl : UserControl
         this.comboStanowisko.DropDownStyle = ComboBoxStyle.DropDownList;
     }
 
-    public bool SelectOrAddItem(string value)
+    public bool SelectItem(string value)
     {
         try
         {

@@ -69,9 +69,9 @@ internal sealed class InputDialog : Form
 			this.InputBox.SelectionStart = 0;
 			this.InputBox.SelectionLength = this.InputBox.Text.Length;
 			this.InputBox.Focus();
-			// The given value is selected, or added if absent. The combo is locked only when that
+			// The given value is selected when the list holds it. The combo is locked only when that
 			// selection actually matches the value.
-			this.Store.SelectOrAddItem(value);
+			this.Store.SelectItem(value);
 			if (this.Store.GetSelectedItem() == value)
 			{
 				this.Store.DisableComboBox();

@@ -1167,9 +1167,8 @@ namespace WelraVex.Others
                     // shown as seconds. For example, 30000 is shown as 30.
                     this.textBoxCacheKodowCzas.Text = TimeSpan.FromMilliseconds((double)settingsAppInstance.CacheKodowMiliseconds).TotalSeconds.ToString(StringDecoder.GetString(-1180416707));
                     SettingsStore t = new SettingsStore();
-                    // SelectOrAddItem is used so that a stored type missing from the list still
-                    // appears and stays selected.
-                    this.comboBoxDomyslnyTypKodu.SelectOrAddItem(t.ReadValue());
+                    // A stored type missing from the list leaves the selection as it was.
+                    this.comboBoxDomyslnyTypKodu.SelectItem(t.ReadValue());
                 }
             }
             catch (Exception ex)

@@ -116,31 +116,28 @@ partial class ChoiceForm
 
     private void ChoiceForm_Load(object sender, EventArgs e)
     {
-        Exception q = null;
         try
         {
             this.firstOptionButton.Visible = WelraVex.FormMain.Ochrona.Uprawniony(WelraVex.Others.Ochroniarz.Permission.g1260);
             this.secondOptionButton.Visible = WelraVex.FormMain.Ochrona.Uprawniony(WelraVex.Others.Ochroniarz.Permission.ColtHeavy);
 
         }
-        catch (Exception r) { q = r; logger.Error(StringDecoder.GetString(-1180372256), q); System.Windows.Forms.MessageBox.Show(StringDecoder.GetString(-1180405087) + q.Message, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1); }
+        catch (Exception ex) { logger.Error(StringDecoder.GetString(-1180372256), ex); System.Windows.Forms.MessageBox.Show(StringDecoder.GetString(-1180405087) + ex.Message, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1); }
     }
 
     private void cancelButton_Click(object sender, EventArgs e)
     {
-        Exception q = null;
         try
         {
             choice = ChoiceKind.Cancel;
             this.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.Close();
         }
-        catch (Exception r) { q = r; logger.Error(StringDecoder.GetString(-1180372211), q); System.Windows.Forms.MessageBox.Show(StringDecoder.GetString(-1180405087) + q.Message); }
+        catch (Exception ex) { logger.Error(StringDecoder.GetString(-1180372211), ex); System.Windows.Forms.MessageBox.Show(StringDecoder.GetString(-1180405087) + ex.Message); }
     }
 
     private void firstOptionButton_Click(object sender, EventArgs e)
     {
-        Exception q = null;
         try
         {
             choice = ChoiceKind.G1260;
@@ -148,12 +145,11 @@ partial class ChoiceForm
             this.Close();
         }
 
-        catch (Exception r) { q = r; logger.Error(StringDecoder.GetString(-1180372137), q); System.Windows.Forms.MessageBox.Show(StringDecoder.GetString(-1180405087) + q.Message); }
+        catch (Exception ex) { logger.Error(StringDecoder.GetString(-1180372137), ex); System.Windows.Forms.MessageBox.Show(StringDecoder.GetString(-1180405087) + ex.Message); }
     }
 
     private void secondOptionButton_Click(object sender, EventArgs e)
     {
-        Exception q = null;
         try
         {
             choice = ChoiceKind.ColtHeavy;
@@ -162,7 +158,7 @@ partial class ChoiceForm
             this.Close();
         }
 
-        catch (Exception r) { q = r; logger.Error(StringDecoder.GetString(-1180372100), q); System.Windows.Forms.MessageBox.Show(StringDecoder.GetString(-1180405087) + q.Message); }
+        catch (Exception ex) { logger.Error(StringDecoder.GetString(-1180372100), ex); System.Windows.Forms.MessageBox.Show(StringDecoder.GetString(-1180405087) + ex.Message); }
     }
 
     private void ChoiceForm_Resize(object sender, EventArgs e)

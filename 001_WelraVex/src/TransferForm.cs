@@ -351,7 +351,6 @@ public sealed class TransferForm : BaseScanForm
 
     private void PrzyjmijUzupelnij(object sender, EventArgs e)
     {
-        Exception exception;
         try
         {
             if (this.ValidateQuantity())
@@ -371,9 +370,8 @@ public sealed class TransferForm : BaseScanForm
                         return;
                     }
                 }
-                catch (Exception exception1)
+                catch (Exception exception)
                 {
-                    exception = exception1;
                     logger.Error(exception);
                     MessageBox.Show("Błąd bazy danych: " + exception.Message, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                     return;
@@ -382,9 +380,8 @@ public sealed class TransferForm : BaseScanForm
                 base.Close();
             }
         }
-        catch (Exception exception2)
+        catch (Exception exception)
         {
-            exception = exception2;
             logger.Error("błąd:", exception);
             MessageBox.Show("Błąd bazy danych: " + exception.Message);
         }
@@ -398,7 +395,6 @@ public sealed class TransferForm : BaseScanForm
 
     private void btnPrzejdzDoZnalezionejPozycji_Click(object sender, EventArgs e)
     {
-        Exception exception;
         try
         {
             // Pressing the button accepts the offered shelf as the target without scanning it
@@ -409,9 +405,8 @@ public sealed class TransferForm : BaseScanForm
             this.lblZrodloLokalizacjaKod.Text = this.Pozycja.ZrodloLokalizacjaKod;
             this.lblCeluLokalizacjaKod.Text = this.Pozycja.CelMapaLokalizacjaKod;
         }
-        catch (Exception exception1)
+        catch (Exception exception)
         {
-            exception = exception1;
             logger.Error("", exception);
             MessageBox.Show("Błąd bazy danych: " + exception.Message);
         }
@@ -419,7 +414,6 @@ public sealed class TransferForm : BaseScanForm
 
     public override void ProcessKeyInput(object sender, KeyEventArgs e)
     {
-        Exception exception;
         try
         {
             // Scanner keystrokes are skipped here; scans arrive through ObsluzZeskanowanyKod
@@ -442,9 +436,8 @@ public sealed class TransferForm : BaseScanForm
                 }
             }
         }
-        catch (Exception exception1)
+        catch (Exception exception)
         {
-            exception = exception1;
             logger.Error("", exception);
             MessageBox.Show("Błąd bazy danych: " + exception.Message);
         }

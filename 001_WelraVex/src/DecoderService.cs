@@ -32,7 +32,7 @@ internal sealed class DecoderService : IBarcodeScannerService
   {
     try
     {
-      this.log.Debug((object) StringDecoder.GetString(-1180365294));
+      this.log.Debug(StringDecoder.GetString(-1180365294));
       this.decoder.AimerDelay = 0;
       this.decoder.DecodeMode = (HandHeldProducts.Embedded.Decoding.DecodeAssembly.DecodeModes) 0;
       this.decoder.ScanKey = (HandHeldProducts.Embedded.Decoding.DecodeComponent.ScanKeys) 42;
@@ -43,7 +43,7 @@ internal sealed class DecoderService : IBarcodeScannerService
     }
     catch (Exception ex)
     {
-      this.log.Error((object) StringDecoder.GetString(-1180365277), ex);
+      this.log.Error(StringDecoder.GetString(-1180365277), ex);
       throw;
     }
   }
@@ -68,7 +68,7 @@ internal sealed class DecoderService : IBarcodeScannerService
         strArray[4] = StringDecoder.GetString(-1180365165);
         strArray[5] = ((HandHeldProducts.Embedded.Decoding.SymbologyConfigurator.AimID) ch1).ToString();
         string message = string.Concat(strArray);
-        log.Debug((object) message);
+        log.Debug(message);
         // The handler field is checked for null because no subscriber may be attached.
         if (this.scanned != null)
           this.scanned.Invoke(e.Message, ((HandHeldProducts.Embedded.Decoding.SymbologyConfigurator.CodeID) ch2).ToString());
@@ -86,14 +86,14 @@ internal sealed class DecoderService : IBarcodeScannerService
           case (HandHeldProducts.Embedded.Decoding.DecodeAssembly.ResultCodes) 17:
             return;
           default:
-            this.log.Error((object) StringDecoder.GetString(-1180365159), (Exception) e.DecodeException);
+            this.log.Error(StringDecoder.GetString(-1180365159), (Exception) e.DecodeException);
             break;
         }
       }
     }
     catch (Exception ex)
     {
-      this.log.Error((object) StringDecoder.GetString(-1180365159), ex);
+      this.log.Error(StringDecoder.GetString(-1180365159), ex);
     }
   }
 
@@ -105,12 +105,12 @@ internal sealed class DecoderService : IBarcodeScannerService
   {
     try
     {
-      this.log.Debug((object) StringDecoder.GetString(-1180365151));
+      this.log.Debug(StringDecoder.GetString(-1180365151));
       this.decoder.Connect();
     }
     catch (Exception ex)
     {
-      this.log.Error((object) StringDecoder.GetString(-1180365113), ex);
+      this.log.Error(StringDecoder.GetString(-1180365113), ex);
     }
   }
 
@@ -122,7 +122,7 @@ internal sealed class DecoderService : IBarcodeScannerService
   {
     try
     {
-      this.log.Debug((object) StringDecoder.GetString(-1180365049));
+      this.log.Debug(StringDecoder.GetString(-1180365049));
       if (this.decoder == null)
         return;
       this.decoder.DecodeEvent -= new HandHeldProducts.Embedded.Decoding.DecodeComponent.DecodeEventHandler(this.OnDecode);
@@ -132,7 +132,7 @@ internal sealed class DecoderService : IBarcodeScannerService
     }
     catch (Exception ex)
     {
-      this.log.Error((object) StringDecoder.GetString(-1180364996), ex);
+      this.log.Error(StringDecoder.GetString(-1180364996), ex);
     }
   }
 

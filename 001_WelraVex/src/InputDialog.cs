@@ -113,7 +113,7 @@ internal sealed class InputDialog : Form
 				// Enter goes through the same handler as the OK button, so invalid input is
 				// reported the same way. The sender and args are null because the handler never
 				// reads them.
-				ButtonOk_Click((object)null, (EventArgs)null);
+				ButtonOk_Click(null, null);
 			}
 			// Esc jako Cancel
 			if (e != null)

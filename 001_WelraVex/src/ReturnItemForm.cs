@@ -25,7 +25,7 @@ public sealed class ReturnItemForm : BaseScanForm {
       ProviderGarleLorGTExt.GarleLorWeb.ObiektZKodemKreskowym scannedObject = CreateScanContext().GetBarcodeItem(false, barcode, symbology, WelraVex.Settings.Default.IDMagazynu, true, WelraVex.FormMain.ZalogowanyUzytkownik_ImieiNazwisko, out error);
       // Any non-empty error text aborts the scan, and the form state is left unchanged.
       if (error != string.Empty) {
-        logger.Error((object)("Error: " + error));
+        logger.Error("Error: " + error);
         System.Windows.Forms.MessageBox.Show("Error: " + error);
         return;
       }
@@ -37,7 +37,7 @@ public sealed class ReturnItemForm : BaseScanForm {
         this.SelectLocation();
       }
     } catch (System.Exception ex) {
-      logger.Error((object)"EWE.H", ex);
+      logger.Error("EWE.H", ex);
       System.Windows.Forms.MessageBox.Show("Error: " + ex.Message, string.Empty, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1);
     }
   }
@@ -61,7 +61,7 @@ public sealed class ReturnItemForm : BaseScanForm {
         base.ProcessKeyInput(sender, e);
       }
     } catch (System.Exception ex) {
-      logger.Error((object)"EWE.G", ex);
+      logger.Error("EWE.G", ex);
       System.Windows.Forms.MessageBox.Show("Error: " + ex.Message);
     }
   }
@@ -79,7 +79,7 @@ public sealed class ReturnItemForm : BaseScanForm {
       this.skuDescriptionLabel.Text = "SKU: " + returnRow.TowarNazwaSymbol + " [" + returnRow.TowarNazwaPelna;
       this.locationLabel.Text = locationCode;
     } catch (System.Exception ex) {
-      logger.Error((object)"EWE.F", ex);
+      logger.Error("EWE.F", ex);
       System.Windows.Forms.MessageBox.Show("Error: " + ex.Message, string.Empty, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1);
     }
   }
@@ -109,7 +109,7 @@ public sealed class ReturnItemForm : BaseScanForm {
         }
       }
     } catch (System.Exception ex) {
-      logger.Error((object)"EWE.E", ex);
+      logger.Error("EWE.E", ex);
       System.Windows.Forms.MessageBox.Show("Error: " + ex.Message, string.Empty, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1);
     }
   }
@@ -137,7 +137,7 @@ public sealed class ReturnItemForm : BaseScanForm {
       this.quantity = num;
       return true;
     } catch (System.Exception ex) {
-      logger.Error((object)"EWE.D", ex);
+      logger.Error("EWE.D", ex);
       System.Windows.Forms.MessageBox.Show("Error: " + ex.Message);
       return false;
     }
@@ -164,7 +164,7 @@ public sealed class ReturnItemForm : BaseScanForm {
         this.Close();
       }
     } catch (System.Exception ex) {
-      logger.Error((object)"EWE.C", ex);
+      logger.Error("EWE.C", ex);
       System.Windows.Forms.MessageBox.Show("Error: " + ex.Message);
     }
   }
@@ -183,7 +183,7 @@ public sealed class ReturnItemForm : BaseScanForm {
       new WelraVex.MyTools().PodswietlTextBox(this.quantityTextBox);
       this.SelectLocation();
     } catch (System.Exception ex) {
-      logger.Error((object)"EWE.B", ex);
+      logger.Error("EWE.B", ex);
       System.Windows.Forms.MessageBox.Show("Error: " + ex.Message);
     }
   }

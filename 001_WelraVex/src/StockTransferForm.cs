@@ -189,7 +189,7 @@ public sealed class StockTransferForm : BaseScanForm
 			ObiektZKodemKreskowym scannedObject = this.CreateScanContext().GetBarcodeItemMulti(false, barcode, codeType, Settings.Default.IDMagazynu, true, FormMain.ZalogowanyUzytkownik_ImieiNazwisko, out message);
 			if (message != string.Empty)
 			{
-				logger.Error((object)(StringDecoder.GetString(-1180356666) + message));
+				logger.Error(StringDecoder.GetString(-1180356666) + message);
 				MessageBox.Show(StringDecoder.GetString(-1180405087) + message);
 				return;
 			}
@@ -267,7 +267,7 @@ public sealed class StockTransferForm : BaseScanForm
 		}
 		catch (Exception ex)
 		{
-			logger.Error((object)StringDecoder.GetString(-1180358510), ex);
+			logger.Error(StringDecoder.GetString(-1180358510), ex);
 			MessageBox.Show(StringDecoder.GetString(-1180405087) + ex.Message, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
 		}
 	}
@@ -300,7 +300,7 @@ public sealed class StockTransferForm : BaseScanForm
 		}
 		catch (Exception ex)
 		{
-			logger.Error((object)StringDecoder.GetString(-1180358495), ex);
+			logger.Error(StringDecoder.GetString(-1180358495), ex);
 			MessageBox.Show(StringDecoder.GetString(-1180405087) + ex.Message);
 		}
 	}
@@ -343,7 +343,7 @@ public sealed class StockTransferForm : BaseScanForm
 		}
 		catch (Exception ex)
 		{
-			logger.Error((object)StringDecoder.GetString(-1180358384), ex);
+			logger.Error(StringDecoder.GetString(-1180358384), ex);
 			MessageBox.Show(StringDecoder.GetString(-1180405087) + ex.Message, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
 		}
 	}
@@ -393,7 +393,7 @@ public sealed class StockTransferForm : BaseScanForm
 		}
 		catch (Exception ex)
 		{
-			logger.Error((object)StringDecoder.GetString(-1180358221), ex);
+			logger.Error(StringDecoder.GetString(-1180358221), ex);
 			MessageBox.Show(StringDecoder.GetString(-1180405087) + ex.Message, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
 			result = false;
 		}
@@ -432,7 +432,7 @@ public sealed class StockTransferForm : BaseScanForm
 					base.CreateGarlelorProvider().Przeniesienie_AktualizujPozycje(transfer, FormMain.ZalogowanyUzytkownik_ImieiNazwisko, this.quantity, true, Settings.Default.IDMagazynu, true, out flag, out flag2, out releaseBy);
 					if (releaseBy != string.Empty)
 					{
-						logger.Error((object)(StringDecoder.GetString(-1180358181) + releaseBy));
+						logger.Error(StringDecoder.GetString(-1180358181) + releaseBy);
 						MessageBox.Show(StringDecoder.GetString(-1180405087) + releaseBy);
 						return;
 					}
@@ -440,14 +440,14 @@ public sealed class StockTransferForm : BaseScanForm
 					// empty at this point.
 					if (flag2 && !flag)
 					{
-						logger.Error((object)(StringDecoder.GetString(-1180358173) + releaseBy));
+						logger.Error(StringDecoder.GetString(-1180358173) + releaseBy);
 						MessageBox.Show(StringDecoder.GetString(-1180358136));
 						return;
 					}
 				}
 				catch (Exception ex)
 				{
-					logger.Error((object)StringDecoder.GetString(-1180358029), ex);
+					logger.Error(StringDecoder.GetString(-1180358029), ex);
 					MessageBox.Show(StringDecoder.GetString(-1180414018) + ex.Message, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
 					return;
 				}
@@ -458,7 +458,7 @@ public sealed class StockTransferForm : BaseScanForm
 		}
 		catch (Exception ex)
 		{
-			logger.Error((object)StringDecoder.GetString(-1180357992), ex);
+			logger.Error(StringDecoder.GetString(-1180357992), ex);
 			MessageBox.Show(StringDecoder.GetString(-1180405087) + ex.Message);
 		}
 	}
@@ -483,7 +483,7 @@ public sealed class StockTransferForm : BaseScanForm
 		}
 		catch (Exception ex)
 		{
-			logger.Error((object)StringDecoder.GetString(-1180357909), ex);
+			logger.Error(StringDecoder.GetString(-1180357909), ex);
 			MessageBox.Show(StringDecoder.GetString(-1180405087) + ex.Message);
 		}
 	}
@@ -515,7 +515,7 @@ public sealed class StockTransferForm : BaseScanForm
 		}
 		catch (Exception ex)
 		{
-			logger.Error((object)StringDecoder.GetString(-1180357830), ex);
+			logger.Error(StringDecoder.GetString(-1180357830), ex);
 			MessageBox.Show(StringDecoder.GetString(-1180405087) + ex.Message);
 		}
 	}

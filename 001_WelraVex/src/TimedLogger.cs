@@ -27,6 +27,6 @@ internal sealed class TimedLogger
   {
     // A logger is fetched on every call; the padding is applied to the whole message, not to the
     // number alone.
-    log4net.LogManager.GetLogger(this.type).Debug((object) (StringDecoder.GetString(-1180416715) + this.stopwatch.ElapsedMilliseconds.ToString(StringDecoder.GetString(-1180416707)) + StringDecoder.GetString(-1180413467) + detail).PadRight(10));
+    log4net.LogManager.GetLogger(this.type).Debug((StringDecoder.GetString(-1180416715) + this.stopwatch.ElapsedMilliseconds.ToString(StringDecoder.GetString(-1180416707)) + StringDecoder.GetString(-1180413467) + detail).PadRight(10));
   }
 }

@@ -50,7 +50,7 @@ namespace WelraVex
         StringDecoder.GetString(-1180413467)
       };
             string str = string.Concat(values).PadRight(15) + message;
-            logger.Debug((object) str);
+            logger.Debug(str);
         }
 
         /// <summary>
@@ -98,7 +98,7 @@ namespace WelraVex
           };
                     string str = string.Concat(objArray);
                     Exception exception = (Exception) ex;
-                    logger.Error((object) str, exception);
+                    logger.Error(str, exception);
                     object[] objArray2 = new object[4]
           {
             StringDecoder.GetString(-1180359027),
@@ -113,7 +113,7 @@ namespace WelraVex
                 }
                 catch (Exception ex)
                 {
-                    this.log.Error((object) (StringDecoder.GetString(-1180403736) + MaskPassword(connectionString)), ex);
+                    this.log.Error(StringDecoder.GetString(-1180403736) + MaskPassword(connectionString), ex);
                     throw new ArgumentException(StringDecoder.GetString(-1180358900) + ex.Message);
                 }
             }
@@ -137,7 +137,7 @@ namespace WelraVex
             }
             catch (Exception ex)
             {
-                log.Error((object) StringDecoder.GetString(-1180358765), ex);
+                log.Error(StringDecoder.GetString(-1180358765), ex);
             }
         }
 
@@ -158,7 +158,7 @@ namespace WelraVex
         StringDecoder.GetString(-1180413467)
       };
             string text = string.Concat(values).PadRight(15) + message;
-            logger.Error((object) text, exception);
+            logger.Error(text, exception);
         }
 
         /// <summary>

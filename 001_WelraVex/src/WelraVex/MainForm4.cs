@@ -77,7 +77,7 @@ public sealed class MainForm4 : ScannerBaseControl
 			// panel is visible is the code treated as a possible operator login or logout card.
 			if (activePanel != null && activePanel.Visible && activePanel is IKompletacjaView)
 			{
-				((IKompletacjaView)(object)activePanel).OdczytanoKodKreskowy(code, codeType);
+				((IKompletacjaView)activePanel).OdczytanoKodKreskowy(code, codeType);
 				return;
 			}
 			string errorMessage = string.Empty;
@@ -86,26 +86,26 @@ public sealed class MainForm4 : ScannerBaseControl
 			// non-empty text aborts handling of the scan.
 			if (errorMessage != string.Empty)
 			{
-				log.Error((object)(StringDecoder.GetString(-1180377324) + errorMessage));
+				log.Error(StringDecoder.GetString(-1180377324) + errorMessage);
 				MessageBox.Show(StringDecoder.GetString(-1180405087) + errorMessage);
 				return;
 			}
 			if (obj is OperatorRowWS)
 			{
-				GetMainForm().ZalogowanyUzytkownik = (OperatorRowWS)(object)obj;
+				GetMainForm().ZalogowanyUzytkownik = (OperatorRowWS)obj;
 			}
 			else if (obj is WylogowanieRowWS)
 			{
-				HandleLogout((WylogowanieRowWS)(object)obj);
+				HandleLogout((WylogowanieRowWS)obj);
 			}
-			else if (activePanel != (object)mainMenu)
+			else if (activePanel != mainMenu)
 			{
 				ShowLoginRequiredMessage();
 			}
 		}
 		catch (Exception ex)
 		{
-			log.Error((object)StringDecoder.GetString(-1180377295), ex);
+			log.Error(StringDecoder.GetString(-1180377295), ex);
 			MessageBox.Show(StringDecoder.GetString(-1180405087) + ex.Message, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
 		}
 	}
@@ -123,7 +123,7 @@ public sealed class MainForm4 : ScannerBaseControl
 		}
 		catch (Exception ex)
 		{
-			log.Error((object)StringDecoder.GetString(-1180377251), ex);
+			log.Error(StringDecoder.GetString(-1180377251), ex);
 			MessageBox.Show(StringDecoder.GetString(-1180405087) + ex.Message);
 		}
 	}
@@ -152,7 +152,7 @@ public sealed class MainForm4 : ScannerBaseControl
 		}
 		catch (Exception ex)
 		{
-			log.Error((object)StringDecoder.GetString(-1180377242), ex);
+			log.Error(StringDecoder.GetString(-1180377242), ex);
 			MessageBox.Show(StringDecoder.GetString(-1180405087) + ex.Message);
 		}
 	}
@@ -177,7 +177,7 @@ public sealed class MainForm4 : ScannerBaseControl
 		}
 		catch (Exception ex)
 		{
-			log.Error((object)StringDecoder.GetString(-1180377216), ex);
+			log.Error(StringDecoder.GetString(-1180377216), ex);
 			MessageBox.Show(StringDecoder.GetString(-1180405087) + ex.Message);
 		}
 	}
@@ -202,7 +202,7 @@ public sealed class MainForm4 : ScannerBaseControl
 		}
 		catch (Exception ex)
 		{
-			log.Error((object)StringDecoder.GetString(-1180377134), ex);
+			log.Error(StringDecoder.GetString(-1180377134), ex);
 			MessageBox.Show(StringDecoder.GetString(-1180405087) + ex.Message);
 		}
 	}
@@ -227,7 +227,7 @@ public sealed class MainForm4 : ScannerBaseControl
 		}
 		catch (Exception ex)
 		{
-			log.Error((object)StringDecoder.GetString(-1180377095), ex);
+			log.Error(StringDecoder.GetString(-1180377095), ex);
 			MessageBox.Show(StringDecoder.GetString(-1180405087) + ex.Message);
 		}
 	}
@@ -252,7 +252,7 @@ public sealed class MainForm4 : ScannerBaseControl
 		}
 		catch (Exception ex)
 		{
-			log.Error((object)StringDecoder.GetString(-1180379127), ex);
+			log.Error(StringDecoder.GetString(-1180379127), ex);
 			MessageBox.Show(StringDecoder.GetString(-1180405087) + ex.Message);
 		}
 	}
@@ -277,7 +277,7 @@ public sealed class MainForm4 : ScannerBaseControl
 		}
 		catch (Exception ex)
 		{
-			log.Error((object)StringDecoder.GetString(-1180379068), ex);
+			log.Error(StringDecoder.GetString(-1180379068), ex);
 			MessageBox.Show(StringDecoder.GetString(-1180405087) + ex.Message);
 		}
 	}
@@ -299,7 +299,7 @@ public sealed class MainForm4 : ScannerBaseControl
 		}
 		catch (Exception ex)
 		{
-			log.Error((object)StringDecoder.GetString(-1180378931), ex);
+			log.Error(StringDecoder.GetString(-1180378931), ex);
 			MessageBox.Show(StringDecoder.GetString(-1180405087) + ex.Message);
 		}
 	}
@@ -315,10 +315,10 @@ public sealed class MainForm4 : ScannerBaseControl
 				new MyTools().DoProgramStartStuff();
 				return;
 			}
-			log.Info((object)StringDecoder.GetString(-1180378904));
+			log.Info(StringDecoder.GetString(-1180378904));
 			if (!new MyTools().PytajoPinAdministratora(FormMain.SettingsAppInstance.PinAdministratora))
 			{
-				log.Info((object)StringDecoder.GetString(-1180378841));
+				log.Info(StringDecoder.GetString(-1180378841));
 				return;
 			}
 			Others.Konfiguracja konfiguracja = new Others.Konfiguracja();
@@ -342,7 +342,7 @@ public sealed class MainForm4 : ScannerBaseControl
 		}
 		catch (Exception ex)
 		{
-			log.Error((object)StringDecoder.GetString(-1180378806), ex);
+			log.Error(StringDecoder.GetString(-1180378806), ex);
 			MessageBox.Show(StringDecoder.GetString(-1180405087) + ex.Message);
 		}
 	}
@@ -356,10 +356,10 @@ public sealed class MainForm4 : ScannerBaseControl
 				new MyTools().DoProgramStartStuff();
 				return;
 			}
-			log.Info((object)StringDecoder.GetString(-1180378727));
+			log.Info(StringDecoder.GetString(-1180378727));
 			if (!new MyTools().PytajoPinAdministratora(FormMain.SettingsAppInstance.PinAdministratora))
 			{
-				log.Info((object)StringDecoder.GetString(-1180378562));
+				log.Info(StringDecoder.GetString(-1180378562));
 				return;
 			}
 			LoginForm loginForm = new LoginForm(ScalingDefaults.GetScalingEnabled());
@@ -395,7 +395,7 @@ public sealed class MainForm4 : ScannerBaseControl
 		}
 		catch (Exception ex)
 		{
-			log.Error((object)StringDecoder.GetString(-1180378497), ex);
+			log.Error(StringDecoder.GetString(-1180378497), ex);
 			MessageBox.Show(StringDecoder.GetString(-1180405087) + ex.Message);
 		}
 	}
@@ -423,7 +423,7 @@ public sealed class MainForm4 : ScannerBaseControl
 		}
 		catch (Exception ex)
 		{
-			log.Error((object)StringDecoder.GetString(-1180378488), ex);
+			log.Error(StringDecoder.GetString(-1180378488), ex);
 			MessageBox.Show(StringDecoder.GetString(-1180405087) + ex.Message);
 		}
 	}
@@ -441,7 +441,7 @@ public sealed class MainForm4 : ScannerBaseControl
 		}
 		catch (Exception ex)
 		{
-			log.Error((object)StringDecoder.GetString(-1180378461), ex);
+			log.Error(StringDecoder.GetString(-1180378461), ex);
 			MessageBox.Show(StringDecoder.GetString(-1180405087) + ex.Message);
 		}
 	}

@@ -30,7 +30,7 @@ internal sealed class NumericInputParser
 		}
 		catch (Exception ex)
 		{
-			this.log.Warn((object)(StringDecoder.GetString(-1180416734) + text), ex);
+			this.log.Warn(StringDecoder.GetString(-1180416734) + text, ex);
 			// Every parse failure, including an empty string, is rethrown as ArgumentException, so
 			// callers only need to catch that one type. The original exception is logged here and
 			// is not attached to the new one.
@@ -52,7 +52,7 @@ internal sealed class NumericInputParser
 		}
 		catch (Exception ex)
 		{
-			this.log.Error((object)(StringDecoder.GetString(-1180416596) + text), ex);
+			this.log.Error(StringDecoder.GetString(-1180416596) + text, ex);
 			throw new ArgumentException(StringDecoder.GetString(-1180416676) + text + StringDecoder.GetString(-1180416629));
 		}
 	}

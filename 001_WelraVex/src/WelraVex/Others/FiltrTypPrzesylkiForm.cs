@@ -449,8 +449,8 @@ namespace WelraVex.Others
             {
                 // Any parse or UI error is logged and shown. Buttons lit before the error stay
                 // lit.
-                this.logger.Error((object)"PrzygotujForme: ", ex);
-                int num = (int)MessageBox.Show("Wystąpił błąd: " + ex.Message);
+                this.logger.Error("PrzygotujForme: ", ex);
+                MessageBox.Show("Wystąpił błąd: " + ex.Message);
             }
         }
 
@@ -519,8 +519,8 @@ namespace WelraVex.Others
             }
             catch (Exception ex)
             {
-                this.logger.Error((object)"ReadForm: ", ex);
-                int num = (int)MessageBox.Show("Wystąpił błąd: " + ex.Message);
+                this.logger.Error("ReadForm: ", ex);
+                MessageBox.Show("Wystąpił błąd: " + ex.Message);
                 return false;
             }
         }
@@ -579,8 +579,8 @@ namespace WelraVex.Others
             }
             catch (Exception ex)
             {
-                this.logger.Error((object)"click: ", ex);
-                int num = (int)MessageBox.Show("Wystąpił błąd: " + ex.Message);
+                this.logger.Error("click: ", ex);
+                MessageBox.Show("Wystąpił błąd: " + ex.Message);
             }
         }
 

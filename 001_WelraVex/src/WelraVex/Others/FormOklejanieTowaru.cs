@@ -188,8 +188,8 @@ namespace WelraVex.Others
             }
             catch (Exception ex)
             {
-                this.logger.Error((object)"SetValue: Nie udało się pobrać danych z okna!", ex);
-                int num = (int)MessageBox.Show("Super Debil... oto opis błędu: " + ex.Message);
+                this.logger.Error("SetValue: Nie udało się pobrać danych z okna!", ex);
+                MessageBox.Show("Super Debil... oto opis błędu: " + ex.Message);
             }
         }
 
@@ -212,8 +212,8 @@ namespace WelraVex.Others
             }
             catch (Exception ex)
             {
-                this.logger.Error((object)"FormOklejanieTowaru_KeyDown: Nie udało się obsłużyć zdarzenia!", ex);
-                int num = (int)MessageBox.Show("Super Debil... oto opis błędu: " + ex.Message);
+                this.logger.Error("FormOklejanieTowaru_KeyDown: Nie udało się obsłużyć zdarzenia!", ex);
+                MessageBox.Show("Super Debil... oto opis błędu: " + ex.Message);
             }
         }
 
@@ -243,7 +243,7 @@ namespace WelraVex.Others
             }
             catch (Exception ex)
             {
-                this.logger.Error((object)"txtBoxIlosc_TextChanged: Nie ustawiono prawidłowych nazw przycisków", ex);
+                this.logger.Error("txtBoxIlosc_TextChanged: Nie ustawiono prawidłowych nazw przycisków", ex);
             }
         }
 
@@ -274,7 +274,7 @@ namespace WelraVex.Others
                 // with a warning.
                 if (wydrukowanoSpecified && !wydrukowano || resp != string.Empty)
                 {
-                    int num = (int)MessageBox.Show("Nie udało się wydrukować naklejki.\r\nBłąd: " + resp, "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                    MessageBox.Show("Nie udało się wydrukować naklejki.\r\nBłąd: " + resp, "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                 }
                 else
                 {
@@ -284,8 +284,8 @@ namespace WelraVex.Others
             }
             catch (Exception ex)
             {
-                this.logger.Error((object)"Nie udało się wydrukować paczki! btnCancel_Click", ex);
-                int num = (int)MessageBox.Show("Super Debil... oto opis błędu: " + ex.Message);
+                this.logger.Error("Nie udało się wydrukować paczki! btnCancel_Click", ex);
+                MessageBox.Show("Super Debil... oto opis błędu: " + ex.Message);
             }
         }
 
@@ -301,10 +301,10 @@ namespace WelraVex.Others
                 // One request printing Liczba copies of the same series code. With towarId 15 and
                 // Liczba 4, that is four "SERIA|15|D||||" stickers. This handler is attached to
                 // the "{0}x1" button.
-                new LicenceServiceClient().CreateProvider().DrukujKodKreskowy("SERIA|" + (object)this.towarId + "|D||||", SettingsStore.Create().ReadValue(), this.labelNazwaTowaru.Text, this.Liczba, true, out wydrukowano, out wydrukowanoSpecified, out resp);
+                new LicenceServiceClient().CreateProvider().DrukujKodKreskowy("SERIA|" + this.towarId + "|D||||", SettingsStore.Create().ReadValue(), this.labelNazwaTowaru.Text, this.Liczba, true, out wydrukowano, out wydrukowanoSpecified, out resp);
                 if (wydrukowanoSpecified && !wydrukowano || resp != string.Empty)
                 {
-                    int num = (int)MessageBox.Show("Nie udało się wydrukować naklejki.\r\nBłąd: " + resp, "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                    MessageBox.Show("Nie udało się wydrukować naklejki.\r\nBłąd: " + resp, "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                 }
                 else
                 {
@@ -314,8 +314,8 @@ namespace WelraVex.Others
             }
             catch (Exception ex)
             {
-                this.logger.Error((object)"Nie udało się wydrukować paczki! btnCancel_Click", ex);
-                int num = (int)MessageBox.Show("Super Debil... oto opis błędu: " + ex.Message);
+                this.logger.Error("Nie udało się wydrukować paczki! btnCancel_Click", ex);
+                MessageBox.Show("Super Debil... oto opis błędu: " + ex.Message);
             }
         }
 
@@ -331,11 +331,11 @@ namespace WelraVex.Others
                 // A single sticker whose code carries the whole count, so quantity is fixed at 1.
                 // With towarId 15 and Liczba 4, that is one "SERIA|15|I|4" sticker. This handler
                 // is attached to the "o 1 sztuce" button.
-                new LicenceServiceClient().CreateProvider().DrukujKodKreskowy("SERIA|" + (object)this.towarId + "|I|" + (object)this.Liczba, SettingsStore.Create().ReadValue(), this.labelNazwaTowaru.Text, 1, true, out wydrukowano, out wydrukowanoSpecified, out resp);
+                new LicenceServiceClient().CreateProvider().DrukujKodKreskowy("SERIA|" + this.towarId + "|I|" + (object)this.Liczba, SettingsStore.Create().ReadValue(), this.labelNazwaTowaru.Text, 1, true, out wydrukowano, out wydrukowanoSpecified, out resp);
                 // Same success rule as the other print paths.
                 if (wydrukowanoSpecified && !wydrukowano || resp != string.Empty)
                 {
-                    int num = (int)MessageBox.Show("Nie udało się wydrukować naklejki.\r\nBłąd: " + resp, "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                    MessageBox.Show("Nie udało się wydrukować naklejki.\r\nBłąd: " + resp, "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                 }
                 else
                 {
@@ -345,8 +345,8 @@ namespace WelraVex.Others
             }
             catch (Exception ex)
             {
-                this.logger.Error((object)"Nie udało się wydrukować paczki! btnCancel_Click", ex);
-                int num = (int)MessageBox.Show("Super Debil... oto opis błędu: " + ex.Message);
+                this.logger.Error("Nie udało się wydrukować paczki! btnCancel_Click", ex);
+                MessageBox.Show("Super Debil... oto opis błędu: " + ex.Message);
             }
         }
     }

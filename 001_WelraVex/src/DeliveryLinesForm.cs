@@ -152,7 +152,7 @@ public sealed class DeliveryLinesForm : BaseScanForm
         {
             if ( this.SelectedLine() != null )
             {
-                using ( ConfirmDialog2 oFrm = new ConfirmDialog2( this.SelectedLine().PaletaNazwa, this.SelectedLine().PaletaKodZewn ) )
+                using ( PackageUnitDialog oFrm = new PackageUnitDialog( this.SelectedLine().PaletaNazwa, this.SelectedLine().PaletaKodZewn ) )
                 {
                     // The type is changed only on OK, but the line is sent to the server either
                     // way.
@@ -233,7 +233,7 @@ public sealed class DeliveryLinesForm : BaseScanForm
         PaletaRowWS returnValue = null ;
         try 
         {
-            using ( ConfirmDialog2 oFrm = new ConfirmDialog2(title, barcode) )
+            using ( PackageUnitDialog oFrm = new PackageUnitDialog(title, barcode) )
             {
                 if ( oFrm.ShowDialog() != DialogResult.OK ) { return returnValue ; }
 

@@ -2,7 +2,7 @@ using System;
 using System.Data;
 
 /// <summary>
-/// Typed data set of the scanner simulator (MainForm2): the codes it offers are read from the
+/// Typed data set of the scanner simulator (ScannerSimulatorForm): the codes it offers are read from the
 /// database into three tables, each filled by its own adapter. The adapters' mappings add the
 /// columns; the code a row sends is its first column.
 /// </summary>

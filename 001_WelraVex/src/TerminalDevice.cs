@@ -30,7 +30,7 @@ public sealed class TerminalDevice : DeviceProfile
       default:
         // FormMain's reader is the shared simulator window; a scanner asked for once FormMain has
         // it (a dialog's own, BaseScanForm.StartScanner) is a window of its own, closed with it.
-        return WelraVex.FormMain.Instance != null && WelraVex.FormMain.Instance.Reader != null ? new MainForm2() : MainForm2.GetInstance();
+        return WelraVex.FormMain.Instance != null && WelraVex.FormMain.Instance.Reader != null ? new ScannerSimulatorForm() : ScannerSimulatorForm.GetInstance();
     }
   }
 
@@ -46,6 +46,6 @@ public sealed class TerminalDevice : DeviceProfile
 
   public override IBarcodeScannerService GetDeviceInfo()
   {
-    return GetVendor() == VendorId.Pecet ? MainForm2.GetInstance() : pchNgeb();
+    return GetVendor() == VendorId.Pecet ? ScannerSimulatorForm.GetInstance() : pchNgeb();
   }
 }

@@ -27,13 +27,13 @@ namespace WelraVex.Tests
             FormMain.CacheAplikacji = new MyCache(Settings.Default);
         }
 
-        public static MainForm4 Main(FormMain form)
+        public static MainView Main(FormMain form)
         {
-            return (MainForm4)typeof(FormMain).GetField("main", Private).GetValue(form);
+            return (MainView)typeof(FormMain).GetField("main", Private).GetValue(form);
         }
 
         /// <summary>Logs in the operator card OP0001, read through the program's gateway, and gives the main window.</summary>
-        public static MainForm4 LogInOperator(FormMain form)
+        public static MainView LogInOperator(FormMain form)
         {
             string error;
             LogIn(form, (OperatorRowWS)new OrderPickingDataGateway().GetBarcodeItem(false, "OP0001", "CODE128", 1, true, string.Empty, out error));
@@ -46,7 +46,7 @@ namespace WelraVex.Tests
             typeof(FormMain).GetField("_Ochrona", Private).SetValue(null, new Ochroniarz(operatorRow));
             typeof(FormMain).GetField("_ZalogowanyUzytkownik", Private).SetValue(form, operatorRow);
             FormMain.ZalogowanyUzytkownik_ImieiNazwisko = operatorRow.Imię_i_nazwisko;
-            MainForm4 main = Main(form);
+            MainView main = Main(form);
             main.titleButton.Text = operatorRow.Imię_i_nazwisko;
             main.mainMenu.SendToBack();
             main.ShowPanel(main.mainMenu);
@@ -66,7 +66,7 @@ namespace WelraVex.Tests
         }
 
         /// <summary>A code typed in the scanner simulator's window and sent, as a user does on a PC.</summary>
-        public static void Send(MainForm2 simulator, string code)
+        public static void Send(ScannerSimulatorForm simulator, string code)
         {
             Field<TextBox>(simulator, "codeTextBox").Text = code;
             Field<Button>(simulator, "sendTextButton").PerformClick();

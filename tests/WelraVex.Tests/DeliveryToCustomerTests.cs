@@ -21,7 +21,7 @@ namespace WelraVex.Tests
             using (DialogGuard guard = new DialogGuard { MessageAnswer = DialogResult.Yes })
             using (FormMain form = new FormMain())
             {
-                MainForm4 main = BehindTheGate.LogInOperator(form);
+                MainView main = BehindTheGate.LogInOperator(form);
                 string error;
                 BehindTheGate.Click(main, "OnDeliveryClicked");
                 guard.When<CourierDeliveryForm>(courier =>

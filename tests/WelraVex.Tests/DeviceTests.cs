@@ -12,12 +12,12 @@ namespace WelraVex.Tests
             Assert.Equal(DeviceProfile.VendorId.Pecet, DeviceProfile.GetVendor());
 
             IBarcodeScannerService reader = device.pchNgeb();
-            Assert.IsType<MainForm2>(reader);
+            Assert.IsType<ScannerSimulatorForm>(reader);
             reader.Initialize(string.Empty);
             reader.Start(true);
             string code = null;
             reader.BarcodeScanned += (scanned, symbology) => code = scanned;
-            BehindTheGate.Send((MainForm2)reader, "5901234123457");
+            BehindTheGate.Send((ScannerSimulatorForm)reader, "5901234123457");
 
             Assert.Equal("5901234123457", code);
             ((Form)reader).Close();

@@ -28,7 +28,7 @@ namespace WelraVex.Tests
         {
             BehindTheGate.StoreServerLogin(server);
             FormMain form = new FormMain();
-            MainForm4 main = BehindTheGate.LogInOperator(form);
+            MainView main = BehindTheGate.LogInOperator(form);
             BehindTheGate.Click(main, "OnInventoryClicked");
             panel = main.inventoryPanel;
             return form;

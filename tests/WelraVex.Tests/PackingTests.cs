@@ -25,7 +25,7 @@ namespace WelraVex.Tests
             BehindTheGate.StoreServerLogin(server);
             using (FormMain form = new FormMain())
             {
-                MainForm4 main = BehindTheGate.LogInOperator(form);
+                MainView main = BehindTheGate.LogInOperator(form);
                 BehindTheGate.Click(main, "OnPackingClicked");
                 guard.When<ScanPackingDialog>(dialog => BehindTheGate.Click(dialog, "otworz_button_Click"));
                 guard.When<ProductSelectionForm>(selection => BehindTheGate.Click(BehindTheGate.Field<OrderPickingPanel>(selection, "orderPickingPanel"), "TakeOverButton_Click"));

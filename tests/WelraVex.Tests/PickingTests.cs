@@ -28,7 +28,7 @@ namespace WelraVex.Tests
             using (DialogGuard guard = new DialogGuard())
             using (FormMain form = new FormMain())
             {
-                MainForm4 main = BehindTheGate.LogInOperator(form);
+                MainView main = BehindTheGate.LogInOperator(form);
                 BehindTheGate.Click(main, "OnPickingClicked");
 
                 Assert.Same(main.pickingPanel, BehindTheGate.Field<System.Windows.Forms.UserControl>(main, "activePanel"));
@@ -57,7 +57,7 @@ namespace WelraVex.Tests
             return (string)server.Stored("Dokument", orderId).Element(Ns + field);
         }
 
-        private FormMain OpenPicking(out MainForm4 main, out ListaZamowien list)
+        private FormMain OpenPicking(out MainView main, out ListaZamowien list)
         {
             BehindTheGate.StoreServerLogin(server);
             FormMain form = new FormMain();
@@ -78,7 +78,7 @@ namespace WelraVex.Tests
         {
             using (DialogGuard guard = new DialogGuard())
             {
-                MainForm4 main;
+                MainView main;
                 ListaZamowien list;
                 using (OpenPicking(out main, out list))
                 {
@@ -109,7 +109,7 @@ namespace WelraVex.Tests
         {
             using (DialogGuard guard = new DialogGuard())
             {
-                MainForm4 main;
+                MainView main;
                 ListaZamowien list;
                 using (OpenPicking(out main, out list))
                 {
@@ -139,7 +139,7 @@ namespace WelraVex.Tests
         {
             using (DialogGuard guard = new DialogGuard())
             {
-                MainForm4 main;
+                MainView main;
                 ListaZamowien list;
                 using (OpenPicking(out main, out list))
                 {
@@ -156,7 +156,7 @@ namespace WelraVex.Tests
         /// <summary>Takes the order into picking with a tray, then runs batch picking from the list with the given work on its screen.</summary>
         private void PickBatch(DialogGuard guard, string order, string tray, System.Action<PickingForm2> work)
         {
-            MainForm4 main;
+            MainView main;
             ListaZamowien list;
             using (OpenPicking(out main, out list))
             {
@@ -239,7 +239,7 @@ namespace WelraVex.Tests
         /// <summary>Chooses a filter mode on the list and returns the lines that batch picking then shows.</summary>
         private int[] ChooseAndPick(DialogGuard guard, string button)
         {
-            MainForm4 main;
+            MainView main;
             ListaZamowien list;
             using (OpenPicking(out main, out list))
             {
@@ -332,7 +332,7 @@ namespace WelraVex.Tests
         {
             using (DialogGuard guard = new DialogGuard())
             {
-                MainForm4 main;
+                MainView main;
                 ListaZamowien list;
                 using (OpenPicking(out main, out list))
                 {
@@ -363,7 +363,7 @@ namespace WelraVex.Tests
             {
                 using (DialogGuard guard = new DialogGuard())
                 {
-                    MainForm4 main;
+                    MainView main;
                     ListaZamowien list;
                     using (OpenPicking(out main, out list))
                     {

@@ -21,7 +21,7 @@ namespace WelraVex.Tests
         {
             BehindTheGate.StoreServerLogin(server);
             FormMain form = new FormMain();
-            MainForm4 main = BehindTheGate.LogInOperator(form);
+            MainView main = BehindTheGate.LogInOperator(form);
             BehindTheGate.Click(main, "OnReceivingClicked");
             deliveries = BehindTheGate.Field<ListaDostaw>(main.receivingPanel, "listaDostaw");
             return form;
@@ -106,7 +106,7 @@ namespace WelraVex.Tests
                     // The new pallet is chosen as "Paleta", then its type changed to "Paczkę", each by its button.
                     string[] captions = { "Paleta", "Paczkę" };
                     int chosen = 0, firstType = 0;
-                    guard.When<ConfirmDialog2>(type =>
+                    guard.When<PackageUnitDialog>(type =>
                     {
                         string caption = captions[chosen++];
                         BehindTheGate.Field<Panel>(type, "panelButtony").Controls.OfType<Button>().Single(b => b.Text == caption).PerformClick();

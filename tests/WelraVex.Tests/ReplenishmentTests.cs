@@ -22,7 +22,7 @@ namespace WelraVex.Tests
             using (DialogGuard guard = new DialogGuard())
             using (FormMain form = new FormMain())
             {
-                MainForm4 main = BehindTheGate.LogInOperator(form);
+                MainView main = BehindTheGate.LogInOperator(form);
                 string error;
                 BehindTheGate.Click(main, "OnReplenishmentClicked");
                 WelraVex.Uzupelnianie.Uzupelnianie panel = main.replenishmentPanel;

@@ -45,7 +45,7 @@ namespace WelraVex.Tests
             using (DialogGuard guard = new DialogGuard())
             using (FormMain form = new FormMain())
             {
-                MainForm4 main = BehindTheGate.Main(form);
+                MainView main = BehindTheGate.Main(form);
                 main.OdczytanoKodKreskowy("OP0001", "CODE128");
                 Assert.Null(form.ZalogowanyUzytkownik);
                 Assert.Contains(guard.Closed, text => text.StartsWith("LicenseForm"));
@@ -74,7 +74,7 @@ namespace WelraVex.Tests
             using (DialogGuard guard = new DialogGuard { MessageAnswer = DialogResult.OK })
             using (FormMain form = new FormMain())
             {
-                MainForm4 main = BehindTheGate.LogInOperator(form);
+                MainView main = BehindTheGate.LogInOperator(form);
                 guard.When<WelraVex.Others.Konfiguracja>(settings =>
                 {
                     BehindTheGate.Field<TabControl>(settings, "pnConfig").SelectedTab = BehindTheGate.Field<TabPage>(settings, "pnSerwer");
@@ -112,14 +112,14 @@ namespace WelraVex.Tests
                     IntPtr handle = form.Handle;
                     // What FormMain_Load does with its reader before the licence check.
                     form.Reader.BarcodeScanned += form.m_reader_OdczytanoKodKreskowyEvt;
-                    MainForm4 main = BehindTheGate.LogInOperator(form);
+                    MainView main = BehindTheGate.LogInOperator(form);
                     BehindTheGate.Click(main, "OnInventoryClicked");
-                    MainForm2 dialogReader = null;
+                    ScannerSimulatorForm dialogReader = null;
                     string[] shown = null;
                     guard.When<ShelfInventoryForm>(shelf =>
                     {
                         ((Button)typeof(BaseScanForm).GetField("button_skaner", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(shelf)).PerformClick();
-                        dialogReader = Application.OpenForms.OfType<MainForm2>().Single(reader => reader != form.Reader && reader.Visible);
+                        dialogReader = Application.OpenForms.OfType<ScannerSimulatorForm>().Single(reader => reader != form.Reader && reader.Visible);
                         BehindTheGate.Send(dialogReader, "A-01-01");
                         shown = BehindTheGate.Field<PaintRelay>(BehindTheGate.Field<Polka>(shelf, "polka1"), "listBox1").Items.Cast<TowarRowWS>().Select(t => t.tw_Symbol).ToArray();
                         shelf.Close();
@@ -132,7 +132,7 @@ namespace WelraVex.Tests
                     Assert.True(((Form)form.Reader).Visible);
                     // Set by the start once its licence check has passed.
                     Program.APPWORKS = true;
-                    BehindTheGate.Send((MainForm2)form.Reader, "WYLOGUJ");
+                    BehindTheGate.Send((ScannerSimulatorForm)form.Reader, "WYLOGUJ");
                     Assert.Null(form.ZalogowanyUzytkownik);
                 }
             }

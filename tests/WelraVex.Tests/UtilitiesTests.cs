@@ -40,9 +40,9 @@ namespace WelraVex.Tests
         [Fact]
         public void Pair2_EqualsByBothItems()
         {
-            Assert.Equal(new Pair2<string, int>(null, 1), new Pair2<string, int>(null, 1));
-            Assert.NotEqual(new Pair2<string, int>("a", 1), new Pair2<string, int>("a", 2));
-            Assert.Equal(new Pair2<string, int>("a", 1).GetHashCode(), new Pair2<string, int>("a", 1).GetHashCode());
+            Assert.Equal(new Pair<string, int>(null, 1), new Pair<string, int>(null, 1));
+            Assert.NotEqual(new Pair<string, int>("a", 1), new Pair<string, int>("a", 2));
+            Assert.Equal(new Pair<string, int>("a", 1).GetHashCode(), new Pair<string, int>("a", 1).GetHashCode());
         }
     }
 }

@@ -10,7 +10,7 @@ namespace WelraVex
 {
     /// <summary>
     /// Main window: owns the scanner, sound and battery objects, shows start-up progress on a
-    /// splash form and routes scans and key presses to the MainForm4 panel.
+    /// splash form and routes scans and key presses to the MainView panel.
     /// </summary>
     public class FormMain : Form
     {
@@ -105,7 +105,7 @@ namespace WelraVex
         public BatteryMonitor Battery;
 
         private System.ComponentModel.IContainer components;
-        private MainForm4 main;
+        private MainView main;
         private System.Windows.Forms.Timer timer_Battery;
         #endregion
         #region events
@@ -551,7 +551,7 @@ namespace WelraVex
         private void InitializeComponent()
         {
             this.timer_Battery = new System.Windows.Forms.Timer();
-            this.main = new MainForm4();
+            this.main = new MainView();
             this.SuspendLayout();
             // 
             // timer_Battery

@@ -249,7 +249,7 @@ namespace WelraVex.Uzupelnianie
                 // Each move is keyed by its source location, or by its target map location when
                 // the source is empty, so moves without a source sort among shelf codes by where
                 // they go.
-                var Klucze = Array.Select(a => new Pair2<string, TowarRowWSPrzeniesienie>((string.IsNullOrEmpty(a.ZrodloLokalizacjaKod) ? a.CelMapaLokalizacjaKod : a.ZrodloLokalizacjaKod), a));
+                var Klucze = Array.Select(a => new Pair<string, TowarRowWSPrzeniesienie>((string.IsNullOrEmpty(a.ZrodloLokalizacjaKod) ? a.CelMapaLokalizacjaKod : a.ZrodloLokalizacjaKod), a));
                 PrzenoszoneTowary = Klucze.OrderBy(a => a.First()).Select(a => a.Second()).ToArray();
                 ListBoxUzupelnianie.SetItems(PrzenoszoneTowary);
                 if (!string.IsNullOrEmpty(Filtr))

@@ -8,7 +8,7 @@ using System.Windows.Forms;
 
 namespace WelraVex;
 
-public sealed class MainForm4 : ScannerBaseControl
+public sealed class MainView : ScannerBaseControl
 {
 	private EventHandler logoutRequested;
 
@@ -36,7 +36,7 @@ public sealed class MainForm4 : ScannerBaseControl
 
 	public Others.Welcome welcomePanel;
 
-	public MainForm4()
+	public MainView()
 	{
 		this.InitializeComponent();
 		new LayoutHelper().ApplyAutoScale(this);

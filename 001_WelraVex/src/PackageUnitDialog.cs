@@ -10,7 +10,7 @@ using log4net.Config;
 using WelraVex;
 
 
-public sealed class ConfirmDialog2 : System.Windows.Forms.Form
+public sealed class PackageUnitDialog : System.Windows.Forms.Form
 {
 
 
@@ -18,7 +18,7 @@ public sealed class ConfirmDialog2 : System.Windows.Forms.Form
 
     private System.ComponentModel.IContainer components;
 
-    public ConfirmDialog2()
+    public PackageUnitDialog()
     {
         InitializeComponent();
         new LayoutHelper().ApplyAutoScale(this);
@@ -29,7 +29,7 @@ public sealed class ConfirmDialog2 : System.Windows.Forms.Form
     /// <summary>
     /// Shows the question as "bufor : sygnatura" in the top label.
     /// </summary>
-    public ConfirmDialog2(string bufor, string sygnatura)
+    public PackageUnitDialog(string bufor, string sygnatura)
     {
         InitializeComponent();
         new LayoutHelper().ApplyAutoScale(this);

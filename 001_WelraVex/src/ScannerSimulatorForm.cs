@@ -20,10 +20,10 @@ using System.Windows.Forms;
 using log4net;
 
 
-internal sealed class MainForm2 : Form, IBarcodeScannerService
+internal sealed class ScannerSimulatorForm : Form, IBarcodeScannerService
 {
 
-    private readonly ILog log = LogManager.GetLogger(typeof(MainForm2));
+    private readonly ILog log = LogManager.GetLogger(typeof(ScannerSimulatorForm));
 
     private System.ComponentModel.IContainer components;
     private ItemDataSet itemDataSet;
@@ -60,11 +60,11 @@ internal sealed class MainForm2 : Form, IBarcodeScannerService
 
     public event BarcodeScannedHandler BarcodeScanned;
 
-    private static MainForm2 instance = null;
+    private static ScannerSimulatorForm instance = null;
     private bool loaded = false;
     private int remainingRepeats;
 
-    public MainForm2()
+    public ScannerSimulatorForm()
     {
         InitializeComponent();
         new LayoutHelper().ApplyAutoScale(this);
@@ -494,7 +494,7 @@ internal sealed class MainForm2 : Form, IBarcodeScannerService
         this.connectionLabel.Size = new System.Drawing.Size(150, 27);
         this.connectionLabel.Text = StringDecoder.GetString(-1180310485);
         // 
-        // MainForm2
+        // ScannerSimulatorForm
         // 
         this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
         this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
@@ -528,10 +528,10 @@ internal sealed class MainForm2 : Form, IBarcodeScannerService
     /// <summary>
     /// Returns one shared form, created on first use.
     /// </summary>
-    public static MainForm2 GetInstance()
+    public static ScannerSimulatorForm GetInstance()
     {
         if (instance == null || instance.IsDisposed)
-            instance = new MainForm2();
+            instance = new ScannerSimulatorForm();
 
 
         return instance;

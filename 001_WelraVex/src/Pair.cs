@@ -6,13 +6,13 @@ using System.Text;
 /// Immutable pair. Equality and hash are computed from both items, so a pair can serve as a
 /// dictionary key as long as the items themselves do not change.
 /// </summary>
-internal sealed class Pair2<T0, T1>
+internal sealed class Pair<T0, T1>
 {
 	private readonly T0 m_Item1;
 	private readonly T1 m_Item2;
 
 	[System.Diagnostics.DebuggerHidden]
-	public Pair2(T0 item1, T1 item2)
+	public Pair(T0 item1, T1 item2)
 	{
 		this.m_Item1 = item1;
 		this.m_Item2 = item2;
@@ -44,7 +44,7 @@ internal sealed class Pair2<T0, T1>
 	[System.Diagnostics.DebuggerHidden]
 	public override bool Equals(object obj)
 	{
-		Pair2<T0, T1> cast = obj as Pair2<T0, T1>;
+		Pair<T0, T1> cast = obj as Pair<T0, T1>;
 
 		if (cast == null)
 			return false;

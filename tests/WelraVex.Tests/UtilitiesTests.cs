@@ -38,7 +38,7 @@ namespace WelraVex.Tests
         }
 
         [Fact]
-        public void Pair2_EqualsByBothItems()
+        public void Pair_EqualsByBothItems()
         {
             Assert.Equal(new Pair<string, int>(null, 1), new Pair<string, int>(null, 1));
             Assert.NotEqual(new Pair<string, int>("a", 1), new Pair<string, int>("a", 2));

@@ -212,7 +212,8 @@ public sealed class PickingPanel : System.Windows.Forms.UserControl
     #endregion
 
     /// <summary>
-    /// Subscribers are called from the PRINT button (buttonLeft) click handler with that button as the sender.
+    /// Subscribers are called from the PRINT button (buttonLeft) click handler with that button as
+    /// the sender.
     /// </summary>
     public void AddObslugaPrzyciskuPanelTrybPakowaniaDrukuj(EventHandler value)
     {

@@ -75,7 +75,8 @@ namespace WelraVex.Tests
 
         /// <summary>
         /// Presses a dialog's button while the stored server is out of reach, as when the network
-        /// fails, and says whether the dialog is left open with no result; the server is stored again after.
+        /// fails, and says whether the dialog is left open with no result; the server is stored
+        /// again after.
         /// </summary>
         public static bool StaysOpenWhenTheServerFails(DialogGuard guard, Form dialog, Button button)
         {

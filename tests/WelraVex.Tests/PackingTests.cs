@@ -131,5 +131,37 @@ namespace WelraVex.Tests
                 Assert.Equal("8", (string)server.Stored("Dokument", 104).Element(Ns + "StanRealizacji"));
             }
         }
+
+        [Fact]
+        public void InScanCountingMode_ACancelledQuantity_LeavesAProblemLineAsItWas()
+        {
+            using (DialogGuard guard = new DialogGuard())
+            {
+                DokumentPozycjaRowWS_Pakowanie line = null;
+                guard.When<ProblemDescriptionForm>(description =>
+                {
+                    BehindTheGate.Field<TextBox>(description, "textBox1").Text = "Stłuczony";
+                    BehindTheGate.Click(description, "buttonOK_Click");
+                });
+                guard.When<ProblemQuestionForm>(question => BehindTheGate.Click(question, "buttonInny2_Click"));
+                guard.When<WelraVex.Dostawy.FormIlosc>(quantity => BehindTheGate.Field<Button>(quantity, "buttonAnuluj").PerformClick());
+                Pack(guard, "KUW-03", packing =>
+                {
+                    PackingItemForm items = BehindTheGate.Field<PackingItemForm>(packing, "Pakowanie_PakowanieControl1");
+                    line = BehindTheGate.Field<WelraVex.Pakowanie.PozycjaAsortymentuPakowanie>(items, "przedmiotPakFocus").Zawartosc;
+                    BehindTheGate.Click(items, "ZglosProblemPozycji");
+                    // Above the limit the count is typed; the dialog is cancelled.
+                    Settings.Default.PotwierdzenieSkanoZlicznik = true;
+                    Settings.Default.PotwierdzenieSkanoZlicznikWartGraniczna = 0;
+                    BehindTheGate.Invoke(packing, "KeyDownHandler", line.TowarId == 1 ? "5901234123457" : "5901234123464", "EAN13");
+                    Settings.Default.PotwierdzenieSkanoZlicznik = false;
+                    packing.Close();
+                });
+
+                Assert.True(guard.Closed.Count == 0, string.Join(" | ", guard.Closed));
+                Assert.True(line.Problem);
+                Assert.False(line.WKoszyku);
+            }
+        }
     }
 }

@@ -159,17 +159,17 @@ namespace WelraVex
                     maxIloscPodpowiedzi = Convert.ToInt32(Math.Ceiling(Convert.ToDouble(Zawartosc.IloscMag - iloscMagHistoria)));
                     // Above the configured limit, and only for goods without a multi-pack size,
                     // the operator types the count instead of scanning each unit. A cancelled
-                    // dialog leaves iloscSkanowana at 0, which goes on to save the unchanged
-                    // total.
+                    // dialog returns before any field is changed.
                     if (maxIloscPodpowiedzi > Settings.Default.PotwierdzenieSkanoZlicznikWartGraniczna && towarWithByKod.WieloIlosc == 0)
                     {
                         using (FormIlosc f = new FormIlosc())
                         {
                             f.labelNazwaTowaru.Text = labelNazwaTowaru.Text + Environment.NewLine + "Ilość wybrana wg. predykcji= " + maxIloscPodpowiedzi;
-                            if (f.ShowDialog() == DialogResult.OK)
+                            if (f.ShowDialog() != DialogResult.OK)
                             {
-                                iloscSkanowana = f.Quantity;
+                                return false;
                             }
+                            iloscSkanowana = f.Quantity;
                         }
                     }
                     else

@@ -824,8 +824,12 @@ public sealed class PickingScreen : ScannerBaseControl {
 				}
 				else if( Settings.Default.KompletacjaNieWracajPoZatwierdzeniu )
 					this.OnNextClicked( null, null );
-				else
+				else {
+					// The reload clears the scanned pallet, so it is shown again after it.
+					PaletaRowWS paleta = this.Pallet;
 					this.LoadDocument( this.Document, this.items );
+					if( paleta != null ) this.ShowPallet( paleta );
+				}
 			}
 			else {
 				// przenieść ilość do skompletowanej ilości
@@ -896,7 +900,10 @@ public sealed class PickingScreen : ScannerBaseControl {
 				log.Error( "Wystąpił błąd !SetPozycjaKompletacjiZamowienia!", ex );
 				System.Windows.Forms.MessageBox.Show( "Wystąpił błąd !\r\n" + ex.Message, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1 );
 			}
+			// The reload clears the scanned pallet, so it is shown again after it.
+			PaletaRowWS paleta = this.Pallet;
 			this.LoadDocument( this.Document, this.items );
+			if( paleta != null ) this.ShowPallet( paleta );
 		}
 		catch( System.Exception ex ) {
 			log.Error( "Wystąpił błąd !c(object a!", ex );
@@ -939,7 +946,10 @@ public sealed class PickingScreen : ScannerBaseControl {
 				log.Error( "Wystąpił błąd !SetPozycjaKompletacjiZamowienia!", ex );
 				System.Windows.Forms.MessageBox.Show( "Wystąpił błąd !\r\n" + ex.Message, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1 );
 			}
+			// The reload clears the scanned pallet, so it is shown again after it.
+			PaletaRowWS paleta = this.Pallet;
 			this.LoadDocument( this.Document, this.items );
+			if( paleta != null ) this.ShowPallet( paleta );
 		}
 		catch( System.Exception ex ) {
 			log.Error( "Wystąpił błąd !d(object a!", ex );

@@ -207,8 +207,25 @@ public class WarehouseService : WebService
         int indeks = zamowienie.Pozycje.FindIndex(p => p.Id == pozycja.Id);
         if (indeks < 0)
             throw Brak("pozycja", pozycja.Id);
-        if (pozycja.IloscWKompletacji > pozycja.IloscPoz)
-            throw new InvalidOperationException("Ilość skompletowana większa niż zamówiona: " + pozycja.TowarNazwaSymbol);
+        DokumentPozycjaRowWS_Kompletacja zapisana = zamowienie.Pozycje[indeks];
+        // In full mode a pick sends only what was taken, from where and onto which pallet; the
+        // quantity is added to the stored line.
+        bool pobranie = pozycja.IloscPoz == 0;
+        decimal ilosc = pozycja.IloscWKompletacji + (pobranie ? zapisana.IloscWKompletacji : 0);
+        if (ilosc > zapisana.IloscPoz)
+            throw new InvalidOperationException("Ilość skompletowana większa niż zamówiona: " + zapisana.TowarNazwaSymbol);
+        if (pobranie)
+        {
+            zapisana.IloscWKompletacji = ilosc;
+            zapisana.MapaLokalizacjaKod = pozycja.MapaLokalizacjaKod;
+            zapisana.Spakowano = pozycja.Spakowano;
+            zapisana.WKoszyku = pozycja.WKoszyku;
+            zapisana.Problem = pozycja.Problem;
+            zapisana.ProblemTyp = pozycja.ProblemTyp;
+            zapisana.ProblemTxt = pozycja.ProblemTxt;
+            zapisana.PaletowanieIdPalety = pozycja.PaletowanieIdPalety;
+            pozycja = zapisana;
+        }
         zamowienie.Pozycje[indeks] = pozycja;
     }
 

@@ -355,6 +355,56 @@ namespace WelraVex.Tests
                 }
             }
         }
+
+        [Fact]
+        public void InFullMode_AScannedPallet_StaysWhenALocationIsDeclaredAndALineConfirmed()
+        {
+            try
+            {
+                using (DialogGuard guard = new DialogGuard())
+                {
+                    MainView main;
+                    ListaZamowien list;
+                    using (OpenPicking(out main, out list))
+                    {
+                        Settings.Default.SWS = true;
+                        Settings.Default.LokalizacjaMapa = true;
+                        Settings.Default.KompletacjaNieWracajPoZatwierdzeniu = false;
+                        int? afterDeclared = null, afterConfirmed = null;
+                        guard.MessageAnswer = System.Windows.Forms.DialogResult.Yes;
+                        guard.When<PackingForm>(packing => BehindTheGate.Click(packing.InfoPanel, "MassCloseButton_Click"));
+                        guard.When<ScanPackingDialog>(dialog => BehindTheGate.Click(dialog, "otworz_button_Click"));
+                        guard.When<ShelfEditorForm>(shelf => BehindTheGate.Field<Button>(shelf, "btnSave").PerformClick());
+                        guard.When<OrderCompletionForm>(completion =>
+                        {
+                            PickingScreen picking = BehindTheGate.Field<PickingScreen>(completion, "magazynWydawaniaUC1");
+                            PotwierdzenieKompletacjiPozycji confirmation = BehindTheGate.Field<PotwierdzenieKompletacjiPozycji>(picking, "confirmation");
+                            BehindTheGate.Invoke(completion, "HDCodeScanning", "PAL000001", "CODE128");
+                            BehindTheGate.Invoke(picking, "SelectCurrentItem");
+                            BehindTheGate.Field<Button>(confirmation, "btnPobLoka").PerformClick();
+                            afterDeclared = picking.Pallet?.IdPalety;
+                            BehindTheGate.Invoke(picking, "SelectCurrentItem");
+                            BehindTheGate.Field<Button>(confirmation, "btnPobrano").PerformClick();
+                            afterConfirmed = picking.Pallet?.IdPalety;
+                            completion.Close();
+                        });
+                        main.pickingPanel.OdczytanoKodKreskowy("KUW-04", "CODE128");
+
+                        Assert.True(guard.Closed.Count == 0, string.Join(" | ", guard.Closed));
+                        Assert.Single(guard.Answered);
+                        Assert.Equal(1, afterDeclared);
+                        Assert.Equal(1, afterConfirmed);
+                        Assert.Equal("1", (string)server.Stored("DokumentPozycjaRowWS_Kompletacja", 1007).Element(Ns + "PaletowanieIdPalety"));
+                    }
+                }
+            }
+            finally
+            {
+                Settings.Default.SWS = false;
+                Settings.Default.KompletacjaNieWracajPoZatwierdzeniu = true;
+            }
+        }
+
             [Fact]
         public void TheShippingTypeFilter_ListsOnlyTheChosenCarriersOrders()
         {

@@ -185,6 +185,7 @@ public sealed class ShelfEditorForm : BaseScanForm
             {
                 index = 0;
                 previousButton.Enabled = false;
+                btnNast.Enabled = true;
                 WyswietlProdukt();
                 // Focus moves to the first editable box so that the next entry is ready straight
                 // away.
@@ -309,10 +310,12 @@ public sealed class ShelfEditorForm : BaseScanForm
     {
         try
         {
-            if (lokalizacje != null)
+            if (lokalizacje != null && sterowanie.ValidateInput())
             {
-                // The new record is appended, and index jumps to it. Amount is always editable
-                // here, while date and note follow the settings rather than permissions.
+                // The shown record keeps its edits, as on paging. The new record is appended, and
+                // index jumps to it. Amount is always editable here, while date and note follow
+                // the settings rather than permissions.
+                ZapiszZmiennaDoPamieci();
                 lokalizacje.Add(Lokalizacja());
                 sterowanie.SetAmountBoxEnabled(true);
                 sterowanie.SetDateBoxesEnabled(Settings.Default.SWSPrzyjmujIWydawajDatamiWaznosci);
@@ -321,6 +324,7 @@ public sealed class ShelfEditorForm : BaseScanForm
                 sterowanie.SetNotePanelVisible(Settings.Default.SWSDodatkowyAtrybutTekstowy);
 
                 index = lokalizacje.Count - 1;
+                previousButton.Enabled = true;
                 WyswietlProdukt();
                 sterowanie.FocusFirstEditableField();
             }

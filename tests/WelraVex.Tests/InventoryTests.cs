@@ -247,6 +247,61 @@ namespace WelraVex.Tests
         }
 
         [Fact]
+        public void AShelfsDeclarations_ArePaged_AndANewPositionKeepsTheShownEdit()
+        {
+            using (DialogGuard guard = new DialogGuard())
+            {
+                InwentaryzacjaMagazynowa panel;
+                using (LogInAndOpenInventory(guard, out panel))
+                {
+                    Settings.Default.SWS = true;
+                    Settings.Default.LokalizacjaMapa = true;
+                    try
+                    {
+                        decimal pagedTo = 0, keptEdit = 0;
+                        bool previousEnabled = false;
+                        guard.When<ShelfEditorForm>(shelf =>
+                        {
+                            DateAmountEntry entry = BehindTheGate.Field<DateAmountEntry>(shelf, "sterowanie");
+                            Button next = BehindTheGate.Field<Button>(shelf, "btnNast");
+                            // Paged to the last record, then the shelf is scanned again: the reload starts at its first.
+                            next.PerformClick();
+                            BehindTheGate.Invoke(shelf, "wyswietlKontrolkeLokalizacji_Akceptuj", "R-00-01", "CODE128");
+                            next.PerformClick();
+                            pagedTo = entry.GetAmount();
+                            // An edit of the first record stays when a new position is added, and
+                            // the user can page back to it.
+                            shelf.previousButton.PerformClick();
+                            BehindTheGate.Field<TextBox>(entry, "textBoxKwota").Text = "8";
+                            BehindTheGate.Field<Button>(shelf, "btnNewPosition").PerformClick();
+                            previousEnabled = shelf.previousButton.Enabled;
+                            BehindTheGate.Field<TextBox>(entry, "textBoxOpakowanie").Text = "R-00-01";
+                            shelf.previousButton.PerformClick();
+                            shelf.previousButton.PerformClick();
+                            keptEdit = entry.GetAmount();
+                            shelf.cancelButton.PerformClick();
+                        });
+                        guard.When<ProductScanForm>(scan =>
+                        {
+                            BehindTheGate.Invoke(scan, "OnBarcodeScanned", "R-00-01", "CODE128");
+                            scan.Close();
+                        });
+                        panel.OdczytanoKodKreskowy("5901234123464", "EAN13");
+
+                        Assert.True(guard.Closed.Count == 0, string.Join(" | ", guard.Closed));
+                        Assert.Equal(6m, pagedTo);
+                        Assert.True(previousEnabled);
+                        Assert.Equal(8m, keptEdit);
+                    }
+                    finally
+                    {
+                        Settings.Default.SWS = false;
+                    }
+                }
+            }
+        }
+
+        [Fact]
         public void AnUnknownBarcode_IsBoundToTheProductFoundBySearch()
         {
             using (DialogGuard guard = new DialogGuard())

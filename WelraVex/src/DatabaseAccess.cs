@@ -115,7 +115,7 @@ public sealed class DatabaseAccess : System.ComponentModel.Component {
 		this._commandCollection[0].CommandText = "[dbo].[prcKompletacjaZamowien_GET]";
 		this._commandCollection[0].CommandType = System.Data.CommandType.StoredProcedure;
 		System.Data.SqlClient.SqlParameter param = new System.Data.SqlClient.SqlParameter();
-		param.ParameterName = "@WAR_ID";
+		param.ParameterName = "@RETURN_VALUE";
 		param.DbType = System.Data.DbType.Int32;
 		param.Size = 4;
 		// This first parameter has the ReturnValue direction, so it receives the procedure's
@@ -126,14 +126,14 @@ public sealed class DatabaseAccess : System.ComponentModel.Component {
 		param.SourceColumn = null;
 		this._commandCollection[0].Parameters.Add(param);
 		param = new System.Data.SqlClient.SqlParameter();
-		param.ParameterName = "@ID";
+		param.ParameterName = "@WAR_ID";
 		param.DbType = System.Data.DbType.Int32;
 		param.Size = 4;
 		param.IsNullable = true;
 		param.SourceColumn = null;
 		this._commandCollection[0].Parameters.Add(param);
 		param = new System.Data.SqlClient.SqlParameter();
-		param.ParameterName = "@OP_Login";
+		param.ParameterName = "@ID";
 		param.DbType = System.Data.DbType.Int32;
 		param.Size = 4;
 		param.IsNullable = true;
@@ -158,10 +158,17 @@ public sealed class DatabaseAccess : System.ComponentModel.Component {
 		this._commandCollection[1].CommandText = "[dbo].[prcKompletacjaPozycjiZamowien_GET]";
 		this._commandCollection[1].CommandType = System.Data.CommandType.StoredProcedure;
 		param = new System.Data.SqlClient.SqlParameter();
-		param.ParameterName = "@WAR_ID";
+		param.ParameterName = "@RETURN_VALUE";
 		param.DbType = System.Data.DbType.Int32;
 		param.Size = 4;
 		param.Direction = System.Data.ParameterDirection.ReturnValue;
+		param.IsNullable = true;
+		param.SourceColumn = null;
+		this._commandCollection[1].Parameters.Add(param);
+		param = new System.Data.SqlClient.SqlParameter();
+		param.ParameterName = "@WAR_ID";
+		param.DbType = System.Data.DbType.Int32;
+		param.Size = 4;
 		param.IsNullable = true;
 		param.SourceColumn = null;
 		this._commandCollection[1].Parameters.Add(param);
@@ -181,15 +188,6 @@ public sealed class DatabaseAccess : System.ComponentModel.Component {
 		this._commandCollection[1].Parameters.Add(param);
 		param = new System.Data.SqlClient.SqlParameter();
 		param.ParameterName = "@MZ_Ilosc";
-		param.DbType = System.Data.DbType.Int32;
-		param.Size = 4;
-		param.IsNullable = true;
-		param.SourceColumn = null;
-		this._commandCollection[1].Parameters.Add(param);
-		param = new System.Data.SqlClient.SqlParameter();
-		// Positional slot 4 of the item query is named @Param4. FillFilteredRecords writes
-		// MZ_Ilosc into Parameters[4], so the value goes out under this name.
-		param.ParameterName = "@Param4";
 		param.DbType = System.Data.DbType.Int32;
 		param.Size = 4;
 		param.IsNullable = true;

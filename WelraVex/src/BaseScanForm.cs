@@ -250,8 +250,18 @@ public class BaseScanForm : Form
         if (ScalingDefaults.GetScalingEnabled() && this.m_scanner == null)
         {
             this.m_scanner = WelraVex.Program.MyDevice.pchNgeb();
-            this.m_scanner.Initialize(WelraVex.Settings.Default.DBDirectMethodsSQLConnectionString);
-            this.m_scanner.Start(true);
+            try
+            {
+                this.m_scanner.Initialize(WelraVex.Settings.Default.DBDirectMethodsSQLConnectionString);
+                this.m_scanner.Start(true);
+            }
+            catch (Exception err)
+            {
+                // A scanner that failed to start is dropped, so the next F5 or click tries again.
+                logger.Error("Error StartScanner: ", err);
+                this.m_scanner = null;
+                return;
+            }
             this.m_scanner.BarcodeScanned += new BarcodeScannedHandler(WelraVex.FormMain.Instance.m_reader_OdczytanoKodKreskowyEvt);
         }
     }

@@ -123,8 +123,9 @@ internal sealed class SettingsProgressForm : Form
 
     public void UstawPostep(int wartosc, int maksimum)
     {
-        this.progressBar1.Value = wartosc;
+        // The maximum is set first, so a value above the old maximum is in range.
         this.progressBar1.Maximum = maksimum;
+        this.progressBar1.Value = wartosc;
         this.progressBar1.Update();
     }
 }

@@ -64,6 +64,16 @@ namespace WelraVex.Tests
         }
 
         [Fact]
+        public void TheProgressWindow_TakesAStepOverItsFormerMaximum()
+        {
+            using (SettingsProgressForm progress = new SettingsProgressForm())
+            {
+                progress.UstawPostep(150, 200);
+                Assert.Equal(150, BehindTheGate.Field<ProgressBar>(progress, "progressBar1").Value);
+            }
+        }
+
+        [Fact]
         public void TheDebugReport_SendsTheProgramsLog_ToTheSupportService()
         {
             string folder = AppDomain.CurrentDomain.BaseDirectory, reports = Path.Combine(folder, "SupportService", "reports");

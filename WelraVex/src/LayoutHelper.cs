@@ -330,14 +330,14 @@ public sealed class LayoutHelper
             control.SuspendLayout();
             foreach (Control child in control.Controls)
             {
-                DynamicFont(child, factor);
-                // The grid's own font is scaled, but its children are not walked.
-                if (child.GetType() == typeof(DataGrid))
+                // The grid's own font is scaled, but its children are not walked. Children are
+                // scaled before their parent, so one that takes its parent's font is scaled once.
+                if (child.GetType() != typeof(DataGrid))
                 {
-                    continue;
+                    Adjust(child, factor);
                 }
 
-                Adjust(child, factor);
+                DynamicFont(child, factor);
             }
 
             control.ResumeLayout();

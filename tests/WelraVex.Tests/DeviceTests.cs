@@ -34,6 +34,30 @@ namespace WelraVex.Tests
         }
 
         [Fact]
+        public void OnAScaledDevice_AFontTakenFromItsParent_IsScaledOnce()
+        {
+            ScalingDefaults.SetScaleFactor(0.8F);
+            try
+            {
+                using (Form form = new Form())
+                {
+                    UserControl view = new UserControl { Font = new System.Drawing.Font("Tahoma", 10F) };
+                    Label label = new Label();
+                    view.Controls.Add(label);
+                    form.Controls.Add(view);
+                    new LayoutHelper().ScaleControl(form);
+
+                    Assert.Equal(8F, view.Font.Size, 3);
+                    Assert.Equal(8F, label.Font.Size, 3);
+                }
+            }
+            finally
+            {
+                ScalingDefaults.SetScaleFactor(1F);
+            }
+        }
+
+        [Fact]
         public void ScannerKey_DependsOnTheVendor()
         {
             Assert.True(new NumericInputParser().IsScannerKey(new KeyEventArgs((Keys)239)));

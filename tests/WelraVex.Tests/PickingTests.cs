@@ -383,7 +383,7 @@ namespace WelraVex.Tests
                             BehindTheGate.Invoke(picking, "SelectCurrentItem");
                             BehindTheGate.Field<Button>(confirmation, "btnPobLoka").PerformClick();
                             afterDeclared = picking.Pallet?.IdPalety;
-                            BehindTheGate.Invoke(picking, "SelectCurrentItem");
+                            BehindTheGate.Field<Button>(picking, "buttonOk").PerformClick();
                             BehindTheGate.Field<Button>(confirmation, "btnPobrano").PerformClick();
                             afterConfirmed = picking.Pallet?.IdPalety;
                             completion.Close();

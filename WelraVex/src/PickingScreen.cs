@@ -824,12 +824,8 @@ public sealed class PickingScreen : ScannerBaseControl {
 				}
 				else if( Settings.Default.KompletacjaNieWracajPoZatwierdzeniu )
 					this.OnNextClicked( null, null );
-				else {
-					// The reload clears the scanned pallet, so it is shown again after it.
-					PaletaRowWS paleta = this.Pallet;
-					this.LoadDocument( this.Document, this.items );
-					if( paleta != null ) this.ShowPallet( paleta );
-				}
+				else
+					this.ReloadDocument();
 			}
 			else {
 				// przenieść ilość do skompletowanej ilości
@@ -900,10 +896,7 @@ public sealed class PickingScreen : ScannerBaseControl {
 				log.Error( "Wystąpił błąd !SetPozycjaKompletacjiZamowienia!", ex );
 				System.Windows.Forms.MessageBox.Show( "Wystąpił błąd !\r\n" + ex.Message, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1 );
 			}
-			// The reload clears the scanned pallet, so it is shown again after it.
-			PaletaRowWS paleta = this.Pallet;
-			this.LoadDocument( this.Document, this.items );
-			if( paleta != null ) this.ShowPallet( paleta );
+			this.ReloadDocument();
 		}
 		catch( System.Exception ex ) {
 			log.Error( "Wystąpił błąd !c(object a!", ex );
@@ -946,10 +939,7 @@ public sealed class PickingScreen : ScannerBaseControl {
 				log.Error( "Wystąpił błąd !SetPozycjaKompletacjiZamowienia!", ex );
 				System.Windows.Forms.MessageBox.Show( "Wystąpił błąd !\r\n" + ex.Message, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1 );
 			}
-			// The reload clears the scanned pallet, so it is shown again after it.
-			PaletaRowWS paleta = this.Pallet;
-			this.LoadDocument( this.Document, this.items );
-			if( paleta != null ) this.ShowPallet( paleta );
+			this.ReloadDocument();
 		}
 		catch( System.Exception ex ) {
 			log.Error( "Wystąpił błąd !d(object a!", ex );
@@ -1046,7 +1036,10 @@ public sealed class PickingScreen : ScannerBaseControl {
 
 	private void ReloadDocument() {
 		try {
+			// The reload clears the scanned pallet, so it is shown again after it.
+			PaletaRowWS paleta = this.Pallet;
 			this.LoadDocument( this.Document, this.items );
+			if( paleta != null ) this.ShowPallet( paleta );
 		}
 		catch( System.Exception ex ) {
 			log.Error( "Wystąpił błąd !ReloadDocument!", ex );

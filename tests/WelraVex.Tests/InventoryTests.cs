@@ -207,42 +207,48 @@ namespace WelraVex.Tests
             }
         }
 
+        /// <summary>In map mode, scans the plate product and then the given shelf, and hands the shelf editor that opens to the work.</summary>
+        private void EditPlateDeclarations(DialogGuard guard, string shelf, System.Action<ShelfEditorForm> work)
+        {
+            InwentaryzacjaMagazynowa panel;
+            using (LogInAndOpenInventory(guard, out panel))
+            {
+                Settings.Default.SWS = true;
+                Settings.Default.LokalizacjaMapa = true;
+                try
+                {
+                    guard.When<ShelfEditorForm>(work);
+                    guard.When<ProductScanForm>(scan =>
+                    {
+                        BehindTheGate.Invoke(scan, "OnBarcodeScanned", shelf, "CODE128");
+                        scan.Close();
+                    });
+                    panel.OdczytanoKodKreskowy("5901234123464", "EAN13");
+                }
+                finally
+                {
+                    Settings.Default.SWS = false;
+                }
+            }
+        }
+
         [Fact]
         public void AShelfDeclaration_EditedFromTheProduct_IsSaved()
         {
             using (DialogGuard guard = new DialogGuard())
             {
-                InwentaryzacjaMagazynowa panel;
-                using (LogInAndOpenInventory(guard, out panel))
+                bool staysOpen = false;
+                EditPlateDeclarations(guard, "A-01-02", shelf =>
                 {
-                    Settings.Default.SWS = true;
-                    Settings.Default.LokalizacjaMapa = true;
-                    try
-                    {
-                        bool staysOpen = false;
-                        guard.When<ShelfEditorForm>(shelf =>
-                        {
-                            BehindTheGate.Field<DateAmountEntry>(shelf, "sterowanie").SetAmount(9);
-                            Button save = BehindTheGate.Field<Button>(shelf, "btnSave");
-                            staysOpen = BehindTheGate.StaysOpenWhenTheServerFails(guard, shelf, save);
-                            save.PerformClick();
-                        });
-                        guard.When<ProductScanForm>(scan =>
-                        {
-                            BehindTheGate.Invoke(scan, "OnBarcodeScanned", "A-01-02", "CODE128");
-                            scan.Close();
-                        });
-                        panel.OdczytanoKodKreskowy("5901234123464", "EAN13");
+                    BehindTheGate.Field<DateAmountEntry>(shelf, "sterowanie").SetAmount(9);
+                    Button save = BehindTheGate.Field<Button>(shelf, "btnSave");
+                    staysOpen = BehindTheGate.StaysOpenWhenTheServerFails(guard, shelf, save);
+                    save.PerformClick();
+                });
 
-                        Assert.True(guard.Closed.Count == 0, string.Join(" | ", guard.Closed));
-                        Assert.True(staysOpen);
-                        Assert.Equal(9m, Stock("A-01-02", 2));
-                    }
-                    finally
-                    {
-                        Settings.Default.SWS = false;
-                    }
-                }
+                Assert.True(guard.Closed.Count == 0, string.Join(" | ", guard.Closed));
+                Assert.True(staysOpen);
+                Assert.Equal(9m, Stock("A-01-02", 2));
             }
         }
 
@@ -251,53 +257,34 @@ namespace WelraVex.Tests
         {
             using (DialogGuard guard = new DialogGuard())
             {
-                InwentaryzacjaMagazynowa panel;
-                using (LogInAndOpenInventory(guard, out panel))
+                decimal pagedTo = 0, keptEdit = 0;
+                bool previousEnabled = false;
+                EditPlateDeclarations(guard, "R-00-01", shelf =>
                 {
-                    Settings.Default.SWS = true;
-                    Settings.Default.LokalizacjaMapa = true;
-                    try
-                    {
-                        decimal pagedTo = 0, keptEdit = 0;
-                        bool previousEnabled = false;
-                        guard.When<ShelfEditorForm>(shelf =>
-                        {
-                            DateAmountEntry entry = BehindTheGate.Field<DateAmountEntry>(shelf, "sterowanie");
-                            Button next = BehindTheGate.Field<Button>(shelf, "btnNast");
-                            // Paged to the last record, then the shelf is scanned again: the reload starts at its first.
-                            next.PerformClick();
-                            BehindTheGate.Invoke(shelf, "wyswietlKontrolkeLokalizacji_Akceptuj", "R-00-01", "CODE128");
-                            next.PerformClick();
-                            pagedTo = entry.GetAmount();
-                            // An edit of the first record stays when a new position is added, and
-                            // the user can page back to it.
-                            shelf.previousButton.PerformClick();
-                            BehindTheGate.Field<TextBox>(entry, "textBoxKwota").Text = "8";
-                            BehindTheGate.Field<Button>(shelf, "btnNewPosition").PerformClick();
-                            previousEnabled = shelf.previousButton.Enabled;
-                            BehindTheGate.Field<TextBox>(entry, "textBoxOpakowanie").Text = "R-00-01";
-                            shelf.previousButton.PerformClick();
-                            shelf.previousButton.PerformClick();
-                            keptEdit = entry.GetAmount();
-                            shelf.cancelButton.PerformClick();
-                        });
-                        guard.When<ProductScanForm>(scan =>
-                        {
-                            BehindTheGate.Invoke(scan, "OnBarcodeScanned", "R-00-01", "CODE128");
-                            scan.Close();
-                        });
-                        panel.OdczytanoKodKreskowy("5901234123464", "EAN13");
+                    DateAmountEntry entry = BehindTheGate.Field<DateAmountEntry>(shelf, "sterowanie");
+                    Button next = BehindTheGate.Field<Button>(shelf, "btnNast");
+                    // Paged to the last record, then the shelf is scanned again: the reload starts at its first.
+                    next.PerformClick();
+                    BehindTheGate.Invoke(shelf, "wyswietlKontrolkeLokalizacji_Akceptuj", "R-00-01", "CODE128");
+                    next.PerformClick();
+                    pagedTo = entry.GetAmount();
+                    // An edit of the first record stays when a new position is added, and
+                    // the user can page back to it.
+                    shelf.previousButton.PerformClick();
+                    BehindTheGate.Field<TextBox>(entry, "textBoxKwota").Text = "8";
+                    BehindTheGate.Field<Button>(shelf, "btnNewPosition").PerformClick();
+                    previousEnabled = shelf.previousButton.Enabled;
+                    BehindTheGate.Field<TextBox>(entry, "textBoxOpakowanie").Text = "R-00-01";
+                    shelf.previousButton.PerformClick();
+                    shelf.previousButton.PerformClick();
+                    keptEdit = entry.GetAmount();
+                    shelf.cancelButton.PerformClick();
+                });
 
-                        Assert.True(guard.Closed.Count == 0, string.Join(" | ", guard.Closed));
-                        Assert.Equal(6m, pagedTo);
-                        Assert.True(previousEnabled);
-                        Assert.Equal(8m, keptEdit);
-                    }
-                    finally
-                    {
-                        Settings.Default.SWS = false;
-                    }
-                }
+                Assert.True(guard.Closed.Count == 0, string.Join(" | ", guard.Closed));
+                Assert.Equal(6m, pagedTo);
+                Assert.True(previousEnabled);
+                Assert.Equal(8m, keptEdit);
             }
         }
 
